@@ -1,0 +1,34 @@
+using log4net;
+using Spring.Messaging.Nms.Core;
+using Apache.NMS;
+using Landavio.Store.Desktop.Common;
+using Newtonsoft.Json;
+using Landavio.Store.Domain.Nms;
+using Landavio.Store.Foundation.Observer;
+
+namespace Landavio.Store.NmsServer
+{
+    /// <summary>
+    /// Decodes an export status and sends it as EXPORT_UPDATE; malformed input is only logged.
+    /// </summary>
+    public class ExportStatusMessageListener : IMessageListener
+    {
+        private static readonly ILog log = LogManager.GetLogger(typeof(ExportStatusMessageListener));
+
+        public void OnMessage(Apache.NMS.IMessage message)
+        {
+            try
+            {
+                // A non-text message gives null; the failure is caught and logged, and nothing is
+                // sent.
+                ITextMessage textMessage = message as ITextMessage;
+                ExportStatusBean export = JsonConvert.DeserializeObject<ExportStatusBean>(textMessage.Text);
+                LandavioAppFacade.Instance.SendNotification("EXPORT_UPDATE", export);
+            }
+            catch (System.Exception ex)
+            {
+                log.Error("Exception while Receiving Message.", ex);
+            }
+        }
+    }
+}

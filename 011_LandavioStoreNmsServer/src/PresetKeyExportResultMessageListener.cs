@@ -1,0 +1,34 @@
+using log4net;
+using Spring.Messaging.Nms.Core;
+using Apache.NMS;
+using Landavio.Store.Desktop.Common;
+using Newtonsoft.Json;
+using Landavio.Store.Domain.Nms;
+using Landavio.Store.Foundation.Observer;
+
+namespace Landavio.Store.NmsServer
+{
+    /// <summary>
+    /// Decodes a preset key export result and sends it as EXPORT_PRESETKEY_RESULT.
+    /// </summary>
+    public class PresetKeyExportResultMessageListener : IMessageListener
+    {
+        private static readonly ILog log = LogManager.GetLogger(typeof(PresetKeyExportResultMessageListener));
+
+        public void OnMessage(Apache.NMS.IMessage message)
+        {
+            try
+            {
+                // A non-text message gives null; the failure is caught and logged under the export
+                // message, and nothing is sent.
+                ITextMessage textMessage = message as ITextMessage;
+                PresetKeyExportedBean result = JsonConvert.DeserializeObject<PresetKeyExportedBean>(textMessage.Text);
+                LandavioAppFacade.Instance.SendNotification("EXPORT_PRESETKEY_RESULT", result);
+            }
+            catch (System.Exception ex)
+            {
+                log.Error("Exception while Exporting PresetKey Message.", ex);
+            }
+        }
+    }
+}

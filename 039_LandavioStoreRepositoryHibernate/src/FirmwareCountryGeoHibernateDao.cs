@@ -1,0 +1,19 @@
+using Landavio.Store.Domain.Entity;
+using Landavio.Store.Domain.Filter;
+using NHibernate;
+using NHibernate.Criterion;
+using Spring.Stereotype;
+using Landavio.Store.Domain.Business;
+using Landavio.Store.Common;
+
+namespace Landavio.Store.Repository.Hibernate
+{
+    /// <summary>
+    /// Spring repository for FirmwareCountryGeo, using the base DAO behaviour with no extra
+    /// conditions.
+    /// </summary>
+    [Repository]
+    public class FirmwareCountryGeoHibernateDao : HibernateDao<FirmwareCountryGeo, IDataFilter, string>, IFirmwareCountryGeoDao
+    {
+    }
+}

@@ -1,0 +1,19 @@
+using Landavio.Store.Domain.Entity;
+using Landavio.Store.Domain.Filter;
+
+using NHibernate;
+using NHibernate.Criterion;
+using NHibernate.SqlCommand;
+using NHibernate.Transform;
+using Spring.Stereotype;
+
+namespace Landavio.Store.Repository.Hibernate
+{
+    /// <summary>
+    /// Uses only the shared base DAO behaviour, with no extra filter or fetch rules.
+    /// </summary>
+    [Repository]
+    public class ImportRecentHibernateDao : HibernateDao<ImportRecent, IDataFilter, string>, IImportRecentDao
+    {
+    }
+}

@@ -1,0 +1,128 @@
+namespace Landavio.Store.TaskServer.Transmission
+{
+    using Landavio.Store.Domain.Entity;
+    using Landavio.Store.Repository;
+    using Landavio.Store.Repository.Filter;
+    using Landavio.Store.TaskServer.Util;
+    using log4net;
+    using PRIRONOR.Common.Exceptions;
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using System.Text;
+
+    /// <summary>
+    /// Sends tax rule records to scales. The shared transmitter base class drives the process, and
+    /// this class supplies the conversion, the payload wrapping and the delete-request building.
+    /// </summary>
+    public class TaxRuleTransmitter : AbstractGenericTransmitter<TaxRule, PRIRONOR.Common.Data.TaxRule>, ITransmitter
+    {
+        private static readonly ILog log = LogManager.GetLogger(typeof(TaxRuleTransmitter));
+
+        protected override ILog Log => log;
+
+        protected override DataWrapperDto<PRIRONOR.Common.Data.TaxRule> Convert(TaxRule data, List<string> fields)
+        {
+            IDataConverter<TaxRule, PRIRONOR.Common.Data.TaxRule> converter = new TaxRuleConverter();
+
+            return converter.Convert(data, fields);
+        }
+
+        protected override PRIRONOR.Common.Data.Data CreateData(List<PRIRONOR.Common.Data.TaxRule> xmlDataList)
+        {
+            return new PRIRONOR.Common.Data.Data {
+                TaxRule = xmlDataList.ToArray()
+            };
+        }
+
+        /// <summary>
+        /// Returns null when there is nothing to delete. This happens for the plain Delete type,
+        /// for empty content, for a malformed range and for unknown selection types. Callers must
+        /// handle a null payload.
+        /// </summary>
+        protected override PRIRONOR.Common.Data.Data GetDataToDelete(int dataSelectionType, string contentData , out int delCount)
+        {
+            PRIRONOR.Common.Data.Data deleteData = null;
+            delCount = 0;
+
+            if (dataSelectionType == (int)DataSelectionType.Delete)
+            {
+                return deleteData;
+            }
+
+            if (dataSelectionType == (int)DataSelectionType.DeleteBetween)
+            {
+                if (!string.IsNullOrEmpty(contentData))
+                {
+                    // Range text such as "5-20" gives IDs 5 and 20. A part that fails to parse
+                    // becomes 0 instead of throwing, so "x-20" gives 0 and 20.
+                    var values = contentData.Split(new string[] { "-" }, StringSplitOptions.RemoveEmptyEntries).Select(s =>
+                    {
+                        int i;
+                        return int.TryParse(s, out i) ? i : 0;
+                    }).ToArray();
+
+                    // Only an exact two-part range is accepted. "5" or "1-2-3" yields no delete
+                    // payload.
+                    if (values.Length != 2) return deleteData;
+                    // The payload carries just the two range endpoints. delCount stays 0 here
+                    // because the number of records in the range is not known.
+                    var wlist = new List<PRIRONOR.Common.Data.TaxRule>();
+                    wlist.Add(new PRIRONOR.Common.Data.TaxRule() { ID = values[0] });
+                    wlist.Add(new PRIRONOR.Common.Data.TaxRule() { ID = values[1] });
+                    deleteData = new PRIRONOR.Common.Data.Data
+                    {
+                        TaxRule = wlist.ToArray()
+                    };
+                    return deleteData;
+                } else
+                {
+                    return deleteData;
+                }
+            }
+
+            if (dataSelectionType == (int)DataSelectionType.DeletePLU)
+            {
+                if (!string.IsNullOrEmpty(contentData))
+                {
+                    // List text such as "3;7;9" gives three IDs. Empty parts from ";;" are
+                    // dropped.
+                    string[] datas = contentData.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
+                    if (datas.Length == 0)
+                    {
+                        return deleteData;
+                    }
+                    var wlist = new List<PRIRONOR.Common.Data.TaxRule>();
+                    foreach (var pluNo in datas)
+                    {
+                        // int.Parse throws on a non-numeric entry, unlike the lenient parsing in
+                        // the range branch. The exception propagates out of this method.
+                        wlist.Add(new PRIRONOR.Common.Data.TaxRule() { ID = int.Parse(pluNo) });
+                    }
+                    // Here delCount is the number of listed IDs, and duplicates are counted each
+                    // time they appear.
+                    delCount = wlist.Count;
+                    deleteData = new PRIRONOR.Common.Data.Data
+                    {
+                        TaxRule = wlist.ToArray()
+                    };
+                    return deleteData;
+                }
+                else
+                {
+                    return deleteData;
+                }
+            }
+            return deleteData;
+        }
+
+        /// <summary>
+        /// Tax rule data is the same for every scale type, so the converted record is used
+        /// unchanged.
+        /// </summary>
+        protected override PRIRONOR.Common.Data.TaxRule matchScaleType(Scale s, DataWrapperDto<PRIRONOR.Common.Data.TaxRule> wrapper)
+        {
+            return wrapper.Data;
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using Landavio.Store.Domain.Entity;
+
+namespace Landavio.Store.Service.Standard
+{
+    /// <summary>
+    /// This service uses only the base behaviour. Without a GetKeyFieldList override, the folder
+    /// switch and intersect delete throw NotImplementedException.
+    /// </summary>
+    public class DataConfigServiceImpl : BaseService<DataConfig, Domain.Filter.IDataFilter, string>, IDataConfigService
+    {
+
+    }
+}

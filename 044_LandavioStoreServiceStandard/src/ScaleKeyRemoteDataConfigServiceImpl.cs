@@ -1,0 +1,13 @@
+using System;
+using Landavio.Store.Domain.Entity;
+using Landavio.Store.Service;
+using Landavio.Store.Repository;
+using Landavio.Store.Domain.Filter;
+
+namespace Landavio.Store.Service.Standard
+{
+    public class ScaleKeyRemoteDataConfigServiceImpl : BaseService<ScaleKeyRemoteDataConfig, IDataFilter, String>, IScaleKeyRemoteDataConfigService
+    {
+
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+using Landavio.Store.Domain.Entity;
+using Landavio.Store.Service;
+using Landavio.Store.Repository;
+using Landavio.Store.Domain.Filter;
+
+namespace Landavio.Store.Service.Standard
+{
+    /// <summary>
+    /// No overrides; TaskTransLog uses BaseService behavior with string ids.
+    /// </summary>
+    public class TaskTransLogServiceImpl : BaseService<TaskTransLog, IDataFilter, String>, ITaskTransLogService
+    {
+
+    }
+}

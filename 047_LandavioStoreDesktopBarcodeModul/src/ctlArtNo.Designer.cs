@@ -1,0 +1,158 @@
+namespace Landavio.Store.Desktop.BarcodeModule
+{
+    partial class ctlArtNo
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
+            this.ceDigits = new DevExpress.XtraEditors.CheckEdit();
+            this.txtDigits = new Landavio.Store.Desktop.BaseControl.NewTextBox();
+            this.ceAligment = new DevExpress.XtraEditors.CheckEdit();
+            this.cbeeAligment = new Landavio.Store.Desktop.CommonControl.MyComboBoxEdit();
+            this.ceShift = new DevExpress.XtraEditors.CheckEdit();
+            this.cbeeShift = new Landavio.Store.Desktop.CommonControl.MyComboBoxEdit();
+            this.txtShift = new Landavio.Store.Desktop.BaseControl.NewTextBox();
+            this.tableLayoutPanel1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.ceDigits.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtDigits.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ceAligment.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cbeeAligment.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ceShift.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cbeeShift.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtShift.Properties)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // tableLayoutPanel1
+            // 
+            this.tableLayoutPanel1.ColumnCount = 3;
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel1.Controls.Add(this.ceDigits, 0, 0);
+            this.tableLayoutPanel1.Controls.Add(this.txtDigits, 1, 0);
+            this.tableLayoutPanel1.Controls.Add(this.ceAligment, 0, 1);
+            this.tableLayoutPanel1.Controls.Add(this.cbeeAligment, 1, 1);
+            this.tableLayoutPanel1.Controls.Add(this.ceShift, 0, 2);
+            this.tableLayoutPanel1.Controls.Add(this.cbeeShift, 1, 2);
+            this.tableLayoutPanel1.Controls.Add(this.txtShift, 2, 2);
+            this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel1.Location = new System.Drawing.Point(0, 0);
+            this.tableLayoutPanel1.Name = "tableLayoutPanel1";
+            this.tableLayoutPanel1.RowCount = 4;
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel1.Size = new System.Drawing.Size(304, 168);
+            this.tableLayoutPanel1.TabIndex = 0;
+            // 
+            // ceDigits
+            // 
+            this.ceDigits.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.ceDigits.Location = new System.Drawing.Point(3, 3);
+            this.ceDigits.Name = "ceDigits";
+            this.ceDigits.Properties.AutoWidth = true;
+            this.ceDigits.Properties.Caption = "Digits";
+            this.ceDigits.Size = new System.Drawing.Size(59, 19);
+            this.ceDigits.TabIndex = 0;
+            // 
+            // txtDigits
+            // 
+            this.txtDigits.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtDigits.IsNumber = false;
+            this.txtDigits.Location = new System.Drawing.Point(80, 3);
+            this.txtDigits.Name = "txtDigits";
+            this.txtDigits.Size = new System.Drawing.Size(107, 18);
+            this.txtDigits.TabIndex = 1;
+            // 
+            // ceAligment
+            // 
+            this.ceAligment.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.ceAligment.Location = new System.Drawing.Point(3, 28);
+            this.ceAligment.Name = "ceAligment";
+            this.ceAligment.Properties.AutoWidth = true;
+            this.ceAligment.Properties.Caption = "Aligment";
+            this.ceAligment.Size = new System.Drawing.Size(71, 19);
+            this.ceAligment.TabIndex = 0;
+            // 
+            // cbeeAligment
+            // 
+            this.cbeeAligment.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.cbeeAligment.Location = new System.Drawing.Point(80, 28);
+            this.cbeeAligment.Name = "cbeeAligment";
+            this.cbeeAligment.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.cbeeAligment.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            this.cbeeAligment.Size = new System.Drawing.Size(107, 18);
+            this.cbeeAligment.TabIndex = 2;
+            // 
+            // ceShift
+            // 
+            this.ceShift.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.ceShift.Location = new System.Drawing.Point(3, 53);
+            this.ceShift.Name = "ceShift";
+            this.ceShift.Properties.AutoWidth = true;
+            this.ceShift.Properties.Caption = "shift";
+            this.ceShift.Size = new System.Drawing.Size(53, 19);
+            this.ceShift.TabIndex = 0;
+            // 
+            // cbeeShift
+            // 
+            this.cbeeShift.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.cbeeShift.Location = new System.Drawing.Point(80, 53);
+            this.cbeeShift.Name = "cbeeShift";
+            this.cbeeShift.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.cbeeShift.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            this.cbeeShift.Size = new System.Drawing.Size(107, 18);
+            this.cbeeShift.TabIndex = 2;
+            // 
+            // txtShift
+            // 
+            this.txtShift.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.txtShift.IsNumber = false;
+            this.txtShift.Location = new System.Drawing.Point(196, 53);
+            this.txtShift.Margin = new System.Windows.Forms.Padding(6, 3, 3, 3);
+            this.txtShift.Name = "txtShift";
+            this.txtShift.Size = new System.Drawing.Size(105, 18);
+            this.txtShift.TabIndex = 1;
+            // 
+            // ctlArtNo
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.tableLayoutPanel1);
+            this.Name = "ctlArtNo";
+            this.Size = new System.Drawing.Size(304, 168);
+            this.tableLayoutPanel1.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.ceDigits.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtDigits.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ceAligment.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cbeeAligment.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ceShift.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cbeeShift.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtShift.Properties)).EndInit();
+            this.ResumeLayout(false);
+        }
+
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
+        private DevExpress.XtraEditors.CheckEdit ceDigits;
+        private Landavio.Store.Desktop.BaseControl.NewTextBox txtDigits;
+        private DevExpress.XtraEditors.CheckEdit ceAligment;
+        private Landavio.Store.Desktop.CommonControl.MyComboBoxEdit cbeeAligment;
+        private DevExpress.XtraEditors.CheckEdit ceShift;
+        private Landavio.Store.Desktop.CommonControl.MyComboBoxEdit cbeeShift;
+        private Landavio.Store.Desktop.BaseControl.NewTextBox txtShift;
+    }
+}
