@@ -1,0 +1,10 @@
+#!/usr/bin/env bash
+# Builds Landavio.Store.sln and runs every test assembly under tests/ with xunit's net48 console runner on Mono.
+set -u
+cd "$(dirname "$0")/.."
+export MONO_IOMAP=all DOTNET_CLI_TELEMETRY_OPTOUT=1 DOTNET_NOLOGO=1
+dotnet build Landavio.Store.sln -nologo -v:q -clp:ErrorsOnly || { echo "BUILD FAILED"; exit 2; }
+runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+dlls=$(ls tests/*/bin/Debug/*.Tests.dll 2>/dev/null)
+[ -n "$dlls" ] || { echo "no test assemblies"; exit 3; }
+xvfb-run -a mono "$runner" $dlls -noshadow -parallel none
