@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using NHibernate;
 using NHibernate.Engine;
 using NHibernate.Id;
@@ -19,6 +21,11 @@ namespace Landavio.Store.Repository.Hibernate
         public object Generate(ISessionImplementor session, object obj)
         {
             return GuidComb.NewGuidString();
+        }
+
+        public Task<object> GenerateAsync(ISessionImplementor session, object obj, CancellationToken cancellationToken)
+        {
+            return Task.FromResult(Generate(session, obj));
         }
         #endregion
     }

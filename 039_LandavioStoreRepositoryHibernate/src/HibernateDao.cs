@@ -895,6 +895,41 @@ namespace Landavio.Store.Repository.Hibernate
             }
         }
 
+        /// <summary>
+        /// 批量更新对象实体（无状态会话）
+        /// </summary>
+        public virtual void BatchUpdate(IList<T> entities)
+        {
+            BatchExecute(entities, (sess, entity) => sess.Update(entity));
+        }
+
+        /// <summary>
+        /// 批量删除对象实体（无状态会话）
+        /// </summary>
+        public virtual void BatchDelete(IList<T> entities)
+        {
+            BatchExecute(entities, (sess, entity) => sess.Delete(entity));
+        }
+
+        private void BatchExecute(IList<T> entities, Action<IStatelessSession, T> action)
+        {
+            if (entities == null || entities.Count == 0)
+            {
+                return;
+            }
+            using (IStatelessSession sess = sessionFactory.OpenStatelessSession())
+            {
+                using (ITransaction tx = sess.BeginTransaction())
+                {
+                    foreach (var entity in entities)
+                    {
+                        action(sess, entity);
+                    }
+                    tx.Commit();
+                }
+            }
+        }
+
         #endregion
 
         #region 独特的实现

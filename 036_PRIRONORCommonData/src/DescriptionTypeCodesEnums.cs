@@ -1,0 +1,20 @@
+namespace PRIRONOR.Common.Data
+{
+[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.1")]
+[System.SerializableAttribute()]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+public enum DescriptionTypeCodesEnums {
+    
+    Text,
+    
+    Text2,
+    
+    Short,
+    
+    Additional1,
+    
+    CommodityGroup,
+    
+    StringTableID,
+}
+}

@@ -1,0 +1,23 @@
+namespace PRIRONOR.Common.Data
+{
+[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.1")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute()]
+[System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
+public class MTTaskResults {
+    
+    private MTTaskResult[] mTTaskResultField;
+    
+    [System.Xml.Serialization.XmlElementAttribute("MTTaskResult")]
+    public MTTaskResult[] MTTaskResult {
+        get {
+            return this.mTTaskResultField;
+        }
+        set {
+            this.mTTaskResultField = value;
+        }
+    }
+}
+}

@@ -1,0 +1,13 @@
+using System;
+using System.Collections.Generic;
+using Landavio.Store.Domain.Business;
+using Landavio.Store.Domain.Entity;
+using Landavio.Store.Domain.Filter;
+
+namespace Landavio.Store.Repository
+{
+    public interface IReportConfigDao : IDao<ReportConfig, IDataFilter, string>, ISupportBatchDao<ReportConfig>
+    {
+        void DeleteByScript(string scriptId);
+    }
+}
