@@ -70,5 +70,17 @@ namespace Landavio.Store.Common.Tests
                 IniSetting.SystemConfigDic = saved;
             }
         }
+
+        [Fact]
+        public void IniOperatorWritesAndReadsThePreferenceFile()
+        {
+            IniOperator.WritePrivateProfileString1("Page", "OpenPages", "TareModule,PluModule");
+            IniOperator.WritePrivateProfileString1("BaseSet", "DatabasePath", "/tmp/db");
+            IniOperator.WritePrivateProfileString1("page", "OpenPages", "TareModule");
+
+            Assert.Equal("TareModule", IniOperator.GetPrivateProfileString1("PAGE", "openpages"));
+            Assert.Equal("/tmp/db", IniOperator.GetPrivateProfileString1("BaseSet", "DatabasePath"));
+            Assert.Equal(string.Empty, IniOperator.GetPrivateProfileString1("BaseSet", "Missing"));
+        }
     }
 }
