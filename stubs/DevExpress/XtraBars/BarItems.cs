@@ -67,7 +67,6 @@ namespace DevExpress.XtraBars
         public object Tag { get; set; }
         public int LargeWidth { get; set; }
         public bool AllowRightClickInMenu { get; set; }
-        public string Hint { get; set; }
         public AppearanceObject Appearance { get; private set; }
         public StateAppearances ItemAppearance { get; private set; }
         public StateAppearances ItemInMenuAppearance { get; private set; }
@@ -78,8 +77,6 @@ namespace DevExpress.XtraBars
         public BarItemVisibility Visibility { get { return visibility; } set { visibility = value; UpdateViews(); } }
         public Image Glyph { get { return glyph; } set { glyph = value; UpdateViews(); } }
         public Image LargeGlyph { get { return largeGlyph; } set { largeGlyph = value; UpdateViews(); } }
-
-        public void PerformClick() { OnClick(null); }
 
         protected internal virtual void OnClick(BarItemLink link)
         {
@@ -122,7 +119,6 @@ namespace DevExpress.XtraBars
             view.Enabled = enabled;
             view.Visible = visibility != BarItemVisibility.Never && visibility != BarItemVisibility.OnlyInCustomizing;
             view.Image = large ? (largeGlyph ?? glyph) : (glyph ?? largeGlyph);
-            view.ToolTipText = Hint;
             AppearanceObject normal = view is ToolStripMenuItem ? ItemInMenuAppearance.Normal : ItemAppearance.Normal;
             if (normal.Options.UseFont) view.Font = normal.Font;
             else if (Appearance.Options.UseFont) view.Font = Appearance.Font;
@@ -140,20 +136,11 @@ namespace DevExpress.XtraBars
 
     public class BarButtonItem : BarItem
     {
-        public BarButtonStyle ButtonStyle { get; set; }
-    }
-
-    public enum BarButtonStyle { Default, Check, DropDown, CheckDropDown }
-
-    public class BarStaticItem : BarItem
-    {
     }
 
     public class BarCheckItem : BarItem
     {
         private bool isChecked;
-
-        public event ItemClickEventHandler CheckedChanged;
 
         public bool Checked
         {
@@ -163,7 +150,6 @@ namespace DevExpress.XtraBars
                 if (isChecked == value) return;
                 isChecked = value;
                 UpdateViews();
-                if (CheckedChanged != null) CheckedChanged(this, new ItemClickEventArgs(this, null));
             }
         }
 
@@ -195,8 +181,6 @@ namespace DevExpress.XtraBars
         public LinksInfo LinksPersistInfo { get; private set; }
         public BarItemLinkCollection ItemLinks { get; private set; }
 
-        public BarItemLink AddItem(BarItem item) { return ItemLinks.Add(item); }
-
         protected override ToolStripItem CreateViewCore(bool inMenu, BarItemLink link)
         {
             ToolStripDropDownItem view = inMenu ? (ToolStripDropDownItem)new ToolStripMenuItem() : new ToolStripDropDownButton();
@@ -216,7 +200,6 @@ namespace DevExpress.XtraBars
         internal BarItemLink(BarItem item, bool beginGroup) { Item = item; BeginGroup = beginGroup; }
         public BarItem Item { get; private set; }
         public bool BeginGroup { get; set; }
-        public string Caption { get { return Item.Caption; } }
     }
 
     public class BarItemLinkCollection : IEnumerable<BarItemLink>
@@ -227,18 +210,14 @@ namespace DevExpress.XtraBars
         public int Count { get { return list.Count; } }
         public BarItemLink this[int index] { get { return list[index]; } }
 
-        public BarItemLink Add(BarItem item) { return Add(item, false); }
-
-        public BarItemLink Add(BarItem item, bool beginGroup)
+        public BarItemLink Add(BarItem item)
         {
-            BarItemLink link = new BarItemLink(item, beginGroup);
+            BarItemLink link = new BarItemLink(item, false);
             list.Add(link);
             if (Changed != null) Changed(this, EventArgs.Empty);
             return link;
         }
 
-        public void Remove(BarItemLink link) { list.Remove(link); if (Changed != null) Changed(this, EventArgs.Empty); }
-        public void Clear() { list.Clear(); if (Changed != null) Changed(this, EventArgs.Empty); }
 
         public IEnumerator<BarItemLink> GetEnumerator() { return list.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return list.GetEnumerator(); }
@@ -258,18 +237,12 @@ namespace DevExpress.XtraBars
         public LinkPersistInfo(BarLinkUserDefines userDefine, BarItem item, string userCaption, bool beginGroup, bool visible, bool userVisible,
             int userWidth, Image userGlyph, BarItemPaintStyle userPaintStyle) : this(item, beginGroup)
         {
-            UserDefine = userDefine;
-            UserCaption = userCaption;
             Visible = visible;
-            UserPaintStyle = userPaintStyle;
         }
 
         public BarItem Item { get; set; }
         public bool BeginGroup { get; set; }
         public bool Visible { get; set; } = true;
-        public BarLinkUserDefines UserDefine { get; set; }
-        public string UserCaption { get; set; }
-        public BarItemPaintStyle UserPaintStyle { get; set; }
     }
 
     public class LinksInfo : CollectionBase, IEnumerable<LinkPersistInfo>
@@ -285,8 +258,6 @@ namespace DevExpress.XtraBars
             foreach (LinkPersistInfo i in infos) InnerList.Add(i);
             OnChanged();
         }
-
-        public void Remove(LinkPersistInfo info) { List.Remove(info); }
 
         protected override void OnInsertComplete(int index, object value) { OnChanged(); }
         protected override void OnRemoveComplete(int index, object value) { OnChanged(); }

@@ -16,8 +16,6 @@ namespace DevExpress.XtraBars
     {
         public bool MultiLine { get; set; }
         public bool UseWholeRow { get; set; }
-        public bool DrawDragBorder { get; set; } = true;
-        public bool AllowQuickCustomization { get; set; } = true;
     }
 
     /// <summary>A toolbar: a ToolStrip in the manager's dock control of its side.</summary>
@@ -31,9 +29,7 @@ namespace DevExpress.XtraBars
         {
             OptionsBar = new BarOptions();
             LinksPersistInfo = new LinksInfo();
-            ItemLinks = new BarItemLinkCollection();
             LinksPersistInfo.Changed += delegate { Rebuild(); };
-            ItemLinks.Changed += delegate { Rebuild(); };
         }
 
         public string BarName { get; set; }
@@ -43,8 +39,6 @@ namespace DevExpress.XtraBars
         public BarDockStyle DockStyle { get; set; }
         public BarOptions OptionsBar { get; private set; }
         public LinksInfo LinksPersistInfo { get; private set; }
-        public BarItemLinkCollection ItemLinks { get; private set; }
-        public BarManager Manager { get { return manager; } }
 
         public bool Visible
         {
@@ -55,7 +49,7 @@ namespace DevExpress.XtraBars
         internal void Rebuild()
         {
             if (strip == null || manager == null || manager.IsLoading) return;
-            BarLinks.Fill(strip.Items, BarLinks.Collect(LinksPersistInfo, ItemLinks), false, false);
+            BarLinks.Fill(strip.Items, BarLinks.Collect(LinksPersistInfo, null), false, false);
             manager.UpdateDockSizes();
         }
     }
@@ -86,8 +80,6 @@ namespace DevExpress.XtraBars
         private Control form;
         private int initCount;
 
-        public event ItemClickEventHandler ItemClick;
-
         public BarManager() : this(null) { }
 
         public BarManager(IContainer container)
@@ -103,11 +95,7 @@ namespace DevExpress.XtraBars
         public BarDockControls DockControls { get; private set; }
         public int MaxItemId { get; set; }
         public Bar MainMenu { get; set; }
-        public Bar StatusBar { get; set; }
-        public bool AllowCustomization { get; set; } = true;
-        public bool AllowQuickCustomization { get; set; } = true;
-        public bool AllowShowToolbarsPopup { get; set; } = true;
-        public bool IsLoading { get { return initCount > 0; } }
+        internal bool IsLoading { get { return initCount > 0; } }
 
         public Control Form
         {
@@ -121,11 +109,6 @@ namespace DevExpress.XtraBars
         {
             if (initCount > 0) initCount--;
             if (initCount == 0) Build();
-        }
-
-        internal void RaiseItemClick(ItemClickEventArgs e)
-        {
-            if (ItemClick != null) ItemClick(this, e);
         }
 
         /// <summary>Puts each bar's ToolStrip into the dock control of its side and fills it with the bar's links.</summary>
@@ -246,29 +229,19 @@ namespace DevExpress.XtraBars
     {
         private ContextMenuStrip strip;
 
-        public event CancelEventHandler BeforePopup;
-        public event EventHandler CloseUp;
-
         public PopupMenu() : this((IContainer)null) { }
 
         public PopupMenu(IContainer container)
         {
             if (container != null) container.Add(this);
             LinksPersistInfo = new LinksInfo();
-            ItemLinks = new BarItemLinkCollection();
             MenuAppearance = new MenuAppearance();
         }
-
-        public PopupMenu(BarManager manager) : this((IContainer)null) { Manager = manager; }
 
         public string Name { get; set; }
         public BarManager Manager { get; set; }
         public LinksInfo LinksPersistInfo { get; private set; }
-        public BarItemLinkCollection ItemLinks { get; private set; }
         public MenuAppearance MenuAppearance { get; private set; }
-        public bool Opened { get { return strip != null && strip.Visible; } }
-
-        public BarItemLink AddItem(BarItem item) { return ItemLinks.Add(item); }
 
         public void BeginInit() { }
         public void EndInit() { }
@@ -276,24 +249,11 @@ namespace DevExpress.XtraBars
         /// <summary>Shows the menu at a screen point.</summary>
         public void ShowPopup(Point point)
         {
-            CancelEventArgs args = new CancelEventArgs();
-            if (BeforePopup != null) BeforePopup(this, args);
-            if (args.Cancel) return;
-            if (strip == null)
-            {
-                strip = new ContextMenuStrip();
-                strip.Closed += delegate { if (CloseUp != null) CloseUp(this, EventArgs.Empty); };
-            }
+            if (strip == null) strip = new ContextMenuStrip();
             AppearanceObject normal = MenuAppearance.AppearanceMenu.Normal;
             if (normal.Options.UseFont) strip.Font = normal.Font;
-            BarLinks.Fill(strip.Items, BarLinks.Collect(LinksPersistInfo, ItemLinks), true, false);
+            BarLinks.Fill(strip.Items, BarLinks.Collect(LinksPersistInfo, null), true, false);
             strip.Show(point);
-        }
-
-        public void ShowPopup(BarManager manager, Point point)
-        {
-            Manager = manager;
-            ShowPopup(point);
         }
 
         public void HidePopup()

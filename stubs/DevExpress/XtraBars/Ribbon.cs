@@ -23,7 +23,6 @@ namespace DevExpress.XtraBars.Ribbon
         }
 
         public string Name { get; set; }
-        public string Text { get; set; }
         public bool ShowCaptionButton { get; set; } = true;
         public BarItemLinkCollection ItemLinks { get; private set; }
         public RibbonPage Page { get; internal set; }
@@ -37,7 +36,6 @@ namespace DevExpress.XtraBars.Ribbon
         }
 
         public string Name { get; set; }
-        public string Text { get; set; }
         public RibbonPageGroupCollection Groups { get; private set; }
         public RibbonControl Ribbon { get; internal set; }
     }
@@ -96,7 +94,6 @@ namespace DevExpress.XtraBars.Ribbon
     {
         private readonly ToolStrip strip;
         private int initCount;
-        private RibbonPage selectedPage;
 
         public RibbonControl()
         {
@@ -131,11 +128,7 @@ namespace DevExpress.XtraBars.Ribbon
         public ShowPageHeadersMode ShowPageHeadersMode { get; set; }
         public bool ShowToolbarCustomizeItem { get; set; }
 
-        public RibbonPage SelectedPage
-        {
-            get { return selectedPage ?? (Pages.Count > 0 ? Pages[0] : null); }
-            set { selectedPage = value; Rebuild(); }
-        }
+        private RibbonPage SelectedPage { get { return Pages.Count > 0 ? Pages[0] : null; } }
 
         public void BeginInit() { initCount++; }
 
@@ -175,11 +168,7 @@ namespace DevExpress.XtraBars.Ribbon
         {
             RibbonHitInfo info = new RibbonHitInfo();
             ToolStripItem view = strip.GetItemAt(pt.X - strip.Left, pt.Y - strip.Top);
-            if (view != null)
-            {
-                info.Item = view.Tag as BarItem;
-                info.Bounds = view.Bounds;
-            }
+            if (view != null) info.Item = view.Tag as BarItem;
             return info;
         }
     }
@@ -205,7 +194,5 @@ namespace DevExpress.XtraBars.Ribbon.ViewInfo
     public class RibbonHitInfo
     {
         public BarItem Item { get; internal set; }
-        public Rectangle Bounds { get; internal set; }
-        public bool InItem { get { return Item != null; } }
     }
 }

@@ -130,6 +130,8 @@ namespace DevExpress.XtraEditors
             control.LostFocus += delegate(object s, EventArgs e) { base.OnLostFocus(e); };
             control.Enter += delegate(object s, EventArgs e) { properties.RaiseEnter(this, e); };
             control.Leave += delegate(object s, EventArgs e) { properties.RaiseLeave(this, e); };
+            // Mono's TextBox resets its height when its handle is made: lay it out again afterwards.
+            control.HandleCreated += delegate { if (IsHandleCreated) BeginInvoke((MethodInvoker)delegate { PerformLayout(); }); };
             control.BackColor = BackColor;
             control.ForeColor = ForeColor;
             Controls.Add(control);

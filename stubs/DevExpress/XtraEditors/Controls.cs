@@ -97,17 +97,33 @@ namespace DevExpress.XtraEditors.Controls
 
     public class EditorButtonCollection : CollectionBase
     {
+        private EditorButton defaultButton;
         internal event EventHandler Changed;
 
         public EditorButton this[int index] { get { return (EditorButton)List[index]; } }
 
+        /// <summary>Adds the editor's own button; the first button the code or designer adds replaces it.</summary>
+        internal void AddDefault(EditorButton button)
+        {
+            List.Add(button);
+            defaultButton = button;
+        }
+
+        private void DropDefault()
+        {
+            if (defaultButton != null && List.Count == 1 && List[0] == defaultButton) List.Clear();
+            defaultButton = null;
+        }
+
         public int Add(EditorButton button)
         {
+            DropDefault();
             return List.Add(button);
         }
 
         public void AddRange(EditorButton[] buttons)
         {
+            DropDefault();
             foreach (EditorButton b in buttons) List.Add(b);
         }
 
@@ -174,7 +190,7 @@ namespace DevExpress.XtraEditors.Controls
             return List.Add(item);
         }
 
-        public void AddRange(ICollection items)
+        public void AddRange(IEnumerable items)
         {
             BeginUpdate();
             try

@@ -207,6 +207,7 @@ namespace DevExpress.XtraEditors
         {
             TextBox box = new TextBox();
             box.Multiline = true;
+            box.AutoSize = false;
             box.ScrollBars = ScrollBars.Vertical;
             box.AcceptsReturn = true;
             box.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;

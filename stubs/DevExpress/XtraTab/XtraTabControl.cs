@@ -259,7 +259,6 @@ namespace DevExpress.XtraTab
             appearancePage = new PageAppearance(delegate { InvalidateHeader(); });
             appearance.Changed += delegate { appearance.ApplyTo(this); InvalidateHeader(); };
             customHeaderButtons.Changed += delegate { InvalidateHeader(); };
-            Padding = new Padding(1, HeaderHeight, 1, 1);
             ClosePageButtonShowMode = ClosePageButtonShowMode.Default;
             MultiLine = DefaultBoolean.Default;
         }
@@ -273,6 +272,12 @@ namespace DevExpress.XtraTab
         public DefaultBoolean MultiLine { get; set; }
 
         protected override Size DefaultSize { get { return new Size(300, 300); } }
+
+        /// <summary>The area below the header row, where the selected page docks.</summary>
+        public override Rectangle DisplayRectangle
+        {
+            get { return new Rectangle(1, HeaderHeight, Math.Max(0, Width - 2), Math.Max(0, Height - HeaderHeight - 1)); }
+        }
 
         public void BeginInit()
         {

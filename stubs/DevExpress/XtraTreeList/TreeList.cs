@@ -46,6 +46,17 @@ namespace DevExpress.XtraTreeList
                 }
             }
 
+            /// <summary>A new binding context makes the grid move its current cell to the first row: that is not a
+            /// focus change of the tree list.</summary>
+            protected override void OnBindingContextChanged(EventArgs e)
+            {
+                bool old = owner.syncing;
+                owner.syncing = true;
+                try { base.OnBindingContextChanged(e); }
+                finally { owner.syncing = old; }
+                owner.SyncCurrentRow();
+            }
+
             protected override bool ProcessDialogKey(Keys keyData)
             {
                 if (owner.editor != null) return false;
@@ -74,9 +85,7 @@ namespace DevExpress.XtraTreeList
         public event FocusedNodeChangedEventHandler FocusedNodeChanged;
         public event BeforeFocusNodeEventHandler BeforeFocusNode;
         public event NodeEventHandler AfterFocusNode;
-        public event CheckNodeEventHandler BeforeCheckNode;
         public event NodeEventHandler AfterCheckNode;
-        public event CellValueChangedEventHandler CellValueChanged;
         public event CustomDrawNodeCellEventHandler CustomDrawNodeCell;
         public event GetCustomNodeCellEditEventHandler CustomNodeCellEdit;
         public event EventHandler StartSorting;
@@ -171,11 +180,8 @@ namespace DevExpress.XtraTreeList
 
         private BorderStyles borderStyle;
         public object StateImageList { get; set; }
-        public object SelectImageList { get; set; }
-        public bool IsLoading { get { return initCount > 0; } }
 
         public List<TreeListColumn> SortedColumns { get { return new List<TreeListColumn>(sortedColumns); } }
-        public int SortedColumnCount { get { return sortedColumns.Count; } }
 
         public int RowHeight
         {
@@ -195,7 +201,7 @@ namespace DevExpress.XtraTreeList
             set { SetFocusedNodeCore(value, true); }
         }
 
-        public TreeListColumn FocusedColumn { get; set; }
+        private TreeListColumn FocusedColumn { get; set; }
 
         /// <summary>The position, among the shown nodes, of the first node scrolled into view.</summary>
         public int TopVisibleNodeIndex
@@ -210,8 +216,6 @@ namespace DevExpress.XtraTreeList
                 catch (ArgumentOutOfRangeException) { }
             }
         }
-
-        public int VisibleNodesCount { get { return shown.Count; } }
 
         internal int VisibleColumnCount
         {
@@ -249,7 +253,7 @@ namespace DevExpress.XtraTreeList
             return node;
         }
 
-        public TreeListNode FindNodeByID(int nodeID)
+        private TreeListNode FindNodeByID(int nodeID)
         {
             if (nodeID < 0) return null;
             TreeListNode found = null;
@@ -270,12 +274,9 @@ namespace DevExpress.XtraTreeList
             OnStructureChanged();
         }
 
-        public TreeListNode GetNodeByVisibleIndex(int index) { return index >= 0 && index < shown.Count ? shown[index] : null; }
-        public int GetVisibleIndexByNode(TreeListNode node) { return shown.IndexOf(node); }
-
         public void SetFocusedNode(TreeListNode node) { FocusedNode = node; }
 
-        public void DeleteNode(TreeListNode node)
+        internal void DeleteNode(TreeListNode node)
         {
             if (node == null || node.Owner == null) return;
             CloseEditor();
@@ -358,7 +359,6 @@ namespace DevExpress.XtraTreeList
         internal void OnNodeValueChanged(TreeListNode node, TreeListColumn column, object value)
         {
             InvalidateNode(node);
-            if (CellValueChanged != null) CellValueChanged(this, new CellValueChangedEventArgs(node, column, value));
         }
 
         internal void InvalidateNode(TreeListNode node)
@@ -441,8 +441,6 @@ namespace DevExpress.XtraTreeList
             }
         }
 
-        public void RefreshDataSource() { LoadDataSource(); }
-
         #endregion
 
         #region Focus and selection
@@ -499,7 +497,7 @@ namespace DevExpress.XtraTreeList
 
         private void Grid_CurrentCellChanged(object sender, EventArgs e)
         {
-            if (syncing || grid.inMouseDown || grid.CurrentCell == null) return;
+            if (syncing || grid.inMouseDown || grid.CurrentCell == null || !grid.Focused) return;
             int row = grid.CurrentCell.RowIndex;
             if (row < 0 || row >= shown.Count) return;
             bool ok = SetFocusedNodeCore(shown[row], true);
@@ -568,11 +566,7 @@ namespace DevExpress.XtraTreeList
 
         private void ToggleCheck(TreeListNode node)
         {
-            CheckState next = node.CheckState == CheckState.Checked ? CheckState.Unchecked : CheckState.Checked;
-            CheckNodeEventArgs before = new CheckNodeEventArgs(node, node.CheckState, next);
-            if (BeforeCheckNode != null) BeforeCheckNode(this, before);
-            if (!before.CanCheck) return;
-            node.CheckState = before.State;
+            node.Checked = !node.Checked;
             if (AfterCheckNode != null) AfterCheckNode(this, new NodeEventArgs(node));
         }
 
@@ -623,7 +617,7 @@ namespace DevExpress.XtraTreeList
 
         private void ShowColumnMenu(Point pt, TreeListHitInfo hit)
         {
-            PopupMenuShowingEventArgs args = new PopupMenuShowingEventArgs(pt, hit);
+            PopupMenuShowingEventArgs args = new PopupMenuShowingEventArgs();
             if (PopupMenuShowing != null) PopupMenuShowing(this, args);
             if (!args.Allow || hit.Column == null || !hit.Column.OptionsColumn.AllowSort) return;
             TreeListColumn column = hit.Column;
@@ -642,7 +636,7 @@ namespace DevExpress.XtraTreeList
 
         internal TreeListHitTest HitTest(Point pt)
         {
-            TreeListHitTest result = new TreeListHitTest { HitInfoType = HitInfoType.None, MousePoint = pt };
+            TreeListHitTest result = new TreeListHitTest { HitInfoType = HitInfoType.None };
             Point gp = grid.PointToClient(PointToScreen(pt));
             DataGridView.HitTestInfo info = grid.HitTest(gp.X, gp.Y);
             TreeListColumn column = info.ColumnIndex >= 0 && info.ColumnIndex < gridColumns.Count ? gridColumns[info.ColumnIndex] : null;
@@ -655,7 +649,6 @@ namespace DevExpress.XtraTreeList
                     result.Column = column;
                     result.HitInfoType = HitInfoType.Cell;
                     Rectangle cell = grid.GetCellDisplayRectangle(info.ColumnIndex, info.RowIndex, false);
-                    result.Bounds = cell;
                     if (IsTreeColumn(info.ColumnIndex))
                     {
                         NodeLayout layout = CalcLayout(node, cell);
@@ -988,13 +981,9 @@ namespace DevExpress.XtraTreeList
             if (sortLock == 0 && sortedColumns.Count > 0) Sort();
         }
 
-        public void ClearSorting() { SortBy(sortedColumns.Count > 0 ? sortedColumns[0] : null, SortOrder.None); }
-
         #endregion
 
         #region In-place editing
-
-        public void ShowEditor() { if (focusedNode != null) ShowEditor(focusedNode, FocusedColumn); }
 
         private void ShowEditor(TreeListNode node, TreeListColumn column)
         {
@@ -1037,11 +1026,13 @@ namespace DevExpress.XtraTreeList
             RepositoryItemComboBox combo = item as RepositoryItemComboBox;
             if (combo != null) editor = CreateComboEditor(combo, node.GetValue(column));
             else editor = CreateTextEditor(item, node.GetValue(column), node.GetDisplayText(column));
-            editor.Bounds = cell;
-            editor.Font = FontOf(column.AppearanceCell, FontOf(Appearance.Row, Font));
-            grid.Controls.Add(editor);
-            editor.Focus();
-            if (combo != null) ((ComboBox)editor).DroppedDown = true;
+            Control created = editor;
+            created.Bounds = cell;
+            created.Font = FontOf(column.AppearanceCell, FontOf(Appearance.Row, Font));
+            Controls.Add(created);
+            created.BringToFront();
+            created.Focus();
+            if (combo != null && editor == created) ((ComboBox)created).DroppedDown = true;
         }
 
         private Control CreateComboEditor(RepositoryItemComboBox item, object value)
@@ -1119,7 +1110,7 @@ namespace DevExpress.XtraTreeList
         }
 
         /// <summary>Writes the text being edited to the node.</summary>
-        public void PostEditor()
+        private void PostEditor()
         {
             TextBox box = editor as TextBox;
             if (box == null || editNode == null) return;
@@ -1133,7 +1124,7 @@ namespace DevExpress.XtraTreeList
             if (!Equals(old, value) && !(old == null && box.Text.Length == 0)) editNode.SetValue(editColumn, value);
         }
 
-        public void CloseEditor()
+        private void CloseEditor()
         {
             Control e = editor;
             if (e == null) return;
@@ -1141,12 +1132,10 @@ namespace DevExpress.XtraTreeList
             editNode = null;
             editColumn = null;
             editItem = null;
-            grid.Controls.Remove(e);
-            BeginInvoke((MethodInvoker)e.Dispose);
+            Controls.Remove(e);
+            if (IsHandleCreated) BeginInvoke((MethodInvoker)e.Dispose); else e.Dispose();
             grid.Invalidate();
         }
-
-        public Control ActiveEditor { get { return editor; } }
 
         #endregion
 
@@ -1160,9 +1149,6 @@ namespace DevExpress.XtraTreeList
             if (updateCount == 0) RefreshLayout();
         }
 
-        public void BeginUnboundLoad() { BeginUpdate(); }
-        public void EndUnboundLoad() { EndUpdate(); }
-
         public void BeginInit() { initCount++; }
 
         public void EndInit()
@@ -1170,8 +1156,6 @@ namespace DevExpress.XtraTreeList
             if (initCount > 0) initCount--;
             if (initCount == 0) RefreshLayout();
         }
-
-        public void LayoutChanged() { RefreshLayout(); }
 
         internal void OnOptionsChanged()
         {
@@ -1291,8 +1275,7 @@ namespace DevExpress.XtraTreeList
 
         public int Count { get { return list.Count; } }
         public TreeListNode this[int index] { get { return list[index]; } }
-        public bool Contains(TreeListNode node) { return list.Contains(node); }
-        public int IndexOf(TreeListNode node) { return list.IndexOf(node); }
+        internal bool Contains(TreeListNode node) { return list.Contains(node); }
 
         /// <summary>Adds a node; without multi-selection it replaces the selected node.</summary>
         public void Add(TreeListNode node)
@@ -1303,13 +1286,7 @@ namespace DevExpress.XtraTreeList
             treeList.OnSelectionChanged();
         }
 
-        public void Add(IEnumerable<TreeListNode> nodes)
-        {
-            foreach (TreeListNode n in nodes) if (n != null && !list.Contains(n)) list.Add(n);
-            treeList.OnSelectionChanged();
-        }
-
-        public void Remove(TreeListNode node)
+        internal void Remove(TreeListNode node)
         {
             if (list.Remove(node)) treeList.OnSelectionChanged();
         }
@@ -1321,21 +1298,19 @@ namespace DevExpress.XtraTreeList
             treeList.OnSelectionChanged();
         }
 
-        public void Set(TreeListNode node)
+        internal void Set(TreeListNode node)
         {
             list.Clear();
             if (node != null) list.Add(node);
             treeList.OnSelectionChanged();
         }
 
-        public void Set(IEnumerable<TreeListNode> nodes)
+        internal void Set(IEnumerable<TreeListNode> nodes)
         {
             list.Clear();
             foreach (TreeListNode n in nodes) if (n != null && !list.Contains(n)) list.Add(n);
             treeList.OnSelectionChanged();
         }
-
-        public void SelectAll() { treeList.Selection.Set(treeList.Nodes); }
 
         internal void RemoveCore(TreeListNode node) { list.Remove(node); }
         internal void ClearCore() { list.Clear(); }

@@ -15,13 +15,11 @@ namespace DevExpress.XtraTreeList.Columns
     public class TreeListOptionsColumn
     {
         public bool AllowEdit { get; set; } = true;
-        public bool AllowFocus { get; set; } = true;
         public bool AllowMove { get; set; } = true;
         public bool AllowMoveToCustomizationForm { get; set; } = true;
         public bool AllowSize { get; set; } = true;
         public bool AllowSort { get; set; } = true;
         public bool ReadOnly { get; set; }
-        public bool ShowInCustomizationForm { get; set; } = true;
     }
 
     /// <summary>A column of a TreeList: which value of each node it shows (FieldName or its index), where and how.</summary>
@@ -45,9 +43,7 @@ namespace DevExpress.XtraTreeList.Columns
             MinWidth = 20;
         }
 
-        public TreeList TreeList { get { return treeList; } }
         public string Name { get; set; }
-        public object Tag { get; set; }
         public TreeListOptionsColumn OptionsColumn { get; private set; }
         public AppearanceObject AppearanceCell { get; private set; }
         public AppearanceObject AppearanceHeader { get; private set; }
@@ -55,11 +51,11 @@ namespace DevExpress.XtraTreeList.Columns
         public int MinWidth { get; set; }
 
         /// <summary>Position in the Columns collection; unbound node values are kept by it.</summary>
-        public int AbsoluteIndex { get { return treeList == null ? -1 : treeList.Columns.IndexOf(this); } }
+        internal int AbsoluteIndex { get { return treeList == null ? -1 : treeList.Columns.IndexOf(this); } }
 
         public string Caption { get { return caption; } set { caption = value ?? string.Empty; Changed(false); } }
         public string FieldName { get { return fieldName; } set { fieldName = value ?? string.Empty; Changed(false); } }
-        public string GetCaption() { return string.IsNullOrEmpty(caption) ? fieldName : caption; }
+        internal string GetCaption() { return string.IsNullOrEmpty(caption) ? fieldName : caption; }
 
         public int Width
         {
@@ -128,23 +124,7 @@ namespace DevExpress.XtraTreeList.Columns
             }
         }
 
-        public TreeListColumn ColumnByFieldName(string fieldName) { return this[fieldName]; }
-
-        public TreeListColumn ColumnByName(string name)
-        {
-            foreach (TreeListColumn c in this) if (c.Name == name) return c;
-            return null;
-        }
-
-        public int IndexOf(TreeListColumn column) { return List.IndexOf(column); }
-        public bool Contains(TreeListColumn column) { return List.Contains(column); }
-
-        public TreeListColumn Add()
-        {
-            TreeListColumn c = new TreeListColumn();
-            Add(c);
-            return c;
-        }
+        internal int IndexOf(TreeListColumn column) { return List.IndexOf(column); }
 
         public void Add(TreeListColumn column) { List.Add(column); }
 
@@ -154,8 +134,6 @@ namespace DevExpress.XtraTreeList.Columns
             foreach (TreeListColumn c in columns) List.Add(c);
             treeList.EndUpdate();
         }
-
-        public void Remove(TreeListColumn column) { if (List.Contains(column)) List.Remove(column); }
 
         protected override void OnInsertComplete(int index, object value)
         {

@@ -32,9 +32,8 @@ namespace DevExpress.XtraTreeList.Nodes
         public int Id { get; internal set; }
         public object Tag { get; set; }
         public TreeListNodes Nodes { get { return nodes; } }
-        public TreeListNodes Owner { get { return owner; } }
+        internal TreeListNodes Owner { get { return owner; } }
         public TreeListNode ParentNode { get { return owner == null ? null : owner.ParentNode; } }
-        public TreeListNode RootNode { get { TreeListNode n = this; while (n.ParentNode != null) n = n.ParentNode; return n; } }
         public bool HasChildren { get { return nodes.Count > 0; } }
         public int Level { get { int l = 0; for (TreeListNode p = ParentNode; p != null; p = p.ParentNode) l++; return l; } }
         public int ImageIndex { get; set; }
@@ -48,7 +47,7 @@ namespace DevExpress.XtraTreeList.Nodes
             set { CheckState = value ? CheckState.Checked : CheckState.Unchecked; }
         }
 
-        public CheckState CheckState
+        internal CheckState CheckState
         {
             get { return checkState; }
             set { if (checkState == value) return; checkState = value; Invalidate(); }
@@ -86,9 +85,6 @@ namespace DevExpress.XtraTreeList.Nodes
             get { int i = owner == null ? -1 : owner.IndexOf(this); return i >= 0 && i < owner.Count - 1 ? owner[i + 1] : null; }
         }
 
-        public TreeListNode FirstNode { get { return nodes.FirstNode; } }
-        public TreeListNode LastNode { get { return nodes.LastNode; } }
-
         public void CheckAll() { SetCheckDeep(this, CheckState.Checked); }
         public void UncheckAll() { SetCheckDeep(this, CheckState.Unchecked); }
 
@@ -99,20 +95,14 @@ namespace DevExpress.XtraTreeList.Nodes
             node.Invalidate();
         }
 
-        public void ExpandAll() { SetExpandDeep(this, true); }
-        public void CollapseAll() { SetExpandDeep(this, false); }
+        internal void ExpandAll() { SetExpandDeep(this, true); }
+        internal void CollapseAll() { SetExpandDeep(this, false); }
 
         private void SetExpandDeep(TreeListNode node, bool value)
         {
             node.expanded = value;
             foreach (TreeListNode child in node.nodes) SetExpandDeep(child, value);
             if (treeList != null) treeList.OnStructureChanged();
-        }
-
-        public object this[object columnID]
-        {
-            get { return GetValue(columnID); }
-            set { SetValue(columnID, value); }
         }
 
         /// <summary>The value of a column, given as the column itself, its position or its field name.</summary>
@@ -201,20 +191,11 @@ namespace DevExpress.XtraTreeList.Nodes
             this.parent = parent;
         }
 
-        public TreeList TreeList { get { return treeList; } }
-        public TreeListNode ParentNode { get { return parent; } }
+        internal TreeListNode ParentNode { get { return parent; } }
         public int Count { get { return list.Count; } }
         public TreeListNode this[int index] { get { return list[index]; } }
-        public TreeListNode FirstNode { get { return list.Count > 0 ? list[0] : null; } }
-        public TreeListNode LastNode { get { return list.Count > 0 ? list[list.Count - 1] : null; } }
 
-        public int IndexOf(TreeListNode node) { return list.IndexOf(node); }
-        public bool Contains(TreeListNode node) { return list.Contains(node); }
-
-        public TreeListNode Add(object nodeData)
-        {
-            return treeList.AppendNode(nodeData, parent);
-        }
+        internal int IndexOf(TreeListNode node) { return list.IndexOf(node); }
 
         internal void AddCore(TreeListNode node) { node.owner = this; list.Add(node); }
         internal void InsertCore(int index, TreeListNode node) { node.owner = this; list.Insert(Math.Max(0, Math.Min(index, list.Count)), node); }

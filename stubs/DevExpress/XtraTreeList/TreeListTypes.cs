@@ -109,10 +109,6 @@ namespace DevExpress.XtraTreeList
         public HitInfoType HitInfoType { get; internal set; }
         public TreeListNode Node { get; internal set; }
         public TreeListColumn Column { get; internal set; }
-        public Point MousePoint { get; internal set; }
-        public Rectangle Bounds { get; internal set; }
-        public bool InRow { get { return Node != null; } }
-        public bool InRowCell { get { return Node != null && Column != null && HitInfoType == HitInfoType.Cell; } }
     }
 
     public class TreeListHitTest : TreeListHitInfo
@@ -135,16 +131,6 @@ namespace DevExpress.XtraTreeList
 
     public delegate void NodeEventHandler(object sender, NodeEventArgs e);
 
-    public class CheckNodeEventArgs : NodeEventArgs
-    {
-        public CheckNodeEventArgs(TreeListNode node, CheckState prevState, CheckState state) : base(node) { PrevState = prevState; State = state; }
-        public CheckState PrevState { get; private set; }
-        public CheckState State { get; set; }
-        public bool CanCheck { get; set; } = true;
-    }
-
-    public delegate void CheckNodeEventHandler(object sender, CheckNodeEventArgs e);
-
     public class FocusedNodeChangedEventArgs : NodeEventArgs
     {
         public FocusedNodeChangedEventArgs(TreeListNode oldNode, TreeListNode node) : base(node) { OldNode = oldNode; }
@@ -161,15 +147,6 @@ namespace DevExpress.XtraTreeList
 
     public delegate void BeforeFocusNodeEventHandler(object sender, BeforeFocusNodeEventArgs e);
 
-    public class CellValueChangedEventArgs : NodeEventArgs
-    {
-        public CellValueChangedEventArgs(TreeListNode node, TreeListColumn column, object value) : base(node) { Column = column; Value = value; }
-        public TreeListColumn Column { get; private set; }
-        public object Value { get; private set; }
-    }
-
-    public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
-
     public class ColumnChangedEventArgs : EventArgs
     {
         public ColumnChangedEventArgs(TreeListColumn column) { Column = column; }
@@ -181,10 +158,8 @@ namespace DevExpress.XtraTreeList
 
     public class PopupMenuShowingEventArgs : EventArgs
     {
-        public PopupMenuShowingEventArgs(Point point, TreeListHitInfo hitInfo) { Point = point; HitInfo = hitInfo; Allow = true; }
+        public PopupMenuShowingEventArgs() { Allow = true; }
         public bool Allow { get; set; }
-        public Point Point { get; private set; }
-        public TreeListHitInfo HitInfo { get; private set; }
     }
 
     public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
@@ -212,7 +187,6 @@ namespace DevExpress.XtraTreeList
         public TreeListNode Node { get; private set; }
         public TreeListColumn Column { get; private set; }
         public string CellText { get; set; }
-        public object CellValue { get { return Node.GetValue(Column); } }
         public bool Handled { get; set; }
     }
 

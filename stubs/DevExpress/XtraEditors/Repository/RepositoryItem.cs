@@ -244,7 +244,7 @@ namespace DevExpress.XtraEditors.Repository
 
         public RepositoryItemPopupBase()
         {
-            Buttons.Add(new EditorButton(ButtonPredefines.Combo));
+            Buttons.AddDefault(new EditorButton(ButtonPredefines.Combo));
         }
 
         public AppearanceObject AppearanceDropDown { get { return appearanceDropDown; } }
