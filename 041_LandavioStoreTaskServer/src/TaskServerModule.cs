@@ -12,7 +12,6 @@ using Landavio.Store.TaskServer.Import;
 using Landavio.Store.TaskServer.ScaleDetection;
 using Landavio.Store.TaskServer.ScaleStatus;
 using Landavio.Store.TaskServer.Transmission;
-using Landavio.Store.Domain.Utility;
 
 namespace Landavio.Store.TaskServer
 {
@@ -72,6 +71,20 @@ namespace Landavio.Store.TaskServer
         public override IList<String> ListNotificationInterests()
         {
             IList<String> NotificationList = new List<String>();
+            NotificationList.Add("SCHEDULE_TRANSMISSION_TASK");
+            NotificationList.Add("OPEN_SCALE_MONITOR");
+            NotificationList.Add("CHANGE_SCALE");
+            NotificationList.Add("CANCEL_TRANSMISSION_TASK");
+            NotificationList.Add("DETECT_SCALES");
+            NotificationList.Add("IMPORT_PARSE");
+            NotificationList.Add("IMPORT_IGNORE_ERROR");
+            NotificationList.Add("IMPORT_CANCELED");
+            NotificationList.Add("EXPORT_SPLIT");
+            NotificationList.Add("EXPORT");
+            NotificationList.Add("EXPORT_CANCELLED");
+            NotificationList.Add("TRANSACTION_LOG_CONFIG");
+            NotificationList.Add("RETRIEVEDATA_CONFIG");
+            NotificationList.Add("CHANGE_SYS_KEY_CONFIG");
             return NotificationList;
         }
 
@@ -424,10 +437,18 @@ namespace Landavio.Store.TaskServer
 
         public void Start()
         {
+            ScaleKeyMonitor.Execute();
+            TransmissionTaskManager.Execute();
+            ScaleStatusMonitor.Execute();
+            SystemCleaner.Execute();
         }
 
         public void Stop()
         {
+            ScaleKeyMonitor.Dispose();
+            TransmissionTaskManager.Dispose();
+            ScaleStatusMonitor.Dispose();
+            SystemCleaner.Dispose();
         }
     }
 }

@@ -6,6 +6,7 @@ using Landavio.Store.Domain.Entity;
 using Landavio.Store.Domain.Business;
 using Landavio.Store.TaskServer.Transmission;
 using PRIRONOR.Common.Data;
+using Scale = Landavio.Store.Domain.Entity.Scale;
 
 namespace Landavio.Store.TaskServer.BatchWriter
 {

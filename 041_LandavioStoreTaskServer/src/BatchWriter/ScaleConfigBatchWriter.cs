@@ -7,6 +7,7 @@ using Landavio.Store.Domain.Business;
 using Landavio.Store.TaskServer.Transmission;
 using PRIRONOR.Common.Data;
 using Landavio.Store.Service;
+using Scale = Landavio.Store.Domain.Entity.Scale;
 
 namespace Landavio.Store.TaskServer.BatchWriter
 {

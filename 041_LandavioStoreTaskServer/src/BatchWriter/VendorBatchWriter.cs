@@ -6,6 +6,7 @@ using Landavio.Store.Domain.Business;
 using Landavio.Store.Domain.Entity;
 using Landavio.Store.TaskServer.Transmission;
 using PRIRONOR.Common.Data;
+using User = PRIRONOR.Common.Data.User;
 
 namespace Landavio.Store.TaskServer.BatchWriter
 {

@@ -10,6 +10,8 @@ namespace Landavio.Store.TaskServer.Import
     using log4net;
     using PRIRONOR.Common.Data;
     using PRIRONOR.Common.Serialization.XmlSerialize;
+    using File = System.IO.File;
+    using XmlSerialize = PRIRONOR.Common.Serialization.XmlSerialize;
 
     /// <summary>
     /// Runs the native parser selected by the import parameters and reports its progress through

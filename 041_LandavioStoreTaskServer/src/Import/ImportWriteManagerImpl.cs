@@ -13,6 +13,7 @@ namespace Landavio.Store.TaskServer.Import
     using log4net;
     using PRIRONOR.Common.Data;
     using PRIRONOR.Common.Serialization.XmlSerialize;
+    using XmlSerialize = PRIRONOR.Common.Serialization.XmlSerialize;
 
     /// <summary>
     /// Class ImportWriteManagerImpl for import write.

@@ -12,6 +12,7 @@ namespace Landavio.Store.TaskServer.Proxy
     using Landavio.Store.Domain.Business;
     using Landavio.Store.TaskServer.Dto;
     using System.Text;
+    using XmlSerialize = PRIRONOR.Common.Serialization.XmlSerialize;
 
     /// <summary>
     /// Writes one data file and one command file per scale, then a task file and a device list, and

@@ -1,9 +1,7 @@
 using System;
 using PRIRONOR.Common.Data;
-using Device = PRIRONOR.Common.Data.Device;
 using Scale = PRIRONOR.Common.Data.Scale; 
 using LandavioScale = Landavio.Store.Domain.Entity.Scale;
-using PRIRONOR.Common.Data.IP;
 
 namespace Landavio.Store.TaskServer.Proxy
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Landavio.Store.Domain.Entity;
-using Landavio.Store.TaskServer.Task;
 using PRIRONOR.Common.Data;
 using log4net;
 using Landavio.Store.Service;

@@ -6,6 +6,7 @@ using Landavio.Store.Domain.Entity;
 using PRIRONOR.Common.Data;
 using Landavio.Store.Common;
 using Landavio.Store.TaskServer.Dto;
+using Scale = Landavio.Store.Domain.Entity.Scale;
 
 namespace Landavio.Store.TaskServer.Proxy
 {

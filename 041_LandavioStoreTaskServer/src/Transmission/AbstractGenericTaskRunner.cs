@@ -21,7 +21,13 @@ namespace Landavio.Store.TaskServer.Transmission
 
         protected abstract IList<T> GetDataListToSend(TransExec exec, IDataFilter filter);
 
-        protected abstract IList<T> RetrieveDataList(IList<MTArchOneData> Data);
+        /// <summary>
+        /// Runners that never map received data back give an empty list.
+        /// </summary>
+        protected virtual IList<T> RetrieveDataList(IList<MTArchOneData> Data)
+        {
+            return new List<T>();
+        }
 
         public IScaleService ScaleService { get; set; }
 

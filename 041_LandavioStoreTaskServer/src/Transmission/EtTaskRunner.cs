@@ -6,7 +6,6 @@ using Landavio.Store.Domain.Entity;
 using log4net;
 using Landavio.Store.Domain.Filter;
 using doStore = PRIRONOR.Common.Data;
-using Landavio.Store.TaskServer.Utils;
 using Landavio.Store.Common;
 
 namespace Landavio.Store.TaskServer.Transmission{

@@ -11,7 +11,7 @@ namespace Landavio.Store.TaskServer.Transmission
         /// <summary>
         /// Only the named fields are carried over.
         /// </summary>
-        DataWrapperDto<U> Convert(T data, List<string> fields);
+        DataWrapperDto<U> Convert(T data, List<string> fields = null);
 
         DataWrapperDto<T> Convert(U data);
     }

@@ -7,6 +7,7 @@ using Landavio.Store.TaskServer.Proxy;
 using log4net;
 using PRIRONOR.Common.Data;
 using PRIRONOR.Common.Serialization;
+using Discount = Landavio.Store.Domain.Entity.Discount;
 
 namespace Landavio.Store.TaskServer.Transmission
 {

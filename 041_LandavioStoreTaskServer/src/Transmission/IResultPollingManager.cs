@@ -1,5 +1,4 @@
 using Landavio.Store.Domain.Entity;
-using Landavio.Store.TaskServer.Coordination;
 using Landavio.Store.TaskServer.Dto;
 using System.Collections.Generic;
 

@@ -2,16 +2,16 @@ using System;
 using System.Collections.Generic;
 using PRIRONOR.Common.Data;
 using Landavio.Store.Domain.Entity;
-using PRIRONOR.Common.Network;
 using PRIRONOR.Common.Serialization;
 using Landavio.Store.Service;
-using Landavio.Store.Domain.Exception;
 using Landavio.Store.Domain.Filter;
 using Landavio.Store.Domain.Business;
 using Landavio.Store.TaskServer.Proxy;
 using System.Xml.Serialization;
 using MTData = PRIRONOR.Common.Data;
 using log4net;
+using Category = Landavio.Store.Domain.Entity.Category;
+using TaxRule = Landavio.Store.Domain.Entity.TaxRule;
 
 namespace Landavio.Store.TaskServer.Transmission
 {

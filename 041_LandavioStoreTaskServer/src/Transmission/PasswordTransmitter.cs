@@ -8,12 +8,9 @@ using Landavio.Store.Domain.Entity;
 using Landavio.Store.Domain.Business;
 using Landavio.Store.Domain.Enum;
 using PRIRONOR.Common.Serialization;
-using PRIRONOR.Common.Network;
 using MTData=PRIRONOR.Common.Data;
 using TransType = Landavio.Store.Domain.Enum.TransType;
-using LandavioType = Landavio.Store.Foundation.Transmission;
 using log4net;
-using Landavio.Store.Domain.Exception;
 
 namespace Landavio.Store.TaskServer.Transmission
 {

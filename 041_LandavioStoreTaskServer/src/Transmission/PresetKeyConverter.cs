@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Landavio.Store.Domain.Entity;
 using PRIRONOR.Common.Data;
-using PRIRONOR.Common.Exceptions;
 using PRIRONOR.Common.Serialization;
 using Landavio.Store.Common;
 using Landavio.Store.Domain.Business;

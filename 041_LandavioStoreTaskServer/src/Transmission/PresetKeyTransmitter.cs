@@ -4,17 +4,14 @@
   using System.Text;
   using PRIRONOR.Common.Data;
   using Landavio.Store.Domain.Entity;
-  using Landavio.Store.Service.Scale;
   using log4net;
   using Landavio.Store.Service;
-  using Landavio.Store.Repository.Dao;
-  using Landavio.Store.Repository.Dao.Impl;
   using Landavio.Store.Foundation;
   using Landavio.Store.Domain.Filter;
-  using Landavio.Store.Domain.Foundation.Spring;
   using Landavio.Store.Domain.Business;
   using System.Xml.Serialization;
   using Landavio.Store.Desktop.Common;
+  using Scale = Landavio.Store.Domain.Entity.Scale;
 
   namespace Landavio.Store.TaskServer.Transmission{
   	/// <summary>

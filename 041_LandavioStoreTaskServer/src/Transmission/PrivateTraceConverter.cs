@@ -4,7 +4,6 @@ using Landavio.Store.Domain.Entity;
 using Landavio.Store.Domain.Business;
 using Landavio.Store.Desktop.Common;
 using PRIRONOR.Common.Data;
-using PRIRONOR.Common.Exceptions;
 using PRIRONOR.Common.Serialization;
 
 namespace Landavio.Store.TaskServer.Transmission

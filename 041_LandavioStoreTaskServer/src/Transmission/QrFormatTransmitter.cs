@@ -4,11 +4,9 @@
   using System.Text;
   using PRIRONOR.Common.Data;
   using Landavio.Store.Domain.Entity;
-  using Landavio.Store.Service.Scale;
   using log4net;
   using Landavio.Store.Service;
-  using Landavio.Store.Repository.Dao;
-  using Landavio.Store.Repository.Dao.Impl;
+  using Scale = Landavio.Store.Domain.Entity.Scale;
 
   namespace Landavio.Store.TaskServer.Transmission{
   	/// <summary>

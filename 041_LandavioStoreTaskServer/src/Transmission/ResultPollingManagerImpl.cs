@@ -16,8 +16,8 @@ using Landavio.Store.Domain.Filter;
 using System.IO;
 using Landavio.Store.Domain.Enum;
 using Landavio.Store.Desktop.Common;
-using Landavio.Store.Service.Impl;
 using Landavio.Store.TaskServer.Proxy;
+using File = System.IO.File;
 
 namespace Landavio.Store.TaskServer.Transmission
 {

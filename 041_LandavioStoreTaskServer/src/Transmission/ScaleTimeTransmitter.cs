@@ -4,14 +4,12 @@
   using System.Text;
   using PRIRONOR.Common.Data;
   using Landavio.Store.Domain.Entity;
-  using Landavio.Store.Service.Scale;
   using log4net;
   using Landavio.Store.Service;
-  using Landavio.Store.Repository.Dao;
-  using Landavio.Store.Repository.Dao.Impl;
   using Landavio.Store.Foundation;
   using System.Xml.Serialization;
   using Landavio.Store.Domain.Filter;
+  using Scale = Landavio.Store.Domain.Entity.Scale;
 
   namespace Landavio.Store.TaskServer.Transmission{
   	/// <summary>

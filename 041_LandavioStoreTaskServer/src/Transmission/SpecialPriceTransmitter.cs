@@ -4,13 +4,12 @@
   using System.Text;
   using PRIRONOR.Common.Data;
   using Landavio.Store.Domain.Entity;
-  using Landavio.Store.Service.Scale;
   using log4net;
   using Landavio.Store.Service;
-  using Landavio.Store.Repository.Dao;
-  using Landavio.Store.Repository.Dao.Impl;
   using Landavio.Store.Foundation;
   using Landavio.Store.Domain.Filter;
+  using Scale = Landavio.Store.Domain.Entity.Scale;
+  using Landavio.Store.TaskServer.Util;
 
   namespace Landavio.Store.TaskServer.Transmission{
   	/// <summary>

@@ -12,6 +12,7 @@ using Landavio.Store.Service;
 using Landavio.Store.Desktop.Common;
 using System.Security.Cryptography;
 using Landavio.Store.TaskServer.Proxy;
+using Tare = Landavio.Store.Domain.Entity.Tare;
 
 namespace Landavio.Store.TaskServer.Transmission
 {

@@ -2,10 +2,8 @@ namespace Landavio.Store.TaskServer.Transmission
 {
     using Landavio.Store.Domain.Entity;
     using Landavio.Store.Repository;
-    using Landavio.Store.Repository.Filter;
     using Landavio.Store.TaskServer.Util;
     using log4net;
-    using PRIRONOR.Common.Exceptions;
     using System;
     using System.Collections.Generic;
     using System.Linq;

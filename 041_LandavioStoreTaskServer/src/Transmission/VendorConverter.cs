@@ -4,6 +4,7 @@ using PRIRONOR.Common.Data;
 using Landavio.Store.Domain.Entity;
 using Landavio.Store.Desktop.Common;
 using Landavio.Store.Domain.Business;
+using User = PRIRONOR.Common.Data.User;
 
 namespace Landavio.Store.TaskServer.Transmission
 {
