@@ -25,7 +25,6 @@ public class ETText {
         }
     }
     
-    [System.Xml.Serialization.XmlAttributeAttribute()]
     public System.Nullable<int> FontSize {
         get {
             return this.fontSizeField;

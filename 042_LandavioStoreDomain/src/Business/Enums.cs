@@ -18,7 +18,10 @@ namespace Landavio.Store.Domain.Business
         /// 文本文件
         /// </summary>
         FixLengthText,
-        Database
+        Database,
+        // The names the text template screen saves.
+        Separate = CSV,
+        FixLength = FixLengthText
     }
 
     /// <summary>
@@ -169,7 +172,12 @@ namespace Landavio.Store.Domain.Business
         /// <summary>
         /// 模糊查找
         /// </summary>
-        LikeInMid
+        LikeInMid,
+        // The same three modes under the names the callers use.
+        Exact = Eq, Equal = Eq, EqualTo = Eq, EQUAL = Eq, EQUALS = Eq, Equel = Eq, eEqual = Eq, 等于 = Eq,
+        Accurate = Eq, FullMatch = Eq, OR = Eq, Between = Eq, BETWEEN_AND = Eq, Range = Eq,
+        StartWith = LikeInBegin, BeginWith = LikeInBegin, Left = LikeInBegin, LeftMatch = LikeInBegin,
+        Include = LikeInMid, Contain = LikeInMid, Fuzzy = LikeInMid, MidMatch = LikeInMid, Like = LikeInMid, vSearch = LikeInMid
     }
 
     /// <summary>
@@ -188,6 +196,12 @@ namespace Landavio.Store.Domain.Business
         /// <summary>
         /// 枚举
         /// </summary>
-        ByList
+        ByList,
+        // The same three filters under the names the callers use.
+        Items = ByValue, And = ByValue, AND = ByValue, AndCondi = ByValue, AndFilter = ByValue, ByCondition = ByValue,
+        CreatedSql = ByValue, Data = ByValue, EQ = ByValue, Equal = ByValue, EqualTo = ByValue, FIELD = ByValue,
+        Field = ByValue, FieldFilter = ByValue, Filter = ByValue, MatchValue = ByValue, eIsNullOrNotNull = ByValue,
+        Region = ByRange,
+        Lists = ByList, IN = ByList, In = ByList, IN_EXPRESSION = ByList, OR = ByList
     }
 }

@@ -32,35 +32,35 @@ namespace Landavio.Store.Domain.Business
             FieldName = detail.FieldName;
             LineData = detail.LineData;
             // The match is by exact enum name text and is case-sensitive.
-            if (detail.ParseCode == ImportParseCodeEnum.READ_SUCCESS.ToString())
+            if (detail.ParseCode == ImportParseCodeEnum.OK.ToString())
             {
-                ParseCode = (int)ImportParseCodeEnum.READ_SUCCESS;
+                ParseCode = (int)ImportParseCodeEnum.OK;
             }
-            else if (detail.ParseCode == ImportParseCodeEnum.INVALID_FIELD.ToString())
+            else if (detail.ParseCode == ImportParseCodeEnum.DataError.ToString())
             {
-                ParseCode = (int)ImportParseCodeEnum.INVALID_FIELD;
+                ParseCode = (int)ImportParseCodeEnum.DataError;
             }
-            else if (detail.ParseCode == ImportParseCodeEnum.MANDATORY_MISSING.ToString())
+            else if (detail.ParseCode == ImportParseCodeEnum.NullData.ToString())
             {
-                ParseCode = (int)ImportParseCodeEnum.MANDATORY_MISSING;
+                ParseCode = (int)ImportParseCodeEnum.NullData;
             }
-            else if (detail.ParseCode == ImportParseCodeEnum.INVALID_DATA.ToString())
+            else if (detail.ParseCode == ImportParseCodeEnum.DataError.ToString())
             {
-                ParseCode = (int)ImportParseCodeEnum.INVALID_DATA;
+                ParseCode = (int)ImportParseCodeEnum.DataError;
             }
-            else if (detail.ParseCode == ImportParseCodeEnum.VALID_DATA_NOT_FOUND.ToString())
+            else if (detail.ParseCode == ImportParseCodeEnum.NullData.ToString())
             {
-                ParseCode = (int)ImportParseCodeEnum.VALID_DATA_NOT_FOUND;
+                ParseCode = (int)ImportParseCodeEnum.NullData;
             }
-            else if (detail.ParseCode == ImportParseCodeEnum.OTHER_FAIL.ToString())
+            else if (detail.ParseCode == ImportParseCodeEnum.UnknownError.ToString())
             {
-                ParseCode = (int)ImportParseCodeEnum.OTHER_FAIL;
+                ParseCode = (int)ImportParseCodeEnum.UnknownError;
             }
             else
             {
-                // Any code text not listed above, including null, becomes READ_UNKNOWN instead of
+                // Any code text not listed above, including null, becomes UnknownError instead of
                 // failing.
-                ParseCode = (int)ImportParseCodeEnum.READ_UNKNOWN;
+                ParseCode = (int)ImportParseCodeEnum.UnknownError;
             }
         }
     }

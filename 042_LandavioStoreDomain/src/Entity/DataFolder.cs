@@ -82,7 +82,7 @@ namespace Landavio.Store.Domain.Entity
             {
                 // Resolves the FolderSource text against FolderSourceTypeEnum and uses Normal as
                 // the default.
-                return EnumOperator.GetSingleResEnum<FolderSourceTypeEnum>(FolderSourceTypeEnum.Normal, FolderSource);
+                return EnumOperator.GetSingleResEnum<FolderSourceTypeEnum>(FolderSourceTypeEnum.Default, FolderSource);
             }
         }
         

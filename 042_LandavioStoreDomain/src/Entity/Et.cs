@@ -117,7 +117,7 @@ namespace Landavio.Store.Domain.Entity
                 {
                     return null;
                 }
-                return Common.EnumOperator.GetSingleResEnum(Common.EtFontSizeEnum.FontSizeNorma,
+                return Common.EnumOperator.GetSingleResEnum(Common.EtFontSizeEnum.Font1,
                                                             ((Common.EtFontSizeEnum)FontSizeA.Value).ToString());
             }
         }
@@ -133,7 +133,7 @@ namespace Landavio.Store.Domain.Entity
                 {
                     return null;
                 }
-                return Common.EnumOperator.GetSingleResEnum(Common.EtFontSizeEnum.FontSizeNorma,
+                return Common.EnumOperator.GetSingleResEnum(Common.EtFontSizeEnum.Font1,
                                                             ((Common.EtFontSizeEnum)FontSizeB.Value).ToString());
             }
         }
@@ -146,7 +146,7 @@ namespace Landavio.Store.Domain.Entity
                 {
                     return null;
                 }
-                return Common.EnumOperator.GetSingleResEnum(Common.EtFontSizeEnum.FontSizeNorma,
+                return Common.EnumOperator.GetSingleResEnum(Common.EtFontSizeEnum.Font1,
                                     ((Common.EtFontSizeEnum)FontSizeC.Value).ToString());
             }
         }
@@ -159,7 +159,7 @@ namespace Landavio.Store.Domain.Entity
                 {
                     return null;
                 }
-                return Common.EnumOperator.GetSingleResEnum(Common.EtFontSizeEnum.FontSizeNorma,
+                return Common.EnumOperator.GetSingleResEnum(Common.EtFontSizeEnum.Font1,
                                     ((Common.EtFontSizeEnum)FontSizeD.Value).ToString());
             }
         }
@@ -172,7 +172,7 @@ namespace Landavio.Store.Domain.Entity
                 {
                     return null;
                 }
-                return Common.EnumOperator.GetSingleResEnum(Common.EtFontSizeEnum.FontSizeNorma,
+                return Common.EnumOperator.GetSingleResEnum(Common.EtFontSizeEnum.Font1,
                                     ((Common.EtFontSizeEnum)FontSizeE.Value).ToString());
             }
         }
@@ -185,7 +185,7 @@ namespace Landavio.Store.Domain.Entity
                 {
                     return null;
                 }
-                return Common.EnumOperator.GetSingleResEnum(Common.EtFontSizeEnum.FontSizeNorma,
+                return Common.EnumOperator.GetSingleResEnum(Common.EtFontSizeEnum.Font1,
                                     ((Common.EtFontSizeEnum)FontSizeF.Value).ToString());
             }
         }
@@ -198,7 +198,7 @@ namespace Landavio.Store.Domain.Entity
                 {
                     return null;
                 }
-                return Common.EnumOperator.GetSingleResEnum(Common.EtFontSizeEnum.FontSizeNorma,
+                return Common.EnumOperator.GetSingleResEnum(Common.EtFontSizeEnum.Font1,
                                     ((Common.EtFontSizeEnum)FontSizeG.Value).ToString());
             }
         }
@@ -211,7 +211,7 @@ namespace Landavio.Store.Domain.Entity
                 {
                     return null;
                 }
-                return Common.EnumOperator.GetSingleResEnum(Common.EtFontSizeEnum.FontSizeNorma,
+                return Common.EnumOperator.GetSingleResEnum(Common.EtFontSizeEnum.Font1,
                                     ((Common.EtFontSizeEnum)FontSizeH.Value).ToString());
             }
         }

@@ -98,7 +98,7 @@ namespace Landavio.Store.Domain.Entity
                 {
                     // Casts the stored int to TaskLogResultEnum by name and resolves its text; a
                     // number with no enum member gives its digits as the name.
-                    return EnumOperator.GetSingleResEnum<TaskLogResultEnum>(TaskLogResultEnum.SUCCESS, ((TaskLogResultEnum)Result).ToString());
+                    return EnumOperator.GetSingleResEnum<TaskLogResultEnum>(TaskLogResultEnum.Successful, ((TaskLogResultEnum)Result).ToString());
                 }
                 else
                 {
@@ -122,7 +122,7 @@ namespace Landavio.Store.Domain.Entity
                 {
                     // Same lookup for TaskResultDetailEnum; an undefined number is passed on as
                     // digits.
-                    return EnumOperator.GetSingleResEnum<TaskResultDetailEnum>(TaskResultDetailEnum.PCISPU_MISS, ((TaskResultDetailEnum)ResultDetail).ToString());
+                    return EnumOperator.GetSingleResEnum<TaskResultDetailEnum>(TaskResultDetailEnum.UnknownError, ((TaskResultDetailEnum)ResultDetail).ToString());
                 }
                 else
                 {

@@ -10,6 +10,12 @@ namespace Landavio.Store.Domain.Entity
     [Serializable]
     public class ImportTransType
     {
+        /// <summary>
+        /// Import kinds handed to the import wizard (ImportRecent.IsFromArchone).
+        /// </summary>
+        public const int Customer = 0;
+        public const int USB = 1;
+
         #region property
         public virtual string Id {get;set;}
         public virtual string ScalekeyType {get;set;}

@@ -218,7 +218,7 @@ namespace Landavio.Store.Domain.Entity
                 string temp = "";
                 // The raw string and NoPassword are passed to GetSingleResEnum together with the
                 // enum type.
-                temp = EnumOperator.GetSingleResEnum<PasswordInputTypeEnum>(PasswordInputTypeEnum.NoPassword, PasswordInputType);
+                temp = EnumOperator.GetSingleResEnum<PasswordInputTypeEnum>(PasswordInputTypeEnum.None, PasswordInputType);
                 return temp;
             }
         }
@@ -263,7 +263,7 @@ namespace Landavio.Store.Domain.Entity
 
                 // The int is cast to the enum and its name is passed on. A number with no matching
                 // member turns into its digits, for example 99 becomes "99".
-                return EnumOperator.GetSingleResEnum<DriverNameEnum>(DriverNameEnum.其他, ((DriverNameEnum)DriverName.Value).ToString());
+                return EnumOperator.GetSingleResEnum<DriverNameEnum>(DriverNameEnum.RFIDBalance, ((DriverNameEnum)DriverName.Value).ToString());
             }
         }
 
@@ -274,7 +274,7 @@ namespace Landavio.Store.Domain.Entity
             get
             {
                 string temp = "";
-                temp = EnumOperator.GetSingleResEnum<CardNoTypeEnum>(CardNoTypeEnum.优惠券, CardNoType);
+                temp = EnumOperator.GetSingleResEnum<CardNoTypeEnum>(CardNoTypeEnum.String, CardNoType);
                 return temp;
             }
         }
@@ -286,7 +286,7 @@ namespace Landavio.Store.Domain.Entity
             get
             {
                 string temp = "";
-                temp = EnumOperator.GetSingleResEnum<AmountStorageTypeEnum>(AmountStorageTypeEnum.IC卡, Storage);
+                temp = EnumOperator.GetSingleResEnum<AmountStorageTypeEnum>(AmountStorageTypeEnum.Server, Storage);
                 return temp;
             }
         }
@@ -371,7 +371,7 @@ namespace Landavio.Store.Domain.Entity
 
                 // Only values 0 and up are cast here. The name of that value, or its digits if
                 // undefined, is what the lookup receives.
-                return EnumOperator.GetSingleResEnum<AllowCancelTypeEnum>(AllowCancelTypeEnum.禁止作废, ((AllowCancelTypeEnum)AllowCancel.Value).ToString());
+                return EnumOperator.GetSingleResEnum<AllowCancelTypeEnum>(AllowCancelTypeEnum.No, ((AllowCancelTypeEnum)AllowCancel.Value).ToString());
             }
         }
 
@@ -384,7 +384,7 @@ namespace Landavio.Store.Domain.Entity
                     return null;
                 }
 
-                return EnumOperator.GetSingleResEnum<AmountInputTypeEnum>(AmountInputTypeEnum.固定金额, ((AmountInputTypeEnum)AmountInputType.Value).ToString());
+                return EnumOperator.GetSingleResEnum<AmountInputTypeEnum>(AmountInputTypeEnum.Less, ((AmountInputTypeEnum)AmountInputType.Value).ToString());
             }
         }
 
@@ -398,7 +398,7 @@ namespace Landavio.Store.Domain.Entity
                     return null;
                 }
 
-                return EnumOperator.GetSingleResEnum<DefaultAmountEnum>(DefaultAmountEnum.总表结算金额, ((DefaultAmountEnum)DefaultAmount.Value).ToString());
+                return EnumOperator.GetSingleResEnum<DefaultAmountEnum>(DefaultAmountEnum.Zero, ((DefaultAmountEnum)DefaultAmount.Value).ToString());
             }
         }
 

@@ -1714,7 +1714,7 @@ namespace Landavio.Store.Domain.Entity
             {
                 // FixWeightUnit has no normalising setter, so null or any string may reach this
                 // lookup unchanged.
-                return EnumOperator.GetSingleResEnum(FixWeightUnitEnum.Weight, FixWeightUnit);
+                return EnumOperator.GetSingleResEnum(FixWeightUnitEnum.KGM, FixWeightUnit);
             }
         }
 
@@ -2334,7 +2334,7 @@ namespace Landavio.Store.Domain.Entity
                 }
 
                 return
-                    EnumOperator.GetSingleResEnum(PromotionModeEnum.NotSetPromotionMode,
+                    EnumOperator.GetSingleResEnum(PromotionModeEnum.Disable,
                                                   ((PromotionModeEnum)PromotionModeA).ToString());
 
             }
@@ -2364,7 +2364,7 @@ namespace Landavio.Store.Domain.Entity
                 // stores empty for null, so this covers both.
                 return string.IsNullOrEmpty(PromotionTypeA)
                            ? null
-                           : EnumOperator.GetSingleResEnum(PromotionTypeEnum.NoPromotionType, PromotionTypeA);
+                           : EnumOperator.GetSingleResEnum(PromotionTypeEnum.SpecialPrice, PromotionTypeA);
 
             }
         }

@@ -143,7 +143,7 @@ namespace Landavio.Store.Domain.Entity
         {
             get
             {
-                return EnumOperator.GetSingleResEnum(PriceChangeTypeEnum.Clear, ((PriceChangeTypeEnum)ChangeType).ToString());
+                return EnumOperator.GetSingleResEnum(PriceChangeTypeEnum.PluManagement, ((PriceChangeTypeEnum)ChangeType).ToString());
             }
         }
 

@@ -10,6 +10,23 @@ namespace Landavio.Store.Domain.Entity
     public class PskKey : ICloneable
     {
         /// <summary>
+        /// PskKey.KeyType of a preset key sent to or read from a scale. Ordinary, Motion, KeyGroup
+        /// and Dept have the values of Landavio.Store.Common.PskKeyTypeEnum (Plu, Function, Page,
+        /// Department); the others follow them.
+        /// </summary>
+        public enum KeyTypesEnum
+        {
+            Ordinary = 1,
+            Motion = 3,
+            KeyGroup = 7,
+            Dept = 10,
+            NoUnitPrice = 11,
+            Intger = 12,
+            List = 13,
+            Package = 14,
+        }
+
+        /// <summary>
         /// 获取或设置键ID
         /// </summary>
         public virtual string Id {get;set;}

@@ -10,6 +10,28 @@ namespace Landavio.Store.Domain.Entity
     [Serializable]
     public class PskPage : ICloneable
     {
+        /// <summary>
+        /// PskPage.IsGroup: a page of the plan, or a group page that is only reached through a
+        /// group key and is not shown in the page list.
+        /// </summary>
+        public enum PageTypeEnum
+        {
+            Plan = 0,
+            Display = 1,
+        }
+
+        /// <summary>
+        /// PskPage.PageType of a preset page sent to a scale. The base-mode page is the common
+        /// keypad; unknown types are sent as multi pages.
+        /// </summary>
+        public enum PageTypesEnum
+        {
+            CommonKeyPad = 1,
+            Multi = 2,
+            Group = 3,
+            ScreenSave = 4,
+        }
+
         #region Field
         /// <summary>
         /// Starts as an empty list so keys can be added without a null check.

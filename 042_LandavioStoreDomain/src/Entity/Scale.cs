@@ -107,7 +107,7 @@ namespace Landavio.Store.Domain.Entity
         /// An empty RegionInfo gives an empty text without a lookup; otherwise the stored code is
         /// resolved through the region enum's resources.
         /// </summary>
-        public virtual string RegionInfo_ { get { if (string.IsNullOrEmpty(this.RegionInfo)) { return string.Empty; } return EnumOperator.GetSingleResEnum(ScaleRegionTypeEnum.GB, this.RegionInfo); } }
+        public virtual string RegionInfo_ { get { if (string.IsNullOrEmpty(this.RegionInfo)) { return string.Empty; } return EnumOperator.GetSingleResEnum(ScaleRegionTypeEnum.CIS, this.RegionInfo); } }
 
         private string lpsTps = string.Empty;
         public virtual string LpsTps
@@ -151,7 +151,7 @@ namespace Landavio.Store.Domain.Entity
         /// An empty value gives an empty text without a lookup; otherwise it is resolved through
         /// the market-type enum.
         /// </summary>
-        public virtual string OpenmarketChainstore_ { get { if (string.IsNullOrEmpty(this.OpenmarketChainstore)) { return string.Empty; } return EnumOperator.GetSingleResEnum(ScaleMarketTypeEnum.openmarket, this.OpenmarketChainstore); } }
+        public virtual string OpenmarketChainstore_ { get { if (string.IsNullOrEmpty(this.OpenmarketChainstore)) { return string.Empty; } return EnumOperator.GetSingleResEnum(ScaleMarketTypeEnum.OM, this.OpenmarketChainstore); } }
 
         public virtual string CountryInfo { get; set; }
         public virtual string ImageVersion { get; set; }

@@ -30,7 +30,7 @@ namespace Landavio.Store.Domain.Entity
             {
                 if (string.IsNullOrEmpty(RegionInfo))
                     return string.Empty;
-                return EnumOperator.GetSingleResEnum<ScaleRegionTypeEnum>(ScaleRegionTypeEnum.RegionIdCN, RegionInfo);
+                return EnumOperator.GetSingleResEnum<ScaleRegionTypeEnum>(ScaleRegionTypeEnum.CIS, RegionInfo);
             }
         }
         /// <summary>
@@ -66,7 +66,7 @@ namespace Landavio.Store.Domain.Entity
             {
                 if (string.IsNullOrEmpty(OpenmarketChainstore))
                     return string.Empty;
-                return EnumOperator.GetSingleResEnum<ScaleMarketTypeEnum>(ScaleMarketTypeEnum.OpenMarket,
+                return EnumOperator.GetSingleResEnum<ScaleMarketTypeEnum>(ScaleMarketTypeEnum.OM,
                                                                            OpenmarketChainstore);
             }
         }

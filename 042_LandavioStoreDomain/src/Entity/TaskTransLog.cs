@@ -168,7 +168,7 @@ namespace Landavio.Store.Domain.Entity
                 // The int TransType is cast to the enum and turned into its member name to look up
                 // a resource text. A value with no matching member turns into its digits instead
                 // of a name.
-                strValue = EnumOperator.GetSingleResEnum<TransmissionTypeEnum>(TransmissionTypeEnum.ResourceSetNo1,
+                strValue = EnumOperator.GetSingleResEnum<TransmissionTypeEnum>(TransmissionTypeEnum.Send,
                                                                                ((TransmissionTypeEnum)this.TransType).ToString());
                 return strValue;
             }
@@ -185,7 +185,7 @@ namespace Landavio.Store.Domain.Entity
 
                 // Result is cast to TaskResultEnum the same way. A value outside the enum is
                 // looked up by its number as text.
-                strValue = EnumOperator.GetSingleResEnum<TaskResultEnum>(TaskResultEnum.ResourceSetNo1,
+                strValue = EnumOperator.GetSingleResEnum<TaskResultEnum>(TaskResultEnum.Successful,
                                                                          ((TaskResultEnum)this.Result).ToString());
 
                 return strValue;
@@ -203,7 +203,7 @@ namespace Landavio.Store.Domain.Entity
                 if (this.ResultDetail.HasValue)
                 {
                     return EnumOperator.GetSingleResEnum<TaskResultDetailEnum>(
-                        TaskResultDetailEnum.ResourceSetNo2,
+                        TaskResultDetailEnum.UnknownError,
                         ((TaskResultDetailEnum)this.ResultDetail).ToString());
                 }
 

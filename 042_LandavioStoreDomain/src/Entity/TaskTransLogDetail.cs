@@ -102,7 +102,7 @@ namespace Landavio.Store.Domain.Entity
                 if (this.ResultDetail.HasValue)
                 {
                     return EnumOperator.GetSingleResEnum<TaskResultDetailEnum>(
-                        TaskResultDetailEnum.ResourceSetNo2,
+                        TaskResultDetailEnum.UnknownError,
                         ((TaskResultDetailEnum)this.ResultDetail).ToString());
                 }
 

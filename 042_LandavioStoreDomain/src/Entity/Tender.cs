@@ -87,8 +87,8 @@ namespace Landavio.Store.Domain.Entity
             get
             {
                 // The raw CurrencyPosition string goes to EnumOperator with
-                // CurrencyPositionTypeEnum.front as the enum type and fallback.
-                return EnumOperator.GetSingleResEnum(CurrencyPositionTypeEnum.front, CurrencyPosition);
+                // CurrencyPositionTypeEnum.Prefix as the enum type and fallback.
+                return EnumOperator.GetSingleResEnum(CurrencyPositionTypeEnum.Prefix, CurrencyPosition);
             }
         }
 

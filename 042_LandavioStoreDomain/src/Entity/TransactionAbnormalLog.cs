@@ -41,7 +41,7 @@ namespace Landavio.Store.Domain.Entity
                 // The int is cast to LogTypeEunm and its name passed on; a number with no matching
                 // member casts to its digits, for example 99 becomes "99", and the result then
                 // depends on how EnumOperator treats an unmatched name.
-                return EnumOperator.GetSingleResEnum(LogTypeEunm.unknown, ((LogTypeEunm)this.LogType).ToString());
+                return EnumOperator.GetSingleResEnum(LogTypeEunm.Details, ((LogTypeEunm)this.LogType).ToString());
             }
         }
 
@@ -103,9 +103,9 @@ namespace Landavio.Store.Domain.Entity
         {
             get
             {
-                // The same cast-then-name lookup as LogType_, with OperateTypeEunm.unknown passed
+                // The same cast-then-name lookup as LogType_, with OperateTypeEunm.Common passed
                 // as type and fallback.
-                return EnumOperator.GetSingleResEnum(OperateTypeEunm.unknown, ((OperateTypeEunm)this.OperateType).ToString());
+                return EnumOperator.GetSingleResEnum(OperateTypeEunm.Common, ((OperateTypeEunm)this.OperateType).ToString());
             }
         }
 
@@ -119,9 +119,9 @@ namespace Landavio.Store.Domain.Entity
         {
             get
             {
-                // Here the fallback member passed is SalesTypeEunm.plu rather than an unknown
+                // Here the fallback member passed is SalesTypeEunm.Common rather than an unknown
                 // member.
-                return EnumOperator.GetSingleResEnum(SalesTypeEunm.plu, ((SalesTypeEunm)this.SalesType).ToString());
+                return EnumOperator.GetSingleResEnum(SalesTypeEunm.Common, ((SalesTypeEunm)this.SalesType).ToString());
             }
         }
 
@@ -144,7 +144,7 @@ namespace Landavio.Store.Domain.Entity
                 // A null origin type shows as an empty string; it is never cast to the enum.
                 if (this.DetailsWeightOriginType != null)
                 {
-                    return EnumOperator.GetSingleResEnum(WeightOriginTypeEunm.automatic, ((WeightOriginTypeEunm)this.DetailsWeightOriginType).ToString());
+                    return EnumOperator.GetSingleResEnum(WeightOriginTypeEunm.Weigt, ((WeightOriginTypeEunm)this.DetailsWeightOriginType).ToString());
                 }
                 else
                 {
@@ -191,7 +191,7 @@ namespace Landavio.Store.Domain.Entity
                 {
                     // A null PLU type shows as an empty string; only a value is cast to
                     // PluTypeEunm.
-                    return EnumOperator.GetSingleResEnum(PluTypeEunm.general, ((PluTypeEunm)this.DetailsPluType).ToString());
+                    return EnumOperator.GetSingleResEnum(PluTypeEunm.ByWeight, ((PluTypeEunm)this.DetailsPluType).ToString());
                 }
                 else
                 {
@@ -394,8 +394,8 @@ namespace Landavio.Store.Domain.Entity
                 if (this.DetailsTareWeightType != null)
                 {
                     // A null tare type shows as an empty string; the fallback member passed is
-                    // TareWeightTypeEnum.UnKnown.
-                    return EnumOperator.GetSingleResEnum(TareWeightTypeEnum.UnKnown, ((TareWeightTypeEnum)this.DetailsTareWeightType).ToString());
+                    // TareWeightTypeEnum.NoTare.
+                    return EnumOperator.GetSingleResEnum(TareWeightTypeEnum.NoTare, ((TareWeightTypeEnum)this.DetailsTareWeightType).ToString());
                 }
                 else
                 {
@@ -477,7 +477,7 @@ namespace Landavio.Store.Domain.Entity
                 {
                     // A null discount type shows as an empty string; only a value is cast to
                     // DetailsDiscountTypeEnum.
-                    return EnumOperator.GetSingleResEnum(DetailsDiscountTypeEnum.UnKnown, ((DetailsDiscountTypeEnum)this.DetailsDiscountType).ToString());
+                    return EnumOperator.GetSingleResEnum(DetailsDiscountTypeEnum.PriceDiscountPercent, ((DetailsDiscountTypeEnum)this.DetailsDiscountType).ToString());
                 }
                 else
                 {

@@ -40,7 +40,7 @@ namespace Landavio.Store.Domain.Entity
             {
                 // The int is cast to LogTypeEunm and its name passed on; a number with no matching
                 // member casts to its digits, such as "99".
-                return EnumOperator.GetSingleResEnum(LogTypeEunm.unknown, ((LogTypeEunm)this.LogType).ToString());
+                return EnumOperator.GetSingleResEnum(LogTypeEunm.Details, ((LogTypeEunm)this.LogType).ToString());
             }
         }
 
@@ -102,9 +102,9 @@ namespace Landavio.Store.Domain.Entity
         {
             get
             {
-                // The same cast-then-name lookup, with OperateTypeEunm.unknown passed as type and
+                // The same cast-then-name lookup, with OperateTypeEunm.Common passed as type and
                 // fallback.
-                return EnumOperator.GetSingleResEnum(OperateTypeEunm.unknown, ((OperateTypeEunm)this.OperateType).ToString());
+                return EnumOperator.GetSingleResEnum(OperateTypeEunm.Common, ((OperateTypeEunm)this.OperateType).ToString());
             }
         }
 
@@ -118,8 +118,8 @@ namespace Landavio.Store.Domain.Entity
         {
             get
             {
-                // As in the abnormal log, the fallback member passed is SalesTypeEunm.plu.
-                return EnumOperator.GetSingleResEnum(SalesTypeEunm.plu, ((SalesTypeEunm)this.SalesType).ToString());
+                // As in the abnormal log, the fallback member passed is SalesTypeEunm.Common.
+                return EnumOperator.GetSingleResEnum(SalesTypeEunm.Common, ((SalesTypeEunm)this.SalesType).ToString());
             }
         }
 

@@ -20,8 +20,8 @@ namespace Landavio.Store.Domain.Entity
 
         /// <summary>
         /// Enum-coded fields expose a second, string property with a trailing underscore that turns
-        /// the stored number into display text through EnumOperator.GetSingleResEnum, passing the
-        /// enum's NotExist (or None) member as the fallback. The cast never fails, so a number with
+        /// the stored number into display text through EnumOperator.GetSingleResEnum, passing a
+        /// member of the enum for its type. The cast never fails, so a number with
         /// no matching member becomes its digits through ToString.
         /// </summary>
         public virtual string LogType_
@@ -30,7 +30,7 @@ namespace Landavio.Store.Domain.Entity
             {
                 // The cast is unchecked: a value such as 99 with no enum member yields "99" as the
                 // name, which is then looked up.
-                return EnumOperator.GetSingleResEnum(LogTypeEunm.NotExist, ((LogTypeEunm)LogType).ToString());
+                return EnumOperator.GetSingleResEnum(LogTypeEunm.Details, ((LogTypeEunm)LogType).ToString());
             }
         }
         public virtual DateTime TradeTime { get; set; }
@@ -48,7 +48,7 @@ namespace Landavio.Store.Domain.Entity
         {
             get
             {
-                return EnumOperator.GetSingleResEnum(OperateTypeEunm.NotExist, ((OperateTypeEunm)OperateType).ToString());
+                return EnumOperator.GetSingleResEnum(OperateTypeEunm.Common, ((OperateTypeEunm)OperateType).ToString());
             }
         }
         public virtual int SalesType { get; set; }
@@ -58,7 +58,7 @@ namespace Landavio.Store.Domain.Entity
         {
             get
             {
-                return EnumOperator.GetSingleResEnum(SalesTypeEunm.NotExist, ((SalesTypeEunm)SalesType).ToString());
+                return EnumOperator.GetSingleResEnum(SalesTypeEunm.Common, ((SalesTypeEunm)SalesType).ToString());
             }
         }
         public virtual string DetailsFlowNo { get; set; }
@@ -67,7 +67,7 @@ namespace Landavio.Store.Domain.Entity
 
         /// <summary>
         /// Nullable detail codes give an empty string when unset, so a grid cell shows blank
-        /// instead of a translated NotExist entry.
+        /// instead of a translated entry.
         /// </summary>
         public virtual string DetailsWeightOriginType_
         {
@@ -76,9 +76,7 @@ namespace Landavio.Store.Domain.Entity
                 string type = "";
                 if (DetailsWeightOriginType !=null)
                 {
-                    // This property passes None as the fallback member, unlike the other enum
-                    // properties, which pass NotExist.
-                    type =EnumOperator.GetSingleResEnum(WeightOriginTypeEunm.None, ((WeightOriginTypeEunm)DetailsWeightOriginType.Value).ToString());
+                    type =EnumOperator.GetSingleResEnum(WeightOriginTypeEunm.Weigt, ((WeightOriginTypeEunm)DetailsWeightOriginType.Value).ToString());
                 }
                 return type;
             }
@@ -97,7 +95,7 @@ namespace Landavio.Store.Domain.Entity
                 string type = "";
                 if (DetailsPluType != null)
                 {
-                    type = EnumOperator.GetSingleResEnum(PluTypeEunm.NotExist, ((PluTypeEunm)DetailsPluType.Value).ToString());
+                    type = EnumOperator.GetSingleResEnum(PluTypeEunm.ByWeight, ((PluTypeEunm)DetailsPluType.Value).ToString());
                 }
                 return type;
             }
@@ -219,7 +217,7 @@ namespace Landavio.Store.Domain.Entity
                 string type = "";
                 if (DetailsTareWeightType != null)
                 {
-                    type = EnumOperator.GetSingleResEnum(TareWeightTypeEnum.NotExist, ((TareWeightTypeEnum)DetailsTareWeightType.Value).ToString());
+                    type = EnumOperator.GetSingleResEnum(TareWeightTypeEnum.NoTare, ((TareWeightTypeEnum)DetailsTareWeightType.Value).ToString());
                 }
                 return type;
             }
@@ -266,7 +264,7 @@ namespace Landavio.Store.Domain.Entity
                 string type = "";
                 if (DetailsDiscountType != null)
                 {
-                    type = EnumOperator.GetSingleResEnum(DetailsDiscountTypeEnum.NotExist, ((DetailsDiscountTypeEnum)DetailsDiscountType.Value).ToString());
+                    type = EnumOperator.GetSingleResEnum(DetailsDiscountTypeEnum.PriceDiscountPercent, ((DetailsDiscountTypeEnum)DetailsDiscountType.Value).ToString());
                 }
                 return type;
             }
@@ -429,7 +427,7 @@ namespace Landavio.Store.Domain.Entity
                 string type = "";
                 if (SubtotalDiscountType != null)
                 {
-                    type = EnumOperator.GetSingleResEnum(SubtotalDiscountTypeEnum.NotExist, ((SubtotalDiscountTypeEnum)SubtotalDiscountType.Value).ToString());
+                    type = EnumOperator.GetSingleResEnum(SubtotalDiscountTypeEnum.Percent, ((SubtotalDiscountTypeEnum)SubtotalDiscountType.Value).ToString());
                 }
                 return type;
             }

@@ -130,7 +130,7 @@ namespace Landavio.Store.Domain.Entity
                     string[] pars = this.AccessDomain.Split(new char[] { '|' });
                     foreach (string str in pars)
                     {
-                        result += Common.EnumOperator.GetSingleResEnum<Common.VendorAccessDomainEnum>(Common.VendorAccessDomainEnum.Maximum, str);
+                        result += Common.EnumOperator.GetSingleResEnum<Common.VendorAccessDomainEnum>(Common.VendorAccessDomainEnum.AD1, str);
                         result += ",";
                     }
                     // Drops the comma added after the last part. The split always yields at least
