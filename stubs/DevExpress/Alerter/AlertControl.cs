@@ -17,15 +17,8 @@ namespace DevExpress.XtraBars.Alerter
             Text = text;
         }
 
-        public AlertInfo(string caption, string text, Image image) : this(caption, text)
-        {
-            Image = image;
-        }
-
         public string Caption { get; set; }
         public string Text { get; set; }
-        public Image Image { get; set; }
-        public object Tag { get; set; }
     }
 
     public class AlertControl : Component
@@ -36,23 +29,8 @@ namespace DevExpress.XtraBars.Alerter
             FormLocation = AlertFormLocation.BottomRight;
         }
 
-        public AlertControl(IContainer container) : this()
-        {
-            if (container != null) container.Add(this);
-        }
-
         public int AutoFormDelay { get; set; }
         public AlertFormLocation FormLocation { get; set; }
-
-        public void Show(Form owner, string caption, string text)
-        {
-            Show(owner, new AlertInfo(caption, text));
-        }
-
-        public void Show(Form owner, string caption, string text, Image image)
-        {
-            Show(owner, new AlertInfo(caption, text, image));
-        }
 
         /// <summary>Shows the alert window; it closes after AutoFormDelay milliseconds or on a click.</summary>
         public void Show(Form owner, AlertInfo info)
@@ -68,8 +46,6 @@ namespace DevExpress.XtraBars.Alerter
             label.Dock = DockStyle.Fill;
             label.Padding = new Padding(8);
             label.Text = info.Text ?? string.Empty;
-            label.Image = info.Image;
-            label.ImageAlign = ContentAlignment.MiddleLeft;
             label.Click += delegate { form.Close(); };
             form.Controls.Add(label);
             Rectangle area = owner != null ? Screen.FromControl(owner).WorkingArea : Screen.PrimaryScreen.WorkingArea;

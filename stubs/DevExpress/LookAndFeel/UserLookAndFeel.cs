@@ -14,19 +14,15 @@ namespace DevExpress.LookAndFeel
         {
             Style = LookAndFeelStyle.Skin;
             UseDefaultLookAndFeel = true;
-            SkinName = "DevExpress Style";
         }
 
         public static UserLookAndFeel Default { get { return defaultLookAndFeel; } }
 
         public LookAndFeelStyle Style { get; set; }
         public bool UseDefaultLookAndFeel { get; set; }
-        public bool UseWindowsXPTheme { get; set; }
-        public string SkinName { get; set; }
 
         public void SetSkinStyle(string skinName)
         {
-            SkinName = skinName;
             Style = LookAndFeelStyle.Skin;
             UseDefaultLookAndFeel = false;
         }

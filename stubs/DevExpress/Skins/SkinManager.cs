@@ -1,14 +1,11 @@
 // Stand-in for DevExpress (DevExpress.Skins, DevExpress.UserSkins): not the real library. There are no skins to
-// load; form skinning is a setting only.
+// load or register: controls draw with WinForms' own look.
 namespace DevExpress.Skins
 {
     public static class SkinManager
     {
-        public static bool AllowFormSkins { get; private set; }
-
         public static void EnableFormSkins()
         {
-            AllowFormSkins = true;
         }
     }
 }
@@ -17,11 +14,8 @@ namespace DevExpress.UserSkins
 {
     public static class BonusSkins
     {
-        public static bool Registered { get; private set; }
-
         public static void Register()
         {
-            Registered = true;
         }
     }
 }

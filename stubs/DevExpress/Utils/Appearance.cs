@@ -7,24 +7,19 @@ namespace DevExpress.Utils
 {
     public enum DefaultBoolean { True, False, Default }
 
-    public enum HorzAlignment { Default, Near, Center, Far }
-
-    public enum VertAlignment { Default, Top, Center, Bottom }
-
     public enum WordWrap { Default, Wrap, NoWrap }
 
     public enum FormatType { None, Numeric, DateTime, Custom }
 
     public class AppearanceOptions
     {
-        private bool useFont, useForeColor, useBackColor, useBorderColor, useTextOptions;
+        private bool useFont, useForeColor, useBackColor, useBorderColor;
         internal event EventHandler Changed;
 
         public bool UseFont { get { return useFont; } set { useFont = value; OnChanged(); } }
         public bool UseForeColor { get { return useForeColor; } set { useForeColor = value; OnChanged(); } }
         public bool UseBackColor { get { return useBackColor; } set { useBackColor = value; OnChanged(); } }
         public bool UseBorderColor { get { return useBorderColor; } set { useBorderColor = value; OnChanged(); } }
-        public bool UseTextOptions { get { return useTextOptions; } set { useTextOptions = value; OnChanged(); } }
 
         private void OnChanged()
         {
@@ -35,13 +30,9 @@ namespace DevExpress.Utils
     public class TextOptions
     {
         private WordWrap wordWrap;
-        private HorzAlignment hAlignment;
-        private VertAlignment vAlignment;
         internal event EventHandler Changed;
 
         public WordWrap WordWrap { get { return wordWrap; } set { wordWrap = value; OnChanged(); } }
-        public HorzAlignment HAlignment { get { return hAlignment; } set { hAlignment = value; OnChanged(); } }
-        public VertAlignment VAlignment { get { return vAlignment; } set { vAlignment = value; OnChanged(); } }
 
         private void OnChanged()
         {
@@ -54,7 +45,7 @@ namespace DevExpress.Utils
     {
         private static Font defaultFont = SystemFonts.DefaultFont;
         private Font font;
-        private Color foreColor = Color.Empty, backColor = Color.Empty, backColor2 = Color.Empty, borderColor = Color.Empty;
+        private Color foreColor = Color.Empty, backColor = Color.Empty, borderColor = Color.Empty;
         private LinearGradientMode gradientMode = LinearGradientMode.Horizontal;
         private readonly AppearanceOptions options = new AppearanceOptions();
         private readonly TextOptions textOptions = new TextOptions();
@@ -91,12 +82,6 @@ namespace DevExpress.Utils
             set { backColor = value; options.UseBackColor = !value.IsEmpty; }
         }
 
-        public Color BackColor2
-        {
-            get { return backColor2; }
-            set { backColor2 = value; OnChanged(); }
-        }
-
         public Color BorderColor
         {
             get { return borderColor; }
@@ -118,12 +103,9 @@ namespace DevExpress.Utils
             font = source.font;
             foreColor = source.foreColor;
             backColor = source.backColor;
-            backColor2 = source.backColor2;
             borderColor = source.borderColor;
             gradientMode = source.gradientMode;
             textOptions.WordWrap = source.textOptions.WordWrap;
-            textOptions.HAlignment = source.textOptions.HAlignment;
-            textOptions.VAlignment = source.textOptions.VAlignment;
             options.UseFont = source.options.UseFont;
             options.UseForeColor = source.options.UseForeColor;
             options.UseBackColor = source.options.UseBackColor;
@@ -178,12 +160,6 @@ namespace DevExpress.Utils
         }
 
         public System.Windows.Forms.Keys Key { get; private set; }
-        public bool IsExist { get { return Key != System.Windows.Forms.Keys.None; } }
-
-        public override string ToString()
-        {
-            return IsExist ? Key.ToString() : string.Empty;
-        }
     }
 
     public struct PointFloat

@@ -9,12 +9,9 @@ namespace DevExpress.Utils
 {
     public enum ToolTipLocation { Default, BottomLeft, BottomCenter, BottomRight, TopLeft, TopCenter, TopRight, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom }
 
-    public enum ToolTipType { Default, Standard, SuperTip }
-
     public class ToolTipItem
     {
         public string Text { get; set; }
-        public Image Image { get; set; }
     }
 
     public class ToolTipTitleItem : ToolTipItem
@@ -51,11 +48,6 @@ namespace DevExpress.Utils
         }
 
         public bool AutoHide { get; set; }
-        public string ToolTip { get; set; }
-        public string Title { get; set; }
-        public ToolTipLocation ToolTipLocation { get; set; }
-        public SuperToolTip SuperTip { get; set; }
-        public Control SelectedControl { get; set; }
     }
 
     /// <summary>Shows hints next to controls, over a WinForms ToolTip.</summary>
@@ -76,20 +68,11 @@ namespace DevExpress.Utils
         public bool ShowShadow { get; set; }
         public bool Rounded { get; set; }
         public int AutoPopDelay { get; set; }
-        public int InitialDelay { get { return toolTip.InitialDelay; } set { toolTip.InitialDelay = value; } }
         public bool Active { get { return toolTip.Active; } set { toolTip.Active = value; } }
 
         public ToolTipControllerShowEventArgs CreateShowArgs()
         {
             return new ToolTipControllerShowEventArgs();
-        }
-
-        public void ShowHint(ToolTipControllerShowEventArgs args)
-        {
-            if (args == null || args.SelectedControl == null) return;
-            string text = args.ToolTip;
-            if (args.SuperTip != null && string.IsNullOrEmpty(text)) text = args.SuperTip.ToolTipText;
-            ShowHint(text, args.Title, args.SelectedControl, args.ToolTipLocation);
         }
 
         /// <summary>Shows text (with an optional title) beside a control, placed as location says.</summary>
@@ -125,20 +108,10 @@ namespace DevExpress.Utils
             this.toolTip.Show(toolTip, control, at, AutoPopDelay > 0 ? AutoPopDelay : 5000);
         }
 
-        public void ShowHint(string toolTip, Control control, ToolTipLocation location)
-        {
-            ShowHint(toolTip, null, control, location);
-        }
-
         public void HideHint()
         {
             if (shownOn != null && !shownOn.IsDisposed) toolTip.Hide(shownOn);
             shownOn = null;
-        }
-
-        public void SetToolTip(Control control, string text)
-        {
-            toolTip.SetToolTip(control, text);
         }
 
         protected override void Dispose(bool disposing)
@@ -152,18 +125,6 @@ namespace DevExpress.Utils
     public class WaitDialogForm : Form
     {
         private readonly Label label = new Label();
-
-        public WaitDialogForm() : this(string.Empty, string.Empty, new Size(260, 50))
-        {
-        }
-
-        public WaitDialogForm(string caption) : this(caption, string.Empty, new Size(260, 50))
-        {
-        }
-
-        public WaitDialogForm(string caption, string title) : this(caption, title, new Size(260, 50))
-        {
-        }
 
         public WaitDialogForm(string caption, string title, Size size)
         {
@@ -179,18 +140,6 @@ namespace DevExpress.Utils
             Controls.Add(label);
             Size textSize = TextRenderer.MeasureText(label.Text ?? string.Empty, Font);
             ClientSize = new Size(Math.Max(size.Width, textSize.Width + 40), Math.Max(size.Height, textSize.Height + 20));
-        }
-
-        public string Caption
-        {
-            get { return label.Text; }
-            set { SetCaption(value); }
-        }
-
-        public void SetCaption(string caption)
-        {
-            label.Text = caption;
-            label.Refresh();
         }
 
         public new void Show()

@@ -15,20 +15,6 @@ namespace DevExpress.XtraEditors
 
     public enum PopupCloseMode { Normal, Cancel, Immediate, ButtonClick, CloseUpKey }
 
-    public class ChangingEventArgs : CancelEventArgs
-    {
-        public ChangingEventArgs(object oldValue, object newValue)
-        {
-            OldValue = oldValue;
-            NewValue = newValue;
-        }
-
-        public object OldValue { get; private set; }
-        public object NewValue { get; set; }
-    }
-
-    public delegate void ChangingEventHandler(object sender, ChangingEventArgs e);
-
     [DefaultEvent("EditValueChanged")]
     public class BaseEdit : Control, ISupportInitialize
     {
@@ -39,7 +25,6 @@ namespace DevExpress.XtraEditors
         private int lockEditValue;
 
         public event EventHandler EditValueChanged;
-        public event ChangingEventHandler EditValueChanging;
         public event EventHandler PropertiesChanged;
         public event EventHandler Modified;
 
@@ -47,7 +32,7 @@ namespace DevExpress.XtraEditors
         {
             SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             properties = CreateRepositoryItem();
-            HookProperties(properties);
+            properties.PropertiesChanged += Properties_PropertiesChanged;
         }
 
         protected virtual RepositoryItem CreateRepositoryItem()
@@ -57,23 +42,6 @@ namespace DevExpress.XtraEditors
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public RepositoryItem Properties { get { return properties; } }
-
-        public virtual string EditorTypeName { get { return properties.EditorTypeName; } }
-
-        /// <summary>Makes this editor use an item's settings and events (in-place editors share the item).</summary>
-        internal void SetProperties(RepositoryItem item)
-        {
-            if (item == null || item == properties) return;
-            properties.PropertiesChanged -= Properties_PropertiesChanged;
-            properties = item;
-            HookProperties(item);
-            Properties_PropertiesChanged(item, EventArgs.Empty);
-        }
-
-        private void HookProperties(RepositoryItem item)
-        {
-            item.PropertiesChanged += Properties_PropertiesChanged;
-        }
 
         private void Properties_PropertiesChanged(object sender, EventArgs e)
         {
@@ -87,13 +55,23 @@ namespace DevExpress.XtraEditors
         {
         }
 
+        /// <summary>Applies Properties.Appearance values that changed since last applied (Font, ForeColor set on the editor stay otherwise).</summary>
         private void ApplyAppearance()
         {
             AppearanceObject a = properties.Appearance;
-            if (a.Options.UseFont && a.FontOrNull != null && !Equals(Font, a.FontOrNull)) Font = a.FontOrNull;
-            if (a.Options.UseForeColor && !a.ForeColor.IsEmpty) ForeColor = a.ForeColor;
-            if (a.Options.UseBackColor && !a.BackColor.IsEmpty) BackColor = a.BackColor;
+            Font font = a.FontOrNull;
+            if (font != null && !Equals(font, appliedFont)) Font = font;
+            appliedFont = font;
+            Color fore = a.Options.UseForeColor ? a.ForeColor : Color.Empty;
+            if (!fore.IsEmpty && fore != appliedFore) ForeColor = fore;
+            appliedFore = fore;
+            Color back = a.Options.UseBackColor ? a.BackColor : Color.Empty;
+            if (!back.IsEmpty && back != appliedBack) BackColor = back;
+            appliedBack = back;
         }
+
+        private Font appliedFont;
+        private Color appliedFore, appliedBack;
 
         public virtual void BeginInit()
         {
@@ -115,10 +93,10 @@ namespace DevExpress.XtraEditors
             inner = control;
             control.Dock = DockStyle.Fill;
             control.KeyPress += delegate(object s, KeyPressEventArgs e) { OnKeyPress(e); properties.RaiseKeyPress(this, e); };
-            control.KeyDown += delegate(object s, KeyEventArgs e) { OnKeyDown(e); properties.RaiseKeyDown(this, e); };
-            control.KeyUp += delegate(object s, KeyEventArgs e) { OnKeyUp(e); properties.RaiseKeyUp(this, e); };
+            control.KeyDown += delegate(object s, KeyEventArgs e) { OnKeyDown(e); };
+            control.KeyUp += delegate(object s, KeyEventArgs e) { OnKeyUp(e); };
             control.Click += delegate(object s, EventArgs e) { OnClick(e); properties.RaiseClick(this, e); };
-            control.DoubleClick += delegate(object s, EventArgs e) { OnDoubleClick(e); properties.RaiseDoubleClick(this, e); };
+            control.DoubleClick += delegate(object s, EventArgs e) { OnDoubleClick(e); };
             control.MouseClick += delegate(object s, MouseEventArgs e) { OnMouseClick(Translate(e)); };
             control.MouseDoubleClick += delegate(object s, MouseEventArgs e) { OnMouseDoubleClick(Translate(e)); };
             control.MouseDown += delegate(object s, MouseEventArgs e) { OnMouseDown(Translate(e)); };
@@ -128,8 +106,6 @@ namespace DevExpress.XtraEditors
             control.MouseLeave += delegate(object s, EventArgs e) { OnMouseLeave(e); };
             control.GotFocus += delegate(object s, EventArgs e) { base.OnGotFocus(e); };
             control.LostFocus += delegate(object s, EventArgs e) { base.OnLostFocus(e); };
-            control.Enter += delegate(object s, EventArgs e) { properties.RaiseEnter(this, e); };
-            control.Leave += delegate(object s, EventArgs e) { properties.RaiseLeave(this, e); };
             // Mono's TextBox resets its height when its handle is made: lay it out again afterwards.
             control.HandleCreated += delegate { if (IsHandleCreated) BeginInvoke((MethodInvoker)delegate { PerformLayout(); }); };
             control.BackColor = BackColor;
@@ -185,14 +161,6 @@ namespace DevExpress.XtraEditors
 
         // ---- value ----
 
-        public bool IsModified { get; set; }
-
-        public bool ReadOnly
-        {
-            get { return properties.ReadOnly; }
-            set { properties.ReadOnly = value; }
-        }
-
         /// <summary>The edited value; setting it shows it in the inner control and raises EditValueChanged.</summary>
         [Bindable(true)]
         public virtual object EditValue
@@ -210,17 +178,6 @@ namespace DevExpress.XtraEditors
             {
                 if (showValue) ShowEditValue();
                 return;
-            }
-            if (EditValueChanging != null)
-            {
-                ChangingEventArgs ce = new ChangingEventArgs(old, value);
-                EditValueChanging(this, ce);
-                if (ce.Cancel)
-                {
-                    ShowEditValue();
-                    return;
-                }
-                value = ce.NewValue;
             }
             editValue = value;
             if (showValue) ShowEditValue();
@@ -250,21 +207,10 @@ namespace DevExpress.XtraEditors
 
         protected virtual void OnEditValueChanged()
         {
-            IsModified = true;
             if (EditValueChanged != null) EditValueChanged(this, EventArgs.Empty);
             properties.RaiseEditValueChanged(this, EventArgs.Empty);
             if (Modified != null) Modified(this, EventArgs.Empty);
             properties.RaiseModified(this, EventArgs.Empty);
-        }
-
-        public virtual bool DoValidate()
-        {
-            return true;
-        }
-
-        public virtual void Reset()
-        {
-            EditValue = null;
         }
 
         protected override Size DefaultSize

@@ -20,10 +20,6 @@ namespace DevExpress.XtraEditors.Controls
     /// <summary>A side button of a ButtonEdit-based editor.</summary>
     public class EditorButton
     {
-        public EditorButton() : this(ButtonPredefines.Ellipsis)
-        {
-        }
-
         public EditorButton(ButtonPredefines kind)
         {
             Kind = kind;
@@ -156,10 +152,6 @@ namespace DevExpress.XtraEditors.Controls
     /// <summary>An item of a combo box: a value shown by its text.</summary>
     public class ComboBoxItem
     {
-        public ComboBoxItem() : this(null)
-        {
-        }
-
         public ComboBoxItem(object value)
         {
             Value = value;
@@ -201,21 +193,6 @@ namespace DevExpress.XtraEditors.Controls
             {
                 EndUpdate();
             }
-        }
-
-        public void Insert(int index, object item)
-        {
-            List.Insert(index, item);
-        }
-
-        public void Remove(object item)
-        {
-            List.Remove(item);
-        }
-
-        public bool Contains(object item)
-        {
-            return List.Contains(item);
         }
 
         public int IndexOf(object item)
@@ -266,29 +243,9 @@ namespace DevExpress.XtraEditors.Controls
     /// <summary>An item of a checked list: a value, its description and its check state.</summary>
     public class CheckedListBoxItem
     {
-        public CheckedListBoxItem() : this(null)
-        {
-        }
-
-        public CheckedListBoxItem(object value) : this(value, null, System.Windows.Forms.CheckState.Unchecked)
-        {
-        }
-
-        public CheckedListBoxItem(object value, string description) : this(value, description, System.Windows.Forms.CheckState.Unchecked)
-        {
-        }
-
-        public CheckedListBoxItem(object value, bool isChecked)
-            : this(value, null, isChecked ? System.Windows.Forms.CheckState.Checked : System.Windows.Forms.CheckState.Unchecked)
-        {
-        }
-
-        public CheckedListBoxItem(object value, string description, System.Windows.Forms.CheckState checkState)
+        public CheckedListBoxItem(object value)
         {
             Value = value;
-            Description = description;
-            CheckState = checkState;
-            Enabled = true;
         }
 
         private System.Windows.Forms.CheckState checkState;
@@ -296,8 +253,6 @@ namespace DevExpress.XtraEditors.Controls
         internal CheckedListBoxItemCollection Owner { get; set; }
 
         public object Value { get; set; }
-        public string Description { get; set; }
-        public bool Enabled { get; set; }
 
         public System.Windows.Forms.CheckState CheckState
         {
@@ -309,11 +264,8 @@ namespace DevExpress.XtraEditors.Controls
                 if (Owner != null) Owner.OnItemChanged();
             }
         }
-        public object Tag { get; set; }
-
         public override string ToString()
         {
-            if (!string.IsNullOrEmpty(Description)) return Description;
             return Value == null ? string.Empty : Value.ToString();
         }
     }
@@ -328,21 +280,6 @@ namespace DevExpress.XtraEditors.Controls
         {
             CheckedListBoxItem item = value as CheckedListBoxItem ?? new CheckedListBoxItem(value);
             return List.Add(item);
-        }
-
-        public int Add(object value, bool isChecked)
-        {
-            return List.Add(new CheckedListBoxItem(value, isChecked));
-        }
-
-        public int Add(object value, string description)
-        {
-            return List.Add(new CheckedListBoxItem(value, description));
-        }
-
-        public void AddRange(CheckedListBoxItem[] items)
-        {
-            foreach (CheckedListBoxItem i in items) List.Add(i);
         }
 
         internal void OnItemChanged()
@@ -396,16 +333,4 @@ namespace DevExpress.XtraEditors.Controls
     }
 
     public delegate void CloseUpEventHandler(object sender, CloseUpEventArgs e);
-
-    public class ButtonPressedEventArgs : EventArgs
-    {
-        public ButtonPressedEventArgs(EditorButton button)
-        {
-            Button = button;
-        }
-
-        public EditorButton Button { get; private set; }
-    }
-
-    public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);
 }

@@ -10,8 +10,6 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
 {
-    public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
-
     /// <summary>Applies an AppearanceObject to a control now and whenever it changes.</summary>
     internal static class AppearanceBinder
     {
@@ -196,38 +194,15 @@ namespace DevExpress.XtraEditors
     public class LabelControl : Label
     {
         private readonly AppearanceObject appearance;
-        private LabelAutoSizeMode autoSizeMode = LabelAutoSizeMode.Default;
 
         public LabelControl()
         {
-            appearance = new AppearanceObject();
-            appearance.Changed += delegate { ApplyAppearance(); };
+            appearance = AppearanceBinder.Bind(this);
             AutoSize = true;
             BackColor = Color.Transparent;
         }
 
         public AppearanceObject Appearance { get { return appearance; } }
-
-        public LabelAutoSizeMode AutoSizeMode
-        {
-            get { return autoSizeMode; }
-            set
-            {
-                autoSizeMode = value;
-                AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal;
-            }
-        }
-
-        private void ApplyAppearance()
-        {
-            appearance.ApplyTo(this);
-            switch (appearance.TextOptions.HAlignment)
-            {
-                case HorzAlignment.Center: TextAlign = ContentAlignment.MiddleCenter; break;
-                case HorzAlignment.Far: TextAlign = ContentAlignment.MiddleRight; break;
-                case HorzAlignment.Near: TextAlign = ContentAlignment.MiddleLeft; break;
-            }
-        }
     }
 
     public class GroupControl : GroupBox, ISupportInitialize
@@ -245,7 +220,6 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get { return appearance; } }
         public AppearanceObject AppearanceCaption { get { return appearanceCaption; } }
         public UserLookAndFeel LookAndFeel { get { return lookAndFeel; } }
-        public bool ShowCaption { get; set; }
 
         public void BeginInit()
         {
@@ -304,12 +278,9 @@ namespace DevExpress.XtraEditors
 
         public AppearanceObject Appearance { get { return appearance; } }
         public AppearanceObject AppearanceCaption { get { return appearanceCaption; } }
-        public bool ShowCaption { get; set; }
     }
 
-    public enum SplitFixedPanel { None, Panel1, Panel2 }
-
-    /// <summary>Two panels and a splitter; SplitterPosition is the first panel's width (height when not Horizontal).</summary>
+    /// <summary>Two panels side by side and a splitter; SplitterPosition is the first panel's width.</summary>
     public class SplitContainerControl : Control, ISupportInitialize
     {
         private readonly SplitGroupPanel panel1 = new SplitGroupPanel();
@@ -317,7 +288,6 @@ namespace DevExpress.XtraEditors
         private readonly Splitter splitter = new Splitter();
         private readonly AppearanceObject appearance;
         private readonly AppearanceObject appearanceCaption = new AppearanceObject();
-        private bool horizontal = true;
         private int splitterPosition = 100;
 
         public SplitContainerControl()
@@ -328,48 +298,24 @@ namespace DevExpress.XtraEditors
             Controls.Add(panel2);
             Controls.Add(splitter);
             Controls.Add(panel1);
-            splitter.SplitterMoved += delegate { splitterPosition = horizontal ? panel1.Width : panel1.Height; };
-            Layout1();
+            panel1.Dock = DockStyle.Left;
+            panel1.Width = splitterPosition;
+            splitter.Dock = DockStyle.Left;
+            splitter.SplitterMoved += delegate { splitterPosition = panel1.Width; };
         }
 
         public SplitGroupPanel Panel1 { get { return panel1; } }
         public SplitGroupPanel Panel2 { get { return panel2; } }
         public AppearanceObject Appearance { get { return appearance; } }
         public AppearanceObject AppearanceCaption { get { return appearanceCaption; } }
-        public SplitFixedPanel FixedPanel { get; set; }
-
-        public bool Horizontal
-        {
-            get { return horizontal; }
-            set
-            {
-                horizontal = value;
-                Layout1();
-            }
-        }
-
         public int SplitterPosition
         {
             get { return splitterPosition; }
             set
             {
                 splitterPosition = value;
-                Layout1();
+                panel1.Width = value;
             }
-        }
-
-        public bool IsSplitterFixed
-        {
-            get { return !splitter.Enabled; }
-            set { splitter.Enabled = !value; }
-        }
-
-        private void Layout1()
-        {
-            panel1.Dock = horizontal ? DockStyle.Left : DockStyle.Top;
-            splitter.Dock = horizontal ? DockStyle.Left : DockStyle.Top;
-            if (horizontal) panel1.Width = splitterPosition;
-            else panel1.Height = splitterPosition;
         }
 
         public void BeginInit()
@@ -387,13 +333,11 @@ namespace DevExpress.XtraEditors
         private readonly CheckBox box = new CheckBox();
 
         public event EventHandler CheckedChanged;
-        public event EventHandler CheckStateChanged;
 
         public CheckEdit()
         {
             box.AutoSize = false;
             box.CheckedChanged += Box_CheckedChanged;
-            box.CheckStateChanged += delegate { if (CheckStateChanged != null) CheckStateChanged(this, EventArgs.Empty); };
             SetInnerControl(box);
             base.EditValue = false;
         }
@@ -425,21 +369,6 @@ namespace DevExpress.XtraEditors
         {
             get { return box.Checked; }
             set { box.Checked = value; }
-        }
-
-        public CheckState CheckState
-        {
-            get { return box.CheckState; }
-            set { box.CheckState = value; }
-        }
-
-        public override object EditValue
-        {
-            get { return base.EditValue; }
-            set
-            {
-                base.EditValue = value;
-            }
         }
 
         protected override void UpdateDisplay()
@@ -535,15 +464,7 @@ namespace DevExpress.XtraEditors
         protected override void OnPropertiesChanged()
         {
             base.OnPropertiesChanged();
-            bar.Minimum = Properties.Minimum;
-            bar.Maximum = Math.Max(Properties.Minimum, Properties.Maximum);
             UpdateDisplay();
-        }
-
-        public int Position
-        {
-            get { return bar.Value; }
-            set { EditValue = value; }
         }
 
         protected override void UpdateDisplay()
@@ -552,16 +473,6 @@ namespace DevExpress.XtraEditors
             object o = EditValue;
             if (o == null || !int.TryParse(Convert.ToString(o, System.Globalization.CultureInfo.InvariantCulture).Split('.')[0], out v)) v = bar.Minimum;
             bar.Value = Math.Max(bar.Minimum, Math.Min(bar.Maximum, v));
-        }
-
-        public void Increment(int value)
-        {
-            Position = bar.Value + value;
-        }
-
-        public void PerformStep()
-        {
-            Increment(Math.Max(1, Properties.Step));
         }
     }
 

@@ -7,8 +7,6 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraEditors
 {
-    public enum NavigatorButtonType { Custom, First, PrevPage, Prev, Next, NextPage, Last, Append, Remove, Edit, EndEdit, CancelEdit }
-
     /// <summary>A navigator button; a change of its state redraws the navigator.</summary>
     public class NavigatorButtonBase
     {
@@ -19,7 +17,6 @@ namespace DevExpress.XtraEditors
 
         internal DataNavigator Owner { get; set; }
 
-        public virtual NavigatorButtonType ButtonType { get { return NavigatorButtonType.Custom; } }
         public bool Visible { get { return visible; } set { visible = value; Changed(); } }
         public bool Enabled { get { return enabled; } set { enabled = value; Changed(); } }
         public string Hint { get { return hint; } set { hint = value ?? string.Empty; Changed(); } }
@@ -34,15 +31,10 @@ namespace DevExpress.XtraEditors
 
     public class NavigatorButton : NavigatorButtonBase
     {
-        private readonly NavigatorButtonType type;
-
-        public NavigatorButton(NavigatorButtonType type, int imageIndex)
+        public NavigatorButton(int imageIndex)
         {
-            this.type = type;
             ImageIndex = imageIndex;
         }
-
-        public override NavigatorButtonType ButtonType { get { return type; } }
     }
 
     public class NavigatorCustomButton : NavigatorButtonBase
@@ -53,7 +45,6 @@ namespace DevExpress.XtraEditors
 
         public NavigatorCustomButton(int index, int imageIndex, bool enabled, bool visible, string hint, object tag)
         {
-            Index = index;
             ImageIndex = imageIndex;
             Enabled = enabled;
             Visible = visible;
@@ -61,7 +52,6 @@ namespace DevExpress.XtraEditors
             Tag = tag;
         }
 
-        public int Index { get; set; }
     }
 
     public class NavigatorCustomButtons : CollectionBase
@@ -80,11 +70,6 @@ namespace DevExpress.XtraEditors
             NavigatorCustomButton b = new NavigatorCustomButton();
             List.Add(b);
             return b;
-        }
-
-        public void Add(NavigatorCustomButton button)
-        {
-            List.Add(button);
         }
 
         public void AddRange(NavigatorCustomButton[] buttons)
@@ -116,22 +101,22 @@ namespace DevExpress.XtraEditors
 
         internal NavigatorButtons(DataNavigator owner)
         {
-            First = Make(owner, NavigatorButtonType.First, 0);
-            PrevPage = Make(owner, NavigatorButtonType.PrevPage, 1);
-            Prev = Make(owner, NavigatorButtonType.Prev, 2);
-            Next = Make(owner, NavigatorButtonType.Next, 3);
-            NextPage = Make(owner, NavigatorButtonType.NextPage, 4);
-            Last = Make(owner, NavigatorButtonType.Last, 5);
-            Append = Make(owner, NavigatorButtonType.Append, 6);
-            Remove = Make(owner, NavigatorButtonType.Remove, 7);
-            EndEdit = Make(owner, NavigatorButtonType.EndEdit, 9);
-            CancelEdit = Make(owner, NavigatorButtonType.CancelEdit, 10);
+            First = Make(owner, 0);
+            PrevPage = Make(owner, 1);
+            Prev = Make(owner, 2);
+            Next = Make(owner, 3);
+            NextPage = Make(owner, 4);
+            Last = Make(owner, 5);
+            Append = Make(owner, 6);
+            Remove = Make(owner, 7);
+            EndEdit = Make(owner, 9);
+            CancelEdit = Make(owner, 10);
             CustomButtons = new NavigatorCustomButtons(owner);
         }
 
-        private NavigatorButton Make(DataNavigator owner, NavigatorButtonType type, int image)
+        private NavigatorButton Make(DataNavigator owner, int image)
         {
-            NavigatorButton b = new NavigatorButton(type, image);
+            NavigatorButton b = new NavigatorButton(image);
             b.Owner = owner;
             standard.Add(b);
             return b;
@@ -167,7 +152,6 @@ namespace DevExpress.XtraEditors
         }
 
         public NavigatorButtonBase Button { get; private set; }
-        public bool Handled { get; set; }
     }
 
     public delegate void NavigatorButtonClickEventHandler(object sender, NavigatorButtonClickEventArgs e);

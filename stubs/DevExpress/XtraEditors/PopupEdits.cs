@@ -19,12 +19,10 @@ namespace DevExpress.XtraEditors
         private ToolStripControlHost host;
         private Control hostedContent;
         private bool closing;
+        private bool closedByDropDown;
 
         public event EventHandler Popup;
         public event CloseUpEventHandler CloseUp;
-        public event EventHandler Closed;
-        public event CancelEventHandler QueryPopUp;
-        public event CancelEventHandler QueryCloseUp;
 
         public PopupBaseEdit()
         {
@@ -62,7 +60,6 @@ namespace DevExpress.XtraEditors
 
         protected override void OnSideButtonClick(EditorButton button)
         {
-            base.OnSideButtonClick(button);
             if (button.Kind == ButtonPredefines.Combo || button.Kind == ButtonPredefines.DropDown)
             {
                 if (IsPopupOpen) DoClosePopup(PopupCloseMode.ButtonClick);
@@ -96,12 +93,6 @@ namespace DevExpress.XtraEditors
         public virtual void ShowPopup()
         {
             if (IsPopupOpen || Properties.ReadOnly || !Enabled) return;
-            if (QueryPopUp != null)
-            {
-                CancelEventArgs ce = new CancelEventArgs();
-                QueryPopUp(this, ce);
-                if (ce.Cancel) return;
-            }
             Control content = GetPopupContent();
             if (content == null) return;
             EnsureDropDown(content);
@@ -113,8 +104,7 @@ namespace DevExpress.XtraEditors
             content.Size = size;
             host.Size = size;
             dropDown.AutoClose = Properties.CloseOnOuterMouseClick;
-            Properties.RaisePopup(this, EventArgs.Empty);
-            if (Popup != null) Popup(this, EventArgs.Empty);
+            RaisePopup();
             dropDown.Show(this, new Point(0, Height));
             content.Focus();
         }
@@ -142,6 +132,7 @@ namespace DevExpress.XtraEditors
         private void DropDown_Closing(object sender, ToolStripDropDownClosingEventArgs e)
         {
             if (closing) return;
+            PopupCloseMode mode;
             if (e.CloseReason == ToolStripDropDownCloseReason.AppClicked || e.CloseReason == ToolStripDropDownCloseReason.AppFocusChange)
             {
                 if (!Properties.CloseOnOuterMouseClick)
@@ -149,11 +140,18 @@ namespace DevExpress.XtraEditors
                     e.Cancel = true;
                     return;
                 }
-                DoClosePopup(PopupCloseMode.Immediate);
+                mode = PopupCloseMode.Immediate;
             }
-            else if (e.CloseReason == ToolStripDropDownCloseReason.Keyboard)
+            else if (e.CloseReason == ToolStripDropDownCloseReason.Keyboard) mode = PopupCloseMode.Cancel;
+            else mode = PopupCloseMode.Normal;
+            closedByDropDown = true;
+            try
             {
-                DoClosePopup(PopupCloseMode.Cancel);
+                DoClosePopup(mode);
+            }
+            finally
+            {
+                closedByDropDown = false;
             }
         }
 
@@ -163,30 +161,34 @@ namespace DevExpress.XtraEditors
             DoClosePopup(PopupCloseMode.Normal);
         }
 
-        /// <summary>Closes the drop-down dropping its value (as Esc does).</summary>
-        public void CancelPopup()
-        {
-            DoClosePopup(PopupCloseMode.Cancel);
-        }
-
         /// <summary>Closes the drop-down: raises CloseUp and takes its value unless the close cancels.</summary>
         protected virtual void DoClosePopup(PopupCloseMode closeMode)
         {
-            if (!IsPopupOpen || closing) return;
+            if (closing || dropDown == null || !(dropDown.Visible || closedByDropDown)) return;
             closing = true;
             try
             {
-                dropDown.Close();
+                if (!closedByDropDown) dropDown.Close();
+                CloseUpEventArgs args = new CloseUpEventArgs(GetPopupValue(), closeMode != PopupCloseMode.Cancel, closeMode);
+                RaiseCloseUp(args);
+                if (args.AcceptValue) AcceptPopupValue(args.Value);
             }
             finally
             {
                 closing = false;
             }
-            CloseUpEventArgs args = new CloseUpEventArgs(GetPopupValue(), closeMode != PopupCloseMode.Cancel, closeMode);
+        }
+
+        protected void RaisePopup()
+        {
+            Properties.RaisePopup(this, EventArgs.Empty);
+            if (Popup != null) Popup(this, EventArgs.Empty);
+        }
+
+        protected void RaiseCloseUp(CloseUpEventArgs args)
+        {
             Properties.RaiseCloseUp(this, args);
             if (CloseUp != null) CloseUp(this, args);
-            if (args.AcceptValue) AcceptPopupValue(args.Value);
-            if (Closed != null) Closed(this, EventArgs.Empty);
         }
 
         protected override void Dispose(bool disposing)
@@ -208,8 +210,6 @@ namespace DevExpress.XtraEditors
             Visible = false;
             BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
         }
-
-        public PopupContainerEdit OwnerEdit { get; internal set; }
 
         public void BeginInit()
         {
@@ -238,9 +238,7 @@ namespace DevExpress.XtraEditors
 
         protected override Control GetPopupContent()
         {
-            PopupContainerControl c = Properties.PopupControl;
-            if (c != null) c.OwnerEdit = this;
-            return c;
+            return Properties.PopupControl;
         }
 
         protected override object GetPopupValue()
@@ -261,7 +259,6 @@ namespace DevExpress.XtraEditors
         private int lastIndex = -1;
 
         public event EventHandler SelectedIndexChanged;
-        public event EventHandler SelectedValueChanged;
 
         public ComboBoxEdit()
         {
@@ -274,15 +271,9 @@ namespace DevExpress.XtraEditors
                     BeginInvoke((MethodInvoker)delegate { combo.DroppedDown = false; });
                     return;
                 }
-                Properties.RaisePopup(this, EventArgs.Empty);
-                RaisePopupEvent();
+                RaisePopup();
             };
-            combo.DropDownClosed += delegate
-            {
-                CloseUpEventArgs args = new CloseUpEventArgs(EditValue, true, PopupCloseMode.Normal);
-                Properties.RaiseCloseUp(this, args);
-                RaiseCloseUpEvent(args);
-            };
+            combo.DropDownClosed += delegate { RaiseCloseUp(new CloseUpEventArgs(EditValue, true, PopupCloseMode.Normal)); };
             combo.KeyPress += delegate(object s, KeyPressEventArgs e)
             {
                 if (Properties.TextEditStyle != TextEditStyles.Standard || Properties.ReadOnly) e.Handled = true;
@@ -320,29 +311,12 @@ namespace DevExpress.XtraEditors
             return x < combo.Width - SystemInformation.VerticalScrollBarWidth - 2;
         }
 
-        private event EventHandler PopupRelay;
-        private event CloseUpEventHandler CloseUpRelay;
-
-        private void RaisePopupEvent()
-        {
-            if (PopupRelay != null) PopupRelay(this, EventArgs.Empty);
-        }
-
-        private void RaiseCloseUpEvent(CloseUpEventArgs e)
-        {
-            if (CloseUpRelay != null) CloseUpRelay(this, e);
-        }
-
-        public new event EventHandler Popup { add { PopupRelay += value; } remove { PopupRelay -= value; } }
-        public new event CloseUpEventHandler CloseUp { add { CloseUpRelay += value; } remove { CloseUpRelay -= value; } }
-
         protected override void OnPropertiesChanged()
         {
             base.OnPropertiesChanged();
             if (combo == null) return;
             RepositoryItemComboBox p = Properties;
             combo.MaxLength = p.MaxLength;
-            combo.MaxDropDownItems = Math.Max(1, p.DropDownRows);
             if (!p.PopupFormSize.IsEmpty && p.PopupFormSize.Height > 0) combo.DropDownHeight = p.PopupFormSize.Height;
             if (!p.PopupFormSize.IsEmpty && p.PopupFormSize.Width > 0) combo.DropDownWidth = Math.Max(p.PopupFormSize.Width, Math.Max(1, Width));
             combo.Cursor = p.TextEditStyle == TextEditStyles.Standard ? Cursors.IBeam : Cursors.Default;
@@ -374,7 +348,8 @@ namespace DevExpress.XtraEditors
                 syncing = prev;
             }
             ShowValue();
-            CheckIndexChanged();
+            // A change of the list alone raises no SelectedIndexChanged.
+            lastIndex = SelectedIndex;
         }
 
         private bool syncing;
@@ -441,7 +416,6 @@ namespace DevExpress.XtraEditors
             lastIndex = index;
             Properties.RaiseSelectedIndexChanged(this, EventArgs.Empty);
             if (SelectedIndexChanged != null) SelectedIndexChanged(this, EventArgs.Empty);
-            if (SelectedValueChanged != null) SelectedValueChanged(this, EventArgs.Empty);
         }
 
         public override string Text
@@ -511,6 +485,7 @@ namespace DevExpress.XtraEditors
     {
         private CheckedListBox list;
         private const string SelectAllText = "(Select All)";
+        private const string Separator = ", ";
         private bool filling;
 
         public CheckedComboBoxEdit()
@@ -550,7 +525,7 @@ namespace DevExpress.XtraEditors
             {
                 list.Items.Clear();
                 if (Properties.SelectAllItemVisible)
-                    list.Items.Add(string.IsNullOrEmpty(Properties.SelectAllItemCaption) ? SelectAllText : Properties.SelectAllItemCaption, AllChecked());
+                    list.Items.Add(SelectAllText, AllChecked());
                 foreach (CheckedListBoxItem item in Properties.Items)
                     list.Items.Add(item, item.CheckState == CheckState.Checked);
             }
@@ -600,7 +575,7 @@ namespace DevExpress.XtraEditors
                 bool isChecked = list.GetItemChecked(i);
                 if (isChecked) parts.Add(list.Items[i].ToString());
             }
-            return string.Join(Properties.SeparatorChar + " ", parts.ToArray());
+            return string.Join(Separator, parts.ToArray());
         }
 
         protected override void AcceptPopupValue(object value)
@@ -624,7 +599,7 @@ namespace DevExpress.XtraEditors
             List<string> parts = new List<string>();
             foreach (CheckedListBoxItem item in Properties.Items)
                 if (item.CheckState == CheckState.Checked) parts.Add(item.ToString());
-            string text = string.Join(Properties.SeparatorChar + " ", parts.ToArray());
+            string text = string.Join(Separator, parts.ToArray());
             base.EditValue = text;
         }
 
@@ -636,7 +611,7 @@ namespace DevExpress.XtraEditors
             {
                 string s = value == null ? string.Empty : value.ToString();
                 List<string> names = new List<string>();
-                foreach (string part in s.Split(Properties.SeparatorChar)) if (part.Trim().Length > 0) names.Add(part.Trim());
+                foreach (string part in s.Split(Separator[0])) if (part.Trim().Length > 0) names.Add(part.Trim());
                 filling = true;
                 try
                 {
@@ -703,8 +678,7 @@ namespace DevExpress.XtraEditors
         }
 
         /// <summary>The date shown, or DateTime.MinValue when empty.</summary>
-        [Browsable(false)]
-        public DateTime DateTime
+        private DateTime DateTime
         {
             get
             {
@@ -713,7 +687,6 @@ namespace DevExpress.XtraEditors
                 DateTime d;
                 return TryParse(Text, out d) ? d : DateTime.MinValue;
             }
-            set { EditValue = value; }
         }
 
         private bool TryParse(string text, out DateTime value)
@@ -795,16 +768,5 @@ namespace DevExpress.XtraEditors
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public new RepositoryItemCalcEdit Properties { get { return (RepositoryItemCalcEdit)base.Properties; } }
-
-        [Browsable(false)]
-        public decimal Value
-        {
-            get
-            {
-                decimal d;
-                return decimal.TryParse(Text, NumberStyles.Number, CultureInfo.CurrentCulture, out d) ? d : 0m;
-            }
-            set { EditValue = value; }
-        }
     }
 }

@@ -116,11 +116,6 @@ namespace DevExpress.XtraEditors
             else if (InnerControl is ComboBox) ((ComboBox)InnerControl).Select(start, length);
         }
 
-        public void DeselectAll()
-        {
-            if (textBox != null) textBox.DeselectAll();
-        }
-
         public void ScrollToCaret()
         {
             if (textBox != null) textBox.ScrollToCaret();
@@ -154,36 +149,6 @@ namespace DevExpress.XtraEditors
                 if (textBox != null) textBox.SelectionLength = value;
                 else if (InnerControl is ComboBox) ((ComboBox)InnerControl).SelectionLength = value;
             }
-        }
-
-        [Browsable(false)]
-        public string SelectedText
-        {
-            get
-            {
-                if (textBox != null) return textBox.SelectedText;
-                return InnerControl is ComboBox ? ((ComboBox)InnerControl).SelectedText : string.Empty;
-            }
-            set
-            {
-                if (textBox != null) textBox.SelectedText = value;
-                else if (InnerControl is ComboBox) ((ComboBox)InnerControl).SelectedText = value;
-            }
-        }
-
-        public void Copy()
-        {
-            if (textBox != null) textBox.Copy();
-        }
-
-        public void Paste()
-        {
-            if (textBox != null) textBox.Paste();
-        }
-
-        public void Cut()
-        {
-            if (textBox != null) textBox.Cut();
         }
 
         protected override Size DefaultSize
@@ -221,15 +186,8 @@ namespace DevExpress.XtraEditors
             if (box == null) return;
             RepositoryItemMemoEdit p = Properties;
             box.AcceptsTab = p.AcceptsTab;
-            box.AcceptsReturn = p.AcceptsReturn;
             box.ScrollBars = p.ScrollBars;
             box.WordWrap = p.WordWrap && p.Appearance.TextOptions.WordWrap != DevExpress.Utils.WordWrap.NoWrap;
-        }
-
-        public string[] Lines
-        {
-            get { return TextBox.Lines; }
-            set { TextBox.Lines = value; }
         }
 
         protected override Size DefaultSize
@@ -242,8 +200,6 @@ namespace DevExpress.XtraEditors
     public class ButtonEdit : TextEdit
     {
         private readonly Panel buttonPanel = new Panel();
-
-        public event ButtonPressedEventHandler ButtonClick;
 
         public ButtonEdit()
         {
@@ -313,49 +269,9 @@ namespace DevExpress.XtraEditors
             OnSideButtonClick(eb);
         }
 
-        /// <summary>Raises ButtonClick for a side button.</summary>
+        /// <summary>What a side button does (a drop-down editor opens its drop-down).</summary>
         protected virtual void OnSideButtonClick(EditorButton button)
         {
-            ButtonPressedEventArgs args = new ButtonPressedEventArgs(button);
-            Properties.RaiseButtonClick(this, args);
-            if (ButtonClick != null) ButtonClick(this, args);
-        }
-
-        public void PerformClick(EditorButton button)
-        {
-            OnSideButtonClick(button);
-        }
-    }
-
-    /// <summary>A text editor with a link look; a click raises OpenLink.</summary>
-    public class HyperLinkEdit : ButtonEdit
-    {
-        public event EventHandler OpenLink;
-
-        public HyperLinkEdit()
-        {
-            Properties.Buttons.Clear();
-            InnerControl.ForeColor = Color.Blue;
-            InnerControl.Font = new Font(Font, FontStyle.Underline);
-            InnerControl.Cursor = Cursors.Hand;
-            InnerControl.Click += delegate
-            {
-                Properties.RaiseOpenLink(this, EventArgs.Empty);
-                if (OpenLink != null) OpenLink(this, EventArgs.Empty);
-            };
-        }
-
-        protected override RepositoryItem CreateRepositoryItem()
-        {
-            return new RepositoryItemHyperLinkEdit();
-        }
-
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public new RepositoryItemHyperLinkEdit Properties { get { return (RepositoryItemHyperLinkEdit)base.Properties; } }
-
-        protected override string GetDisplayText(object value)
-        {
-            return Properties.GetDisplayText(value);
         }
     }
 }

@@ -70,7 +70,6 @@ namespace DevExpress.XtraTab
     public class XtraTabPage : Panel
     {
         private bool pageVisible = true;
-        private bool pageEnabled = true;
         private DefaultBoolean showCloseButton = DefaultBoolean.Default;
         private Image image;
         private readonly PageAppearance appearance;
@@ -97,17 +96,6 @@ namespace DevExpress.XtraTab
             {
                 pageVisible = value;
                 if (TabControl != null) TabControl.OnPageVisibleChanged(this);
-            }
-        }
-
-        public bool PageEnabled
-        {
-            get { return pageEnabled; }
-            set
-            {
-                pageEnabled = value;
-                Enabled = value;
-                OnHeaderChanged();
             }
         }
 
@@ -168,36 +156,16 @@ namespace DevExpress.XtraTab
 
         public XtraTabPage this[int index] { get { return pages[index]; } }
 
-        public XtraTabPage Add()
-        {
-            XtraTabPage page = new XtraTabPage();
-            Add(page);
-            return page;
-        }
-
-        public XtraTabPage Add(string text)
-        {
-            XtraTabPage page = new XtraTabPage();
-            page.Text = text;
-            Add(page);
-            return page;
-        }
-
         public void Add(XtraTabPage page)
         {
-            Insert(pages.Count, page);
+            if (page == null || pages.Contains(page)) return;
+            pages.Add(page);
+            owner.OnPageAdded(page);
         }
 
         public void AddRange(XtraTabPage[] newPages)
         {
             foreach (XtraTabPage p in newPages) Add(p);
-        }
-
-        public void Insert(int index, XtraTabPage page)
-        {
-            if (page == null || pages.Contains(page)) return;
-            pages.Insert(index, page);
-            owner.OnPageAdded(page);
         }
 
         public void Remove(XtraTabPage page)
@@ -487,7 +455,7 @@ namespace DevExpress.XtraTab
                         tx += 20;
                     }
                     Rectangle textRect = new Rectangle(tx, r.Y, r.Right - tx - (ShowsClose(page) ? CloseGlyph + 4 : 0), r.Height);
-                    TextRenderer.DrawText(g, page.Text, HeaderFont(page), textRect, page.PageEnabled ? ForeColor : SystemColors.GrayText,
+                    TextRenderer.DrawText(g, page.Text, HeaderFont(page), textRect, ForeColor,
                         TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
                     if (ShowsClose(page))
                     {
@@ -517,7 +485,7 @@ namespace DevExpress.XtraTab
                 {
                     if (!kv.Value.Contains(e.Location)) continue;
                     if (kv.Key.Enabled && CustomHeaderButtonClick != null)
-                        CustomHeaderButtonClick(this, new CustomHeaderButtonEventArgs(kv.Key, selected));
+                        CustomHeaderButtonClick(this, new CustomHeaderButtonEventArgs(kv.Key));
                     base.OnMouseDown(e);
                     return;
                 }
@@ -528,7 +496,7 @@ namespace DevExpress.XtraTab
                     {
                         if (CloseButtonClick != null) CloseButtonClick(this, new ClosePageButtonEventArgs(kv.Key));
                     }
-                    else if (kv.Key.PageEnabled)
+                    else
                     {
                         Focus();
                         SelectPage(kv.Key);
@@ -543,7 +511,7 @@ namespace DevExpress.XtraTab
         public BaseTabHitInfo CalcHitInfo(Point point)
         {
             EnsureLayout();
-            BaseTabHitInfo info = new BaseTabHitInfo(point);
+            BaseTabHitInfo info = new BaseTabHitInfo();
             if (point.Y < HeaderHeight)
             {
                 foreach (KeyValuePair<CustomHeaderButton, Rectangle> kv in buttonRects)
@@ -574,14 +542,6 @@ namespace DevExpress.XtraTab.Buttons
 {
     public class CustomHeaderButton : EditorButton
     {
-        public CustomHeaderButton() : base(ButtonPredefines.Glyph)
-        {
-        }
-
-        public CustomHeaderButton(ButtonPredefines kind) : base(kind)
-        {
-        }
-
         public CustomHeaderButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, ImageLocation imageLocation,
             Image image, SerializableAppearanceObject appearance, string toolTip, object tag, SuperToolTip superTip, bool enableImageTransparency)
             : base(kind, caption, width, enabled, visible, false, imageLocation, image, KeyShortcut.Empty, appearance, toolTip, tag, superTip, enableImageTransparency)
@@ -598,11 +558,6 @@ namespace DevExpress.XtraTab.Buttons
         public int Add(CustomHeaderButton button)
         {
             return List.Add(button);
-        }
-
-        public void AddRange(CustomHeaderButton[] buttons)
-        {
-            foreach (CustomHeaderButton b in buttons) List.Add(b);
         }
 
         protected override void OnInsertComplete(int index, object value)
@@ -633,13 +588,6 @@ namespace DevExpress.XtraTab.ViewInfo
 
     public class BaseTabHitInfo
     {
-        public BaseTabHitInfo(Point hitPoint)
-        {
-            HitPoint = hitPoint;
-            HitTest = XtraTabHitTest.None;
-        }
-
-        public Point HitPoint { get; private set; }
         public XtraTabHitTest HitTest { get; internal set; }
         public XtraTabPage Page { get; internal set; }
     }
@@ -656,14 +604,12 @@ namespace DevExpress.XtraTab.ViewInfo
 
     public class CustomHeaderButtonEventArgs : EventArgs
     {
-        public CustomHeaderButtonEventArgs(CustomHeaderButton button, XtraTabPage activePage)
+        public CustomHeaderButtonEventArgs(CustomHeaderButton button)
         {
             Button = button;
-            ActivePage = activePage;
         }
 
         public CustomHeaderButton Button { get; private set; }
-        public XtraTabPage ActivePage { get; private set; }
     }
 
     public delegate void CustomHeaderButtonEventHandler(object sender, CustomHeaderButtonEventArgs e);

@@ -1,6 +1,6 @@
 // Stand-in for DevExpress (DevExpress.XtraEditors.Repository: editor settings): not the real library.
 // A RepositoryItem holds an editor's settings ("Properties") and the events the editor raises; the same object
-// serves a stand-alone editor and, through CreateEditor/GetDisplayText, in-place editors of other controls.
+// serves a stand-alone editor and in-place editors of other controls (GetDisplayText, the Raise* methods).
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -30,14 +30,9 @@ namespace DevExpress.XtraEditors.Repository
         internal event EventHandler PropertiesChanged;
 
         public event KeyPressEventHandler KeyPress;
-        public event KeyEventHandler KeyDown;
-        public event KeyEventHandler KeyUp;
         public event EventHandler Click;
-        public event EventHandler DoubleClick;
         public event EventHandler Modified;
         public event EventHandler EditValueChanged;
-        public event EventHandler Enter;
-        public event EventHandler Leave;
 
         public RepositoryItem()
         {
@@ -45,7 +40,6 @@ namespace DevExpress.XtraEditors.Repository
         }
 
         public string Name { get; set; }
-        public object Tag { get; set; }
 
         public AppearanceObject Appearance { get { return appearance; } }
         public AppearanceObject AppearanceDisabled { get { return appearanceDisabled; } }
@@ -60,10 +54,6 @@ namespace DevExpress.XtraEditors.Repository
         public BorderStyles BorderStyle { get { return borderStyle; } set { borderStyle = value; OnPropertiesChanged(); } }
         public string NullText { get { return nullText; } set { nullText = value ?? string.Empty; OnPropertiesChanged(); } }
 
-        public virtual string EditorTypeName { get { return "BaseEdit"; } }
-
-        public bool IsLoading { get { return initCount > 0; } }
-
         public void BeginInit()
         {
             initCount++;
@@ -75,23 +65,6 @@ namespace DevExpress.XtraEditors.Repository
             if (initCount == 0) OnPropertiesChanged();
         }
 
-        public void BeginUpdate()
-        {
-            BeginInit();
-        }
-
-        public void EndUpdate()
-        {
-            EndInit();
-        }
-
-        /// <summary>Creates an editor that shows and edits a value with these settings (in-place editing).</summary>
-        internal virtual BaseEdit CreateEditor()
-        {
-            TextEdit edit = new TextEdit();
-            edit.SetProperties(this);
-            return edit;
-        }
 
         /// <summary>The text an editor with these settings shows for a value.</summary>
         public virtual string GetDisplayText(object editValue)
@@ -111,24 +84,9 @@ namespace DevExpress.XtraEditors.Repository
             if (KeyPress != null) KeyPress(sender, e);
         }
 
-        internal void RaiseKeyDown(object sender, KeyEventArgs e)
-        {
-            if (KeyDown != null) KeyDown(sender, e);
-        }
-
-        internal void RaiseKeyUp(object sender, KeyEventArgs e)
-        {
-            if (KeyUp != null) KeyUp(sender, e);
-        }
-
         internal void RaiseClick(object sender, EventArgs e)
         {
             if (Click != null) Click(sender, e);
-        }
-
-        internal void RaiseDoubleClick(object sender, EventArgs e)
-        {
-            if (DoubleClick != null) DoubleClick(sender, e);
         }
 
         internal void RaiseModified(object sender, EventArgs e)
@@ -139,16 +97,6 @@ namespace DevExpress.XtraEditors.Repository
         internal void RaiseEditValueChanged(object sender, EventArgs e)
         {
             if (EditValueChanged != null) EditValueChanged(sender, e);
-        }
-
-        internal void RaiseEnter(object sender, EventArgs e)
-        {
-            if (Enter != null) Enter(sender, e);
-        }
-
-        internal void RaiseLeave(object sender, EventArgs e)
-        {
-            if (Leave != null) Leave(sender, e);
         }
     }
 
@@ -168,45 +116,23 @@ namespace DevExpress.XtraEditors.Repository
         public char PasswordChar { get { return passwordChar; } set { passwordChar = value; OnPropertiesChanged(); } }
         public CharacterCasing CharacterCasing { get { return characterCasing; } set { characterCasing = value; OnPropertiesChanged(); } }
         public MaskProperties Mask { get { return mask; } }
-
-        public override string EditorTypeName { get { return "TextEdit"; } }
-
-        internal override BaseEdit CreateEditor()
-        {
-            TextEdit edit = new TextEdit();
-            edit.SetProperties(this);
-            return edit;
-        }
     }
 
     public class RepositoryItemMemoEdit : RepositoryItemTextEdit
     {
         private bool acceptsTab;
-        private bool acceptsReturn = true;
         private ScrollBars scrollBars = ScrollBars.Vertical;
         private bool wordWrap = true;
 
         public bool AcceptsTab { get { return acceptsTab; } set { acceptsTab = value; OnPropertiesChanged(); } }
-        public bool AcceptsReturn { get { return acceptsReturn; } set { acceptsReturn = value; OnPropertiesChanged(); } }
         public ScrollBars ScrollBars { get { return scrollBars; } set { scrollBars = value; OnPropertiesChanged(); } }
         public bool WordWrap { get { return wordWrap; } set { wordWrap = value; OnPropertiesChanged(); } }
-
-        public override string EditorTypeName { get { return "MemoEdit"; } }
-
-        internal override BaseEdit CreateEditor()
-        {
-            MemoEdit edit = new MemoEdit();
-            edit.SetProperties(this);
-            return edit;
-        }
     }
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
     {
         private readonly EditorButtonCollection buttons = new EditorButtonCollection();
         private TextEditStyles textEditStyle = TextEditStyles.Standard;
-
-        public event ButtonPressedEventHandler ButtonClick;
 
         public RepositoryItemButtonEdit()
         {
@@ -215,20 +141,6 @@ namespace DevExpress.XtraEditors.Repository
 
         public EditorButtonCollection Buttons { get { return buttons; } }
         public TextEditStyles TextEditStyle { get { return textEditStyle; } set { textEditStyle = value; OnPropertiesChanged(); } }
-
-        public override string EditorTypeName { get { return "ButtonEdit"; } }
-
-        internal override BaseEdit CreateEditor()
-        {
-            ButtonEdit edit = new ButtonEdit();
-            edit.SetProperties(this);
-            return edit;
-        }
-
-        internal void RaiseButtonClick(object sender, ButtonPressedEventArgs e)
-        {
-            if (ButtonClick != null) ButtonClick(sender, e);
-        }
     }
 
     public class RepositoryItemPopupBase : RepositoryItemButtonEdit
@@ -249,7 +161,6 @@ namespace DevExpress.XtraEditors.Repository
 
         public AppearanceObject AppearanceDropDown { get { return appearanceDropDown; } }
         public Size PopupFormSize { get { return popupFormSize; } set { popupFormSize = value; OnPropertiesChanged(); } }
-        public Size PopupFormMinSize { get; set; }
         public bool PopupSizeable { get { return popupSizeable; } set { popupSizeable = value; OnPropertiesChanged(); } }
         public bool CloseOnOuterMouseClick { get { return closeOnOuterMouseClick; } set { closeOnOuterMouseClick = value; } }
         public bool ShowPopupCloseButton { get { return showPopupCloseButton; } set { showPopupCloseButton = value; } }
@@ -270,10 +181,8 @@ namespace DevExpress.XtraEditors.Repository
         private readonly ComboBoxItemCollection items = new ComboBoxItemCollection();
         private bool autoComplete = true;
         private bool caseSensitiveSearch;
-        private int dropDownRows = 7;
 
         public event EventHandler SelectedIndexChanged;
-        public event EventHandler SelectedValueChanged;
 
         public RepositoryItemComboBox()
         {
@@ -283,21 +192,10 @@ namespace DevExpress.XtraEditors.Repository
         public ComboBoxItemCollection Items { get { return items; } }
         public bool AutoComplete { get { return autoComplete; } set { autoComplete = value; OnPropertiesChanged(); } }
         public bool CaseSensitiveSearch { get { return caseSensitiveSearch; } set { caseSensitiveSearch = value; } }
-        public int DropDownRows { get { return dropDownRows; } set { dropDownRows = value; OnPropertiesChanged(); } }
-
-        public override string EditorTypeName { get { return "ComboBoxEdit"; } }
-
-        internal override BaseEdit CreateEditor()
-        {
-            ComboBoxEdit edit = new ComboBoxEdit();
-            edit.SetProperties(this);
-            return edit;
-        }
 
         internal void RaiseSelectedIndexChanged(object sender, EventArgs e)
         {
             if (SelectedIndexChanged != null) SelectedIndexChanged(sender, e);
-            if (SelectedValueChanged != null) SelectedValueChanged(sender, e);
         }
     }
 
@@ -305,7 +203,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         private readonly CheckedListBoxItemCollection items = new CheckedListBoxItemCollection();
         private bool selectAllItemVisible = true;
-        private char separatorChar = ',';
 
         public RepositoryItemCheckedComboBoxEdit()
         {
@@ -314,17 +211,6 @@ namespace DevExpress.XtraEditors.Repository
 
         public CheckedListBoxItemCollection Items { get { return items; } }
         public bool SelectAllItemVisible { get { return selectAllItemVisible; } set { selectAllItemVisible = value; } }
-        public string SelectAllItemCaption { get; set; }
-        public char SeparatorChar { get { return separatorChar; } set { separatorChar = value; } }
-
-        public override string EditorTypeName { get { return "CheckedComboBoxEdit"; } }
-
-        internal override BaseEdit CreateEditor()
-        {
-            CheckedComboBoxEdit edit = new CheckedComboBoxEdit();
-            edit.SetProperties(this);
-            return edit;
-        }
     }
 
     public class RepositoryItemPopupContainerEdit : RepositoryItemPopupBase
@@ -332,15 +218,6 @@ namespace DevExpress.XtraEditors.Repository
         private PopupContainerControl popupControl;
 
         public PopupContainerControl PopupControl { get { return popupControl; } set { popupControl = value; OnPropertiesChanged(); } }
-
-        public override string EditorTypeName { get { return "PopupContainerEdit"; } }
-
-        internal override BaseEdit CreateEditor()
-        {
-            PopupContainerEdit edit = new PopupContainerEdit();
-            edit.SetProperties(this);
-            return edit;
-        }
     }
 
     /// <summary>Settings of the time part of a date editor's calendar.</summary>
@@ -353,9 +230,6 @@ namespace DevExpress.XtraEditors.Repository
 
         public KeyShortcut CloseUpKey { get; set; }
         public PopupBorderStyles PopupBorderStyle { get; set; }
-        public string EditMask { get; set; }
-
-        public override string EditorTypeName { get { return "TimeEdit"; } }
     }
 
     public class RepositoryItemDateEdit : RepositoryItemPopupBase
@@ -381,18 +255,6 @@ namespace DevExpress.XtraEditors.Repository
             set { editMask = value; OnPropertiesChanged(); }
         }
 
-        public DateTime MinValue { get; set; }
-        public DateTime MaxValue { get; set; }
-
-        public override string EditorTypeName { get { return "DateEdit"; } }
-
-        internal override BaseEdit CreateEditor()
-        {
-            DateEdit edit = new DateEdit();
-            edit.SetProperties(this);
-            return edit;
-        }
-
         public override string GetDisplayText(object editValue)
         {
             if (editValue is DateTime)
@@ -409,16 +271,6 @@ namespace DevExpress.XtraEditors.Repository
         private bool isFloatValue = true;
 
         public bool IsFloatValue { get { return isFloatValue; } set { isFloatValue = value; OnPropertiesChanged(); } }
-        public int Precision { get; set; }
-
-        public override string EditorTypeName { get { return "CalcEdit"; } }
-
-        internal override BaseEdit CreateEditor()
-        {
-            CalcEdit edit = new CalcEdit();
-            edit.SetProperties(this);
-            return edit;
-        }
     }
 
     public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit
@@ -434,17 +286,6 @@ namespace DevExpress.XtraEditors.Repository
 
         /// <summary>The link text shown in place of the value when set.</summary>
         public string Caption { get { return caption; } set { caption = value ?? string.Empty; OnPropertiesChanged(); } }
-        public Color LinkColor { get; set; }
-
-        public override string EditorTypeName { get { return "HyperLinkEdit"; } }
-
-        internal override BaseEdit CreateEditor()
-        {
-            HyperLinkEdit edit = new HyperLinkEdit();
-            edit.SetProperties(this);
-            return edit;
-        }
-
         public override string GetDisplayText(object editValue)
         {
             if (!string.IsNullOrEmpty(caption)) return caption;
@@ -471,17 +312,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool AutoWidth { get { return autoWidth; } set { autoWidth = value; OnPropertiesChanged(); } }
         public object ValueChecked { get { return valueChecked; } set { valueChecked = value; } }
         public object ValueUnchecked { get { return valueUnchecked; } set { valueUnchecked = value; } }
-        public HorzAlignment GlyphAlignment { get; set; }
-
-        public override string EditorTypeName { get { return "CheckEdit"; } }
-
-        internal override BaseEdit CreateEditor()
-        {
-            CheckEdit edit = new CheckEdit();
-            edit.SetProperties(this);
-            return edit;
-        }
-
         /// <summary>Whether a value counts as checked (true, the checked value, "1" or "true").</summary>
         internal bool IsChecked(object value)
         {
@@ -510,17 +340,6 @@ namespace DevExpress.XtraEditors.Repository
 
         public bool ShowMenu { get { return showMenu; } set { showMenu = value; } }
         public PictureSizeMode SizeMode { get { return sizeMode; } set { sizeMode = value; OnPropertiesChanged(); } }
-        public HorzAlignment PictureAlignment { get; set; }
-
-        public override string EditorTypeName { get { return "PictureEdit"; } }
-
-        internal override BaseEdit CreateEditor()
-        {
-            PictureEdit edit = new PictureEdit();
-            edit.SetProperties(this);
-            return edit;
-        }
-
         public override string GetDisplayText(object editValue)
         {
             return string.Empty;
@@ -529,22 +348,6 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemProgressBar : RepositoryItem
     {
-        private bool showTitle;
-        private int minimum;
-        private int maximum = 100;
-
-        public bool ShowTitle { get { return showTitle; } set { showTitle = value; OnPropertiesChanged(); } }
-        public int Minimum { get { return minimum; } set { minimum = value; OnPropertiesChanged(); } }
-        public int Maximum { get { return maximum; } set { maximum = value; OnPropertiesChanged(); } }
-        public int Step { get; set; }
-
-        public override string EditorTypeName { get { return "ProgressBarControl"; } }
-
-        internal override BaseEdit CreateEditor()
-        {
-            ProgressBarControl edit = new ProgressBarControl();
-            edit.SetProperties(this);
-            return edit;
-        }
+        public bool ShowTitle { get; set; }
     }
 }
