@@ -3,7 +3,7 @@ using System;
 namespace Landavio.Store.Desktop.BaseControl
 {
     /// <summary>
-    /// Receives the index of the row the action applies to.
+    /// Receives the OperateAction number of the action asked for.
     /// </summary>
     public delegate void OperateHandle(int index);
 

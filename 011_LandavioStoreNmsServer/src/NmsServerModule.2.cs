@@ -23,7 +23,7 @@ namespace Landavio.Store.NmsServer
         private static readonly ILog log = LogManager.GetLogger(typeof(NmsServerModule));
 
         /// <summary>
-        /// Nothing shown assigns this field, so Instance stays null unless it is set elsewhere.
+        /// Set in OnRegister, once the facade has registered the module.
         /// </summary>
         private static NmsServerModule m_Module = null;
         public static NmsServerModule Instance
@@ -68,6 +68,11 @@ namespace Landavio.Store.NmsServer
         public override string ModuleName
         {
             get { return "NmsServerModule"; }
+        }
+
+        public override void OnRegister()
+        {
+            m_Module = this;
         }
 
         /// <summary>

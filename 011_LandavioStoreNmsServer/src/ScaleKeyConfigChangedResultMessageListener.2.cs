@@ -94,6 +94,10 @@ namespace Landavio.Store.NmsServer
                             case "MTScaleKey.LogSettings.LogLevel":
                                 IniSetting.LogLevel = item.Value;
                                 break;
+                            case "MTScalekey.LogSettings.LogLevel":
+                                // Adds the key or overwrites an existing value.
+                                IniSetting.SystemConfigDic["_SCALEKEY_LOG_LEVEL"] = item.Value;
+                                break;
                             case "MTScaleKey.UserSettings.DecimalDigits":
                                 // Bad text yields 0 decimal digits, not 2.
                                 int price_digits = 2;

@@ -180,14 +180,21 @@ namespace Landavio.Store.NmsServer
                                 break;
 
                             case "MTScaleKey.LogSettings.LogLevel":
-                                // When the system settings dictionary is null, the level is
-                                // dropped without a log entry. Otherwise the indexer adds the key
+                                // When the system settings dictionary is null, only LogLevel
+                                // keeps the level. Otherwise the indexer adds the key
                                 // or replaces an earlier value. This only stores the text; no
                                 // logger level is changed in this method.
                                 if (IniSetting.SystemConfigDic != null)
                                 {
                                     IniSetting.SystemConfigDic["_SCALEKEY_LOG_LEVEL"] = item.Value;
                                 }
+                                IniSetting.LogLevel = item.Value;
+                                break;
+                            case "MTScaleKey.UserSettings.DecimalDigits":
+                                // Unparsable text yields 0 digits, not 2.
+                                int price_digits = 2;
+                                int.TryParse(item.Value, out price_digits);
+                                IniSetting.PriceDigist = price_digits;
                                 break;
 
                             // The Single cases below all follow one pattern. Each looks up the

@@ -7,14 +7,13 @@ using DevExpress.XtraEditors;
 using System.Windows.Forms;
 using Landavio.Store.Domain.Helper;
 using System.Reflection;
+using System.ComponentModel;
 using Landavio.Store.Common;
 using System.Drawing;
 using Landavio.Store.Service;
 using Landavio.Store.Desktop.CommonControl.Import;
-using Landavio.Store.Desktop.BaseControl.ImportHelper;
 using Landavio.Store.Desktop.Common;
 using DevExpress.Data;
-using MT.Data.Entity;
 
 namespace Landavio.Store.Desktop.CommonControl
 {
@@ -237,14 +236,15 @@ namespace Landavio.Store.Desktop.CommonControl
 
 
         /// <summary>
-        /// Returns the enum member names. lstShowValues is replaced by their translated Description
-        /// texts in the same order, falling back to the name where a member has no Description. It
-        /// is left untouched only for an enum with no members.
+        /// Returns the enum member names. lstShowValues gets their translated Description texts in
+        /// the same order, falling back to the name where a member has no Description; it is empty
+        /// for an enum with no members.
         /// </summary>
-        public static List<string> GetEnumNames(string enumType, ref List<string> lstShowValues)
+        public static List<string> GetEnumNames(string enumType, out List<string> lstShowValues)
         {
             Type type = EnumOperator.GetEnumTypeByName(enumType);
             List<string> lstValues = type.GetEnumNames().ToList();
+            lstShowValues = new List<string>();
             //多语言
             List<string> lstDescs = GetEnumDesc(type, lstValues);
             if (lstDescs != null && lstDescs.Count > 0)

@@ -1,9 +1,7 @@
 using Landavio.Store.Domain.Entity;
 using Landavio.Store.Domain;
-using Landavio.Store.Service.IService;
 using Landavio.Store.Service;
 using Landavio.Store.Desktop.Common;
-using Landavio.Store.Domain.Dto;
 using Landavio.Store.Common;
 using System.Windows.Forms;
 using Landavio.Store.Desktop.BaseControl;
@@ -11,11 +9,9 @@ using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraEditors.Repository;
 using Landavio.Store.Domain.Business;
 using System.Linq;
-using PRIRONOR.Common.Data.Newtonsoft.Serialization;
 using log4net;
 using DevExpress.Utils;
 using Landavio.Store.Desktop.CommonControl;
-using Landavio.Store.Domain.Dto.Common;
 
 namespace Landavio.Store.Desktop.CommonControl
 {

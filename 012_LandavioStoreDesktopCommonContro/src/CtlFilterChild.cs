@@ -8,19 +8,15 @@ using DevExpress.XtraEditors.Repository;
 using Landavio.Store.Domain;
 using Landavio.Store.Desktop.Common;
 using Landavio.Store.Desktop.BaseControl;
-using Landavio.Store.Domain.Dto;
-using Landavio.Store.Service.IService;
 using Landavio.Store.Service;
 using DevExpress.XtraEditors.DXErrorProvider;
 using Landavio.Store.Domain.Business;
 using Landavio.Store.Common;
-using PRIRONOR.Common.Data.Newtonsoft.Serialization;
 using log4net;
 
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 using Landavio.Store.Desktop.CommonControl;
-using Landavio.Store.Domain.Dto.Common;
 
 namespace Landavio.Store.Desktop.CommonControl
 {

@@ -10,6 +10,7 @@ using Landavio.Store.Domain.Business;
 using Landavio.Store.Domain.Filter;
 using Landavio.Store.Common;
 using Landavio.Store.Domain.Entity;
+using Scale = Landavio.Store.Domain.Entity.Scale;
 using Landavio.Store.Desktop.Common;
 using System.Drawing;
 using Landavio.Store.Domain.Nms;

@@ -10,7 +10,6 @@ using Landavio.Store.Common;
 using Landavio.Store.Desktop.BaseControl;
 using Landavio.Store.Domain.Business;
 using DevExpress.XtraEditors.DXErrorProvider;
-using MT.Data.Entity;
 using System.Linq;
 using DevExpress.Data;
 

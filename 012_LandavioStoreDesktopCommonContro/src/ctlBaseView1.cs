@@ -505,7 +505,7 @@ namespace Landavio.Store.Desktop.CommonControl
             bool bHaveMenu = false;
             foreach (Page item in lstPage)
             {
-                if (item.IsEnabled == IsEnabledEnum.IsNotEnabled)
+                if (item.IsEnabled == (short)IsEnabledEnum.IsNotEnabled)
                 {
                     continue;
                 }
@@ -1936,7 +1936,7 @@ namespace Landavio.Store.Desktop.CommonControl
             {
                 this.SendDatas();
             }
-            else if (bbi.Name == MenuFunctionEnum.DeleteInScale.ToString())
+            else if (bbi.Name == MenuFunctionEnum.DeleteScale.ToString())
             {
                 this.DeleteScale();
             }
@@ -1956,11 +1956,11 @@ namespace Landavio.Store.Desktop.CommonControl
             {
                 ExportPresetKey();
             }
-            else if (bbi.Name == MenuFunctionEnum.MotaPath.ToString())
+            else if (bbi.Name == MenuFunctionEnum.PathConfig.ToString())
             {
                 SetMotaPath();
             }
-            else if (bbi.Name == MenuFunctionEnum.MotaIP.ToString())
+            else if (bbi.Name == MenuFunctionEnum.IPConfig.ToString())
             {
                 SetMotaIP();
             }
@@ -2243,21 +2243,21 @@ namespace Landavio.Store.Desktop.CommonControl
                 string control1 = control;
                 // The default choice deletes the data in the current control string. All sends an
                 // empty string, and Area sends the range the user entered.
-                short dataSel = (short)DataSelisionEnum.DataStream;
+                short dataSel = (short)DataSelectionTypeEnum.CommaSeparatedNumber;
                 //全部
                 if (delete.GetValue() == DeleteResult.All)
                 {
                     control1 = "";
-                    dataSel = (short)DataSelisionEnum.All;
+                    dataSel = (short)DataSelectionTypeEnum.All;
                 }
                 //整批
                 else if (delete.GetValue() == DeleteResult.Area)
                 {
                     control1 = delete.GetDataRang();
-                    dataSel = (short)DataSelisionEnum.DataStreamRange;
+                    dataSel = (short)DataSelectionTypeEnum.MinusSeparatedNumber;
                 }
 
-                send.DoSend(lstScales, sendType, control1, dataSel, CommonText.GetCommonText(TextType.Delete), (short)TaskSubTypeEnum.DeleteInScale, false,
+                send.DoSend(lstScales, sendType, control1, dataSel, CommonText.GetCommonText(TextType.Delete), (short)TransmissionTypeEnum.Delete, false,
                     CommonText.GetCommonText(TextType.Delete), null);
             }
 
@@ -2301,12 +2301,12 @@ namespace Landavio.Store.Desktop.CommonControl
                 return;
             }
             string sendType = this.GetSendType();
-            short dataSel = (short)DataSelisionEnum.Selected;
+            short dataSel = (short)DataSelectionTypeEnum.CommaSeparatedId;
             // Database history always sends everything, and its send data is parsed as the folder
             // number. If that parse fails, the folder number is 0.
             if (GetModuleType() == DataTypeEnum.DataBaseHistory)
             {
-                dataSel = (short)DataSelisionEnum.All;
+                dataSel = (short)DataSelectionTypeEnum.All;
             }
             if (GetModuleType() == DataTypeEnum.PskKeyboard)
             {
@@ -2350,7 +2350,7 @@ namespace Landavio.Store.Desktop.CommonControl
                 folderNo = no;
             }
             send.DoSend(lstScales, sendType,
-                this.GetSendDatas(), dataSel, CommonText.GetCommonText(TextType.Send), (short)TaskSubTypeEnum.Send,
+                this.GetSendDatas(), dataSel, CommonText.GetCommonText(TextType.Send), (short)TransmissionTypeEnum.Send,
                 bIsEnforced, LanguageTranslate.GetText("ui_common_send"), folderNo);
         }
 
@@ -2706,7 +2706,7 @@ namespace Landavio.Store.Desktop.CommonControl
             foreach (var item in lstCheckedNodes)
             {
                 scale = this.GetTagByNode(item) as Scale;
-                if (scale == null || scale.IsEnabled == (short)IsEnabledEnum.IsNotEnabled || scale.OnlineStatus != (int)StoreConnStatusEnum.Online)
+                if (scale == null || scale.IsEnabled == (short)IsEnabledEnum.IsNotEnabled || scale.OnlineStatus != (int)ScaleOnlineStatusEnum.Online)
                 {
                     return false;
                 }
@@ -3568,12 +3568,12 @@ namespace Landavio.Store.Desktop.CommonControl
                      return;
                  }
 
-                short dataSelection = (short)DataSelisionEnum.Selected;
+                short dataSelection = (short)DataSelectionTypeEnum.CommaSeparatedId;
                 int? folderNo = null;
 
                 if (GetModuleType() == DataTypeEnum.DataBaseHistory)
                 {
-                    dataSelection = (short)DataSelisionEnum.All;
+                    dataSelection = (short)DataSelectionTypeEnum.All;
                     int no = 0;
                     int.TryParse(GetSendDatas(), out no);
                     folderNo = no;

@@ -18,9 +18,6 @@ using Landavio.Store.Common;
 using Landavio.Store.Desktop.BaseControl;
 using Landavio.Store.Desktop.Common;
 using Landavio.Store.Domain.Business;
-using Landavio.Store.Service.Facade.IService;
-using Landavio.Store.Desktop.Common.Utility;
-using Landavio.Store.Service.Utility;
 using Landavio.Store.Domain.Entity;
 
 namespace Landavio.Store.Desktop.CommonControl

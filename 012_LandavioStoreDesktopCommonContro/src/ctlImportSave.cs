@@ -67,8 +67,8 @@ namespace Landavio.Store.Desktop.CommonControl
                    string[] dataTypeArr = dataType.Split(',');
                    lblFolder1.Text = ImportHelper.TranferType(dataTypeArr[0]);
                    lblFolder2.Text = ImportHelper.TranferType(dataTypeArr[1]);
-                   cbeeFolderSelect1.Init(dataTypeArr[0], Common.FolderSourceTypeEnum.Garner.ToString());
-                   cbeeFolderSelect2.Init(dataTypeArr[1], Common.FolderSourceTypeEnum.Garner.ToString());
+                   cbeeFolderSelect1.Init(dataTypeArr[0], Store.Common.FolderSourceTypeEnum.Garner.ToString());
+                   cbeeFolderSelect2.Init(dataTypeArr[1], Store.Common.FolderSourceTypeEnum.Garner.ToString());
                    // Restoring the recent task here, after the selectors are initialised, lets the
                    // saved folder numbers find their lists.
                    if (isShowDefault && ImportHelper.m_ImportRecent != null)
@@ -80,7 +80,7 @@ namespace Landavio.Store.Desktop.CommonControl
                    ctlRedStar2.Visible = false;
                    cbeeFolderSelect2.Visible = false;
                    lblFolder1.Text = ImportHelper.TranferType(dataType);
-                   cbeeFolderSelect1.Init(dataType, Common.FolderSourceTypeEnum.Garner.ToString());
+                   cbeeFolderSelect1.Init(dataType, Store.Common.FolderSourceTypeEnum.Garner.ToString());
                    if (isShowDefault && ImportHelper.m_ImportRecent != null)
                        FillData(ImportHelper.TranferTaskImport(ImportHelper.m_ImportRecent));
                }
@@ -141,10 +141,10 @@ namespace Landavio.Store.Desktop.CommonControl
        //设置多语言
        private void SetLanguage()
        {
-           rbtnClearBefore.Text = Common.LanguageTranslate.GetText("ui_task_transtype_clear_retrieve");
+           rbtnClearBefore.Text = Store.Common.LanguageTranslate.GetText("ui_task_transtype_clear_retrieve");
 
-           rbtnUpdateAll.Text = Common.LanguageTranslate.GetText("ui_task_update_all_data");
-           rbtnUpdateChanged.Text = Common.LanguageTranslate.GetText("ui_task_update_different_records");
+           rbtnUpdateAll.Text = Store.Common.LanguageTranslate.GetText("ui_task_update_all_data");
+           rbtnUpdateChanged.Text = Store.Common.LanguageTranslate.GetText("ui_task_update_different_records");
        }
 
        /// <summary>

@@ -17,15 +17,15 @@ namespace Landavio.Store.Desktop.CommonControl
 
         public void SetExportLanguage()
         {
-            rbtnCustomerData.Text = Common.LanguageTranslate.GetText("ui_menu_item_export_customer");
-            rbtnUsbData.Text = Common.LanguageTranslate.GetText("ui_menu_item_export_usb");
+            rbtnCustomerData.Text = Store.Common.LanguageTranslate.GetText("ui_menu_item_export_customer");
+            rbtnUsbData.Text = Store.Common.LanguageTranslate.GetText("ui_menu_item_export_usb");
         }
 
         //设置多语言
         private void SetLanguage()
         {
-            rbtnCustomerData.Text = Common.LanguageTranslate.GetText("ui_menu_item_import_customer");
-            rbtnUsbData.Text = Common.LanguageTranslate.GetText("ui_menu_item_import_usb");
+            rbtnCustomerData.Text = Store.Common.LanguageTranslate.GetText("ui_menu_item_import_customer");
+            rbtnUsbData.Text = Store.Common.LanguageTranslate.GetText("ui_menu_item_import_usb");
         }
 
         /// <summary>

@@ -5,6 +5,7 @@ using PRIRONOR.Common.Data;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using File = System.IO.File;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;

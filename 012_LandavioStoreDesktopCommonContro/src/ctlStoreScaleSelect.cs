@@ -7,7 +7,6 @@ using DevExpress.XtraTreeList.Nodes;
 using Landavio.Store.Desktop.BaseControl;
 using Landavio.Store.Desktop.Common;
 using Landavio.Store.Common;
-using Landavio.Store.Domain.Query;
 using Landavio.Store.Domain.Entity;
 
 namespace Landavio.Store.Desktop.CommonControl

@@ -387,7 +387,7 @@ namespace Landavio.Store.Desktop.CommonControl
                 return;
             }
             string errorInfo = "";
-            m_dataTable = ExcelOperator.ExcelToDS(m_filePath, sheets, ref errorInfo);
+            m_dataTable = ExcelOperator.ExcelToDS(m_filePath, sheets, out errorInfo);
             if (m_dataTable == null || m_dataTable.Rows == null || m_dataTable.Rows.Count <= 0)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show(

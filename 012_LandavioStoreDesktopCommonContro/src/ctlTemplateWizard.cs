@@ -18,7 +18,6 @@ using Landavio.Store.Common;
 using DevExpress.XtraEditors;
 using PRIRONOR.Common.Serialization.XmlSerialize;
 using DevExpress.XtraBars;
-using Landavio.Store.Desktop.Common.CommonForm;
 
 namespace Landavio.Store.Desktop.CommonControl
 {

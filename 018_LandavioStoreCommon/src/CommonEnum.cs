@@ -322,7 +322,29 @@ namespace Landavio.Store.Common
         /// <summary>
         /// 之前PlayList文件
         /// </summary>
-        PLU_IMAGE_FILE = 78
+        PLU_IMAGE_FILE = 78,
+        // Content types of data folders (DataFolder.ContentType).
+        PLU_DATATYPE = 79,
+        ET_DATATYPE = 80,
+        TRACE_PRIVATE_DATATYPE = 81,
+        TRACE_PUBLIC_DATATYPE = 82,
+        // Data types of the scale key's remote data settings (ScaleKeyRemoteDataConfig.Id is the member name).
+        BasicItem = 83,
+        ExtraText = 84,
+        Tara = 85,
+        Barcode = 86,
+        User = 87,
+        Department = 88,
+        ItemGroup = 89,
+        Category = 90,
+        Discount = 91,
+        PaymentMethod = 92,
+        PrivateTraceInfo = 93,
+        PublicTraceInfo = 94,
+        TaxRule = 95,
+        FastTender = 96,
+        SpecialPrice = 97,
+        PromotionRule = 98
     }
 
     /// <summary>

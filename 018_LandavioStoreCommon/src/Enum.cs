@@ -65,7 +65,12 @@ namespace Landavio.Store.Common
 
         Etica,
 
-        bComS
+        bComS,
+        // Scale types by region, as the scale service compares them to the scale type id.
+        JAPAN, JP_QUALCOMM, Europe, Oceania, America, CHINA, S_KOREA, RUSSIAN,
+        HIGH_MARKET, HIGHMARKET_HD, HIGHMARKET_HD_PRINTER, L100, L200, SL300, SL200,
+        // Scale type ids that ScaleTypeHelper (032) groups as AcroOne or legacy.
+        CSWM, Skipper5001, bHighLegacy, bDriveLegacy, bMobileLegacy, bTwinLegacy, bComSLegacy, bComLegacy, bPlusLegacy
 
         #endregion pre-packaged scale type
     };
@@ -107,7 +112,19 @@ namespace Landavio.Store.Common
 
         Delete = 2,
 
-        All = 3
+        All = 3,
+
+        AddOrUpdScaleKeyAndCrypto = 4
+    }
+
+    /// <summary>
+    /// Scale enabled flag (Scale.IsEnabled)
+    /// </summary>
+    public enum IsEnabledEnum
+    {
+        IsNotEnabled = 0,
+
+        IsEnabled = 1
     }
 
     /// <summary>
@@ -158,7 +175,10 @@ namespace Landavio.Store.Common
         Finished = 5,
 
         [Description("ui_common_stop")]
-        Stop = 6
+        Stop = 6,
+
+        [Description("ui_enum_task_result_failed")]
+        Failed = 7
     }
 
     /// <summary>
@@ -436,7 +456,16 @@ namespace Landavio.Store.Common
         [Description("ui_enum_task_resultdetail_no_match")]
         NoneMatch = 4,
         [Description("ui_enum_task_resultdetail_middleware_need_restart")]
-        MiddlewareNeedRestart = 6
+        MiddlewareNeedRestart = 6,
+        // The import parser's return codes 1 to 24 (MTImport), and the import/export steps that have no code above.
+        ConfigFileNotFound = -301, ServerPathNotFound = -302, ImportDataTypeNotExist = -303, ImportDiskFull = -304,
+        ImportErrorLoadConfigFile = -305, ImportErrorSaveConfigFile = -306, ImportErrorLoadTemplateFile = -307,
+        ImportErrorSaveTemplateFile = -308, ImportErrorLoadSourceDataFile = -309, ImportErrorSaveResultDataFile = -310,
+        ImportErrorLoadSourceDataSchemaFile = -311, ImportErrorSaveResultDataSchemaFile = -312, ImportErrorCompressData = -313,
+        ImportErrorEncryptData = -314, ImportErrorDeleteInterFile = -315, ImportErrorSaveResultInfo = -316,
+        ImportErrorLoadArrivedFileList = -317, ImportErrorSaveArrivedFileList = -318, ImportErrorDeleteArrivedFile = -319,
+        ImportInvalidInput = -320, ImportErrorCode21 = -321, ImportErrorCode22 = -322, ImportErrorCode23 = -323,
+        ImportErrorCode24 = -324, NoSupportTable = -325, ExportParseFatal = -326
     }
 
     /// <summary>
@@ -697,7 +726,8 @@ namespace Landavio.Store.Common
         ThisMonth,
         LastMonth,
         ThisYear,
-        LastYear
+        LastYear,
+        Last24H, Last7D, Last12M, This30D, Next24H, Next7D, Next30D, Next12M
     }
 
     #endregion 定性类/qualitative type
@@ -785,7 +815,9 @@ namespace Landavio.Store.Common
         [Description("ui_enum_scale_sea")] 
         SEA, 
         [Description("ui_enum_scale_si")] 
-        SI 
+        SI,
+        AS_America,
+        EU_AF
     }
 
     /// <summary>
@@ -898,7 +930,10 @@ namespace Landavio.Store.Common
         Fast = 0,
         Normal,
         Slow,
-        Unavailable
+        Unavailable,
+        Default,
+        SAS_SCHUSEOFF,
+        SAS_SCHINGENOUGH
     }
 
     #endregion 设置界面相关/Setting the interface correlation
@@ -1148,6 +1183,10 @@ namespace Landavio.Store.Common
         TransactionLog,
         Tender,
         MarkUp,
+        // Retrieved formats that are imported without an import type.
+        XML_TASK_FORMAT_DMW,
+        XML_TASK_FORMAT_PICADE,
+        XML_TASK_FORMAT_PICADE_ADVANCED,
     }
 
     #endregion 查询数据类型/Query data type

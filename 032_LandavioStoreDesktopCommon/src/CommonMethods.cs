@@ -500,46 +500,46 @@ namespace Landavio.Store.Desktop.Common
             // "zh-CN".
             switch (language)
             {
-                case LanguageEnum.zh_CN:
+                case LanguageEnum.Chinese:
                     new ChineseLanguage();
                     return "zh-CN";
-                case LanguageEnum.en_EN:
+                case LanguageEnum.English:
                     // This is the only case that skips creating ChineseLanguage before returning.
                     return "en-GB";
-                case LanguageEnum.fr_FR:
+                case LanguageEnum.French:
                     new ChineseLanguage();
                     return "fr-FR";
-                case LanguageEnum.de_DE:
+                case LanguageEnum.German:
                     new ChineseLanguage();
                     return "de-DE";
-                case LanguageEnum.es_ES:
+                case LanguageEnum.Spanish:
                     new ChineseLanguage();
                     return "es-ES";
-                case LanguageEnum.it_IT:
+                case LanguageEnum.Italian:
                     new ChineseLanguage();
                     return "it-IT";
-                case LanguageEnum.nl_NL:
+                case LanguageEnum.Dutch:
                     new ChineseLanguage();
                     return "nl-NL";
-                case LanguageEnum.ar_SA:
+                case LanguageEnum.Arabic:
                     new ChineseLanguage();
                     return "ar-SA";
-                case LanguageEnum.tr_TR:
+                case LanguageEnum.Turkey:
                     new ChineseLanguage();
                     return "tr-TR";
-                case LanguageEnum.ru_RU:
+                case LanguageEnum.Russian:
                     new ChineseLanguage();
                     return "ru-RU";
-                case LanguageEnum.cs_CZ:
+                case LanguageEnum.Czech:
                     new ChineseLanguage();
                     return "cs-CZ";
-                case LanguageEnum.sk_SK:
+                case LanguageEnum.Slovak:
                     new ChineseLanguage();
                     return "sk-SK";
-                case LanguageEnum.pl_PL:
+                case LanguageEnum.Polski:
                     new ChineseLanguage();
                     return "pl-PL";
-                case LanguageEnum.hr_HR:
+                case LanguageEnum.Croatian:
                     new ChineseLanguage();
                     return "hr-HR";
                 default:

@@ -1,6 +1,5 @@
 using Landavio.Store.Foundation.Facade;
 using Landavio.Store.Domain.Entity;
-using Landavio.Store.Foundation.Message;
 using Landavio.Store.Common;
 
 namespace Landavio.Store.Desktop.Common

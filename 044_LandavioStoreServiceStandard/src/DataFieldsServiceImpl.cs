@@ -57,7 +57,7 @@ namespace Landavio.Store.Service.Standard
             var filter=new CommonFilter();
             filter.FieldList.Add(new Domain.Business.DataFieldDto() 
             {
-                FieldName = "Id", FieldType = (short)FieldType.StringType, DataValueList = dataTypeFields, FilterType = Domain.Business.FieldsFilterInfo.IN, SearchMethod = Domain.Business.FieldsSearchMode.OR 
+                FieldName = "Id", FieldType = (short)Common.FieldTypeEnum.stringType, DataValueList = dataTypeFields, FilterType = Domain.Business.FieldsFilterInfo.IN, SearchMethod = Domain.Business.FieldsSearchMode.OR 
             });
             IList<DataFields> ls = this.DefaultDao.List(filter, null);
             foreach (var item in ls)

@@ -22,7 +22,7 @@ namespace Landavio.Store.Service.Standard
 
             CommonFilter filter = new CommonFilter();
             // Matches OptionSource exactly, not by pattern.
-            filter.FieldList.Add(new DataFieldDto() { FieldName = "OptionSource", FieldType = FieldDataTypeEnum.String, DataValue = optionSource, SearchMethod = FieldsSearchMode.Equal, FilterType = FieldsFilterInfo.And });
+            filter.FieldList.Add(new DataFieldDto() { FieldName = "OptionSource", FieldType = (int)FieldTypeEnum.stringType, DataValue = optionSource, SearchMethod = FieldsSearchMode.Equal, FilterType = FieldsFilterInfo.And });
             // Ascending OptionOrder gives the display order of the options.
             OrderByDto orderDto = new OrderByDto { ColumnName = "OptionOrder", IsDesc = false };
             IList<OrderByDto> orderList = new List<OrderByDto>();

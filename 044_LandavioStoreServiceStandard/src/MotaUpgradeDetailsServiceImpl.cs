@@ -3,7 +3,6 @@ using Landavio.Store.Service;
 using Landavio.Store.Repository;
 using Spring.Transaction.Interceptor;
 using Spring.Transaction;
-using Landavio.Store.Foundation.Data;
 using Landavio.Store.Domain.Filter;
 using Landavio.Store.Domain.Business;
 

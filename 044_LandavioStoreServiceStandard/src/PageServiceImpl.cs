@@ -111,7 +111,7 @@ namespace Landavio.Store.Service.Standard
                 fieldsList.Add(new DataFieldDto()
                 {
                     FieldName = "IsEnabled",
-                    FieldType = (short)FieldType.ShortType,
+                    FieldType = (short)Common.FieldTypeEnum.shortType,
                     DataValue = (short)1,
                     SearchMethod = FieldsSearchMode.OR,
                     FilterType = FieldsFilterInfo.EQ
@@ -126,7 +126,7 @@ namespace Landavio.Store.Service.Standard
                 fieldsList.Add(new DataFieldDto()
                 {
                     FieldName = "IsEnabled",
-                    FieldType = (short)FieldType.ShortType,
+                    FieldType = (short)Common.FieldTypeEnum.shortType,
                     DataValue = (short)0,
                     SearchMethod = FieldsSearchMode.OR,
                     FilterType = FieldsFilterInfo.EQ
@@ -141,7 +141,7 @@ namespace Landavio.Store.Service.Standard
                 fieldsList.Add(new DataFieldDto()
                 {
                     FieldName = "IsSingleRetrieve",
-                    FieldType = (short)FieldType.ShortType,
+                    FieldType = (short)Common.FieldTypeEnum.shortType,
                     DataValue = (short)0,
                     SearchMethod = FieldsSearchMode.OR,
                     FilterType = FieldsFilterInfo.EQ
@@ -149,7 +149,7 @@ namespace Landavio.Store.Service.Standard
                 fieldsList.Add(new DataFieldDto()
                 {
                     FieldName = "IsBatchRetrieve",
-                    FieldType = (short)FieldType.ShortType,
+                    FieldType = (short)Common.FieldTypeEnum.shortType,
                     DataValue = (short)0,
                     SearchMethod = FieldsSearchMode.OR,
                     FilterType = FieldsFilterInfo.EQ
@@ -194,7 +194,7 @@ namespace Landavio.Store.Service.Standard
             filter.FieldList.Add(new DataFieldDto()
             {
                 FieldName = "Url",
-                FieldType=(short)FieldType.StringType,
+                FieldType=(short)Common.FieldTypeEnum.stringType,
                 DataValue = url,
                 SearchMethod = FieldsSearchMode.OR,
                 FilterType = FieldsFilterInfo.EQ
@@ -214,7 +214,7 @@ namespace Landavio.Store.Service.Standard
                 childFilter.FieldList.Add(new DataFieldDto()
                   {
                       FieldName = "Pid",
-                      FieldType = (short)FieldType.StringType,
+                      FieldType = (short)Common.FieldTypeEnum.stringType,
                       DataValue = pageList[0].Id,
                       SearchMethod = FieldsSearchMode.OR,
                       FilterType = FieldsFilterInfo.EQ
@@ -228,7 +228,7 @@ namespace Landavio.Store.Service.Standard
                 childFilter.FieldList.Add(new DataFieldDto()
                 {
                     FieldName = "Pid",
-                    FieldType = (short)FieldType.StringType,
+                    FieldType = (short)Common.FieldTypeEnum.stringType,
                     DataValue = pageList[0].Id,
                     SearchMethod = FieldsSearchMode.OR,
                     FilterType = FieldsFilterInfo.EQ
@@ -242,7 +242,7 @@ namespace Landavio.Store.Service.Standard
                 noRoleFilter.FieldList.Add(new DataFieldDto()
                 {
                     FieldName = "Pid",
-                    FieldType = (short)FieldType.StringType,
+                    FieldType = (short)Common.FieldTypeEnum.stringType,
                     DataValue = pageList[0].Id,
                     SearchMethod = FieldsSearchMode.OR,
                     FilterType = FieldsFilterInfo.EQ
@@ -252,7 +252,7 @@ namespace Landavio.Store.Service.Standard
                 noRoleFilter.FieldList.Add(new DataFieldDto()
                 {
                     FieldName = "IsRoleVisible",
-                    FieldType = (short)FieldType.ShortType,
+                    FieldType = (short)Common.FieldTypeEnum.shortType,
                     DataValue = (short)0,
                     SearchMethod = FieldsSearchMode.OR,
                     FilterType = FieldsFilterInfo.EQ

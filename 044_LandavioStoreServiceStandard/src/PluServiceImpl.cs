@@ -52,7 +52,7 @@ namespace Landavio.Store.Service.Standard
             filter.FieldList.Add(new DataFieldDto()
             {
                 FieldName = "Id",
-                FieldType = (short)FieldType.StringType,
+                FieldType = (short)Common.FieldTypeEnum.stringType,
                 DataValueList = ids.ToArray(),
                 FilterType = FieldsFilterInfo.IN,
                 SearchMethod = FieldsSearchMode.OR

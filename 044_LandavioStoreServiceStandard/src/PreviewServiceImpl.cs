@@ -36,12 +36,12 @@ namespace Landavio.Store.Service.Standard
         {
             CommonFilter filter = new CommonFilter();
             // Every lookup is limited to one folder and adds the type's number field on top.
-            filter.FieldList.Add(new DataFieldDto() { FieldName = "FolderNo", FieldType = FieldDataTypeEnum.Int, DataValue = folderNo, SearchMethod = FieldsSearchMode.Equal, FilterType = FieldsFilterInfo.And });
+            filter.FieldList.Add(new DataFieldDto() { FieldName = "FolderNo", FieldType = (int)FieldTypeEnum.intType, DataValue = folderNo, SearchMethod = FieldsSearchMode.Equal, FilterType = FieldsFilterInfo.And });
 
             // The comparison is case-sensitive, so "department" would not match.
-            if (DataTypeEnum.Department.ToString() == dataType)
+            if (DataTypeEnum.DEPT.ToString() == dataType)
             {
-                filter.FieldList.Add(new DataFieldDto() { FieldName = "DeptNo", FieldType = FieldDataTypeEnum.Int, DataValue = dataNo, SearchMethod = FieldsSearchMode.Equal, FilterType = FieldsFilterInfo.And });
+                filter.FieldList.Add(new DataFieldDto() { FieldName = "DeptNo", FieldType = (int)FieldTypeEnum.intType, DataValue = dataNo, SearchMethod = FieldsSearchMode.Equal, FilterType = FieldsFilterInfo.And });
 
                 // No ordering is passed, so if more than one row matches, which row comes first is
                 // up to the data store.
@@ -53,9 +53,9 @@ namespace Landavio.Store.Service.Standard
 
                 return result[0];
             }
-            else if (DataTypeEnum.PluGroup.ToString() == dataType)
+            else if (DataTypeEnum.ITEM_GROUP.ToString() == dataType)
             {
-                filter.FieldList.Add(new DataFieldDto() { FieldName = "GroupNo", FieldType = FieldDataTypeEnum.Int, DataValue = dataNo, SearchMethod = FieldsSearchMode.Equal, FilterType = FieldsFilterInfo.And });
+                filter.FieldList.Add(new DataFieldDto() { FieldName = "GroupNo", FieldType = (int)FieldTypeEnum.intType, DataValue = dataNo, SearchMethod = FieldsSearchMode.Equal, FilterType = FieldsFilterInfo.And });
 
                 IList<PluGroup> result = PluGroupService.List(filter, null);
                 if (result.Count == 0)
@@ -65,9 +65,9 @@ namespace Landavio.Store.Service.Standard
 
                 return result[0];
             }
-            else if (DataTypeEnum.Category.ToString() == dataType)
+            else if (DataTypeEnum.CATEGORY.ToString() == dataType)
             {
-                filter.FieldList.Add(new DataFieldDto() { FieldName = "CategoryNo", FieldType = FieldDataTypeEnum.Int, DataValue = dataNo, SearchMethod = FieldsSearchMode.Equal, FilterType = FieldsFilterInfo.And });
+                filter.FieldList.Add(new DataFieldDto() { FieldName = "CategoryNo", FieldType = (int)FieldTypeEnum.intType, DataValue = dataNo, SearchMethod = FieldsSearchMode.Equal, FilterType = FieldsFilterInfo.And });
 
                 IList<Landavio.Store.Domain.Entity.Category> result = CategoryService.List(filter, null);
                 if (result.Count == 0)
@@ -77,9 +77,9 @@ namespace Landavio.Store.Service.Standard
 
                 return result[0];
             }
-            else if (DataTypeEnum.Et.ToString() == dataType)
+            else if (DataTypeEnum.ET.ToString() == dataType)
             {
-                filter.FieldList.Add(new DataFieldDto() { FieldName = "EtNo", FieldType = FieldDataTypeEnum.Int, DataValue = dataNo, SearchMethod = FieldsSearchMode.Equal, FilterType = FieldsFilterInfo.And });
+                filter.FieldList.Add(new DataFieldDto() { FieldName = "EtNo", FieldType = (int)FieldTypeEnum.intType, DataValue = dataNo, SearchMethod = FieldsSearchMode.Equal, FilterType = FieldsFilterInfo.And });
 
                 IList<Et> result = EtService.List(filter, null);
                 if (result.Count == 0)
@@ -89,9 +89,9 @@ namespace Landavio.Store.Service.Standard
 
                 return result[0];
             }
-            else if (DataTypeEnum.Barcode.ToString() == dataType)
+            else if (DataTypeEnum.BARCODE.ToString() == dataType)
             {
-                filter.FieldList.Add(new DataFieldDto() { FieldName = "BarcodeNo", FieldType = FieldDataTypeEnum.Int, DataValue = dataNo, SearchMethod = FieldsSearchMode.Equal, FilterType = FieldsFilterInfo.And });
+                filter.FieldList.Add(new DataFieldDto() { FieldName = "BarcodeNo", FieldType = (int)FieldTypeEnum.intType, DataValue = dataNo, SearchMethod = FieldsSearchMode.Equal, FilterType = FieldsFilterInfo.And });
 
                 IList<Barcode> result = BarcodeService.List(filter, null);
                 if (result.Count == 0)
@@ -101,9 +101,9 @@ namespace Landavio.Store.Service.Standard
 
                 return result[0];
             }
-            else if (DataTypeEnum.Tax.ToString() == dataType)
+            else if (DataTypeEnum.TAX_RULE.ToString() == dataType)
             {
-                filter.FieldList.Add(new DataFieldDto() { FieldName = "TaxNo", FieldType = FieldDataTypeEnum.Int, DataValue = dataNo, SearchMethod = FieldsSearchMode.Equal, FilterType = FieldsFilterInfo.And });
+                filter.FieldList.Add(new DataFieldDto() { FieldName = "TaxNo", FieldType = (int)FieldTypeEnum.intType, DataValue = dataNo, SearchMethod = FieldsSearchMode.Equal, FilterType = FieldsFilterInfo.And });
 
                 IList<TaxRule> result = TaxRuleService.List(filter, null);
                 if (result.Count == 0)
@@ -113,9 +113,9 @@ namespace Landavio.Store.Service.Standard
 
                 return result[0];
             }
-            else if (DataTypeEnum.Tare.ToString() == dataType)
+            else if (DataTypeEnum.TARE.ToString() == dataType)
             {
-                filter.FieldList.Add(new DataFieldDto() { FieldName = "TareNo", FieldType = FieldDataTypeEnum.Int, DataValue = dataNo, SearchMethod = FieldsSearchMode.Equal, FilterType = FieldsFilterInfo.And });
+                filter.FieldList.Add(new DataFieldDto() { FieldName = "TareNo", FieldType = (int)FieldTypeEnum.intType, DataValue = dataNo, SearchMethod = FieldsSearchMode.Equal, FilterType = FieldsFilterInfo.And });
 
                 IList<Tare> result = TareService.List(filter, null);
                 if (result.Count == 0)
@@ -125,11 +125,11 @@ namespace Landavio.Store.Service.Standard
 
                 return result[0];
             }
-            else if (DataTypeEnum.PrivateTrace.ToString() == dataType)
+            else if (DataTypeEnum.TRACEABILITY.ToString() == dataType)
             {
                 // Trace numbers are matched as strings, unlike the other types, which are matched
                 // as ints; dataNo must suit that type.
-                filter.FieldList.Add(new DataFieldDto() { FieldName = "TraceNo", FieldType = FieldDataTypeEnum.String, DataValue = dataNo, SearchMethod = FieldsSearchMode.Equal, FilterType = FieldsFilterInfo.And });
+                filter.FieldList.Add(new DataFieldDto() { FieldName = "TraceNo", FieldType = (int)FieldTypeEnum.stringType, DataValue = dataNo, SearchMethod = FieldsSearchMode.Equal, FilterType = FieldsFilterInfo.And });
 
                 // TraceNo alone can match several rows, since the key also includes ShortCode;
                 // only the first is returned.

@@ -4,7 +4,6 @@ using Landavio.Store.Repository;
 using Spring.Transaction.Interceptor;
 using System.Collections.Generic;
 using Spring.Transaction;
-using Landavio.Store.Foundation.Data;
 using Landavio.Store.Domain.Filter;
 using Landavio.Store.Domain.Business;
 

@@ -46,20 +46,20 @@ namespace Landavio.Store.Service.Standard
                 if (scale.ScaleType.Id == ((int)ScaleTypeIdEnum.JAPAN).ToString())
                 {
                     scale.RegionInfo = ((int)ScaleRegionTypeEnum.AS_America).ToString();
-                    scale.LpsTps = ((int)ScaleLpsTpsTypeEnum.Lps).ToString();
-                    scale.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.Openmarket).ToString();
+                    scale.LpsTps = ((int)ScaleLpsTpsTypeEnum.LPS).ToString();
+                    scale.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.OM).ToString();
                 }
                 else if (scale.ScaleType.Id == ((int)ScaleTypeIdEnum.JP_QUALCOMM).ToString())
                 {
                     scale.RegionInfo = ((int)ScaleRegionTypeEnum.AS_America).ToString();
-                    scale.LpsTps = ((int)ScaleLpsTpsTypeEnum.Lps).ToString();
-                    scale.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.Openmarket).ToString();
+                    scale.LpsTps = ((int)ScaleLpsTpsTypeEnum.LPS).ToString();
+                    scale.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.OM).ToString();
                 }
                 else if (scale.ScaleType.Id == ((int)ScaleTypeIdEnum.Europe).ToString())
                 {
                     scale.RegionInfo = ((int)ScaleRegionTypeEnum.EU_AF).ToString();
-                    scale.LpsTps = ((int)ScaleLpsTpsTypeEnum.Tps).ToString();
-                    scale.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.Openmarket).ToString();
+                    scale.LpsTps = ((int)ScaleLpsTpsTypeEnum.TPS).ToString();
+                    scale.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.OM).ToString();
                 }
                 else if (scale.ScaleType.Id == ((int)ScaleTypeIdEnum.Oceania).ToString())
                 {
@@ -69,8 +69,8 @@ namespace Landavio.Store.Service.Standard
                         scale.RegionInfo = ((int)ScaleRegionTypeEnum.AS_America).ToString();
                     else
                         scale.RegionInfo = ((int)ScaleRegionTypeEnum.EU_AF).ToString();
-                    scale.LpsTps = ((int)ScaleLpsTpsTypeEnum.Tps).ToString();
-                    scale.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.Openmarket).ToString();
+                    scale.LpsTps = ((int)ScaleLpsTpsTypeEnum.TPS).ToString();
+                    scale.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.OM).ToString();
                 }
                 else if (scale.ScaleType.Id == ((int)ScaleTypeIdEnum.America).ToString())
                 {
@@ -79,54 +79,54 @@ namespace Landavio.Store.Service.Standard
                     if (IconHelper.IsMT)
                     {
                         scale.RegionInfo = ((int)ScaleRegionTypeEnum.AS_America).ToString();
-                        scale.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.Openmarket).ToString();
+                        scale.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.OM).ToString();
                     }
                     else
                     {
                         scale.RegionInfo = ((int)ScaleRegionTypeEnum.EU_AF).ToString();
-                        scale.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.ChainStore).ToString();
+                        scale.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.CS).ToString();
                     }
-                    scale.LpsTps = ((int)ScaleLpsTpsTypeEnum.Lps).ToString();
+                    scale.LpsTps = ((int)ScaleLpsTpsTypeEnum.LPS).ToString();
                 }
                 else if (scale.ScaleType.Id == ((int)ScaleTypeIdEnum.CHINA).ToString())
                 {
                     scale.RegionInfo = ((int)ScaleRegionTypeEnum.EU_AF).ToString();
-                    scale.LpsTps = ((int)ScaleLpsTpsTypeEnum.Tps).ToString();
-                    scale.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.Openmarket).ToString();
+                    scale.LpsTps = ((int)ScaleLpsTpsTypeEnum.TPS).ToString();
+                    scale.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.OM).ToString();
                 }
                 else if (scale.ScaleType.Id == ((int)ScaleTypeIdEnum.S_KOREA).ToString())
                 {
                     scale.RegionInfo = ((int)ScaleRegionTypeEnum.AS_America).ToString();
-                    scale.LpsTps = ((int)ScaleLpsTpsTypeEnum.Lps).ToString();
-                    scale.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.Openmarket).ToString();
+                    scale.LpsTps = ((int)ScaleLpsTpsTypeEnum.LPS).ToString();
+                    scale.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.OM).ToString();
                 }
                 else if (scale.ScaleType.Id == ((int)ScaleTypeIdEnum.RUSSIAN).ToString())
                 {
                     scale.RegionInfo = ((int)ScaleRegionTypeEnum.AS_America).ToString();
-                    scale.LpsTps = ((int)ScaleLpsTpsTypeEnum.Lps).ToString();
-                    scale.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.Openmarket).ToString();
+                    scale.LpsTps = ((int)ScaleLpsTpsTypeEnum.LPS).ToString();
+                    scale.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.OM).ToString();
                 }
                 else if (scale.ScaleType.Id == ((int)ScaleTypeIdEnum.HIGH_MARKET).ToString()
                     || scale.ScaleType.Id == ((int)ScaleTypeIdEnum.HIGHMARKET_HD).ToString()
                     || scale.ScaleType.Id == ((int)ScaleTypeIdEnum.HIGHMARKET_HD_PRINTER).ToString())
                 {
                     scale.RegionInfo = ((int)ScaleRegionTypeEnum.AS_America).ToString();
-                    scale.LpsTps = ((int)ScaleLpsTpsTypeEnum.Lps).ToString();
-                    scale.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.Openmarket).ToString();
+                    scale.LpsTps = ((int)ScaleLpsTpsTypeEnum.LPS).ToString();
+                    scale.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.OM).ToString();
                 }
                 else if (scale.ScaleType.Id == ((int)ScaleTypeIdEnum.L100).ToString()
                     || scale.ScaleType.Id == ((int)ScaleTypeIdEnum.L200).ToString())
                 {
                     scale.RegionInfo = ((int)ScaleRegionTypeEnum.EU_AF).ToString();
-                    scale.LpsTps = ((int)ScaleLpsTpsTypeEnum.Lps).ToString();
-                    scale.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.Openmarket).ToString();
+                    scale.LpsTps = ((int)ScaleLpsTpsTypeEnum.LPS).ToString();
+                    scale.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.OM).ToString();
                 }
                 else if (scale.ScaleType.Id == ((int)ScaleTypeIdEnum.SL300).ToString()
                     || scale.ScaleType.Id == ((int)ScaleTypeIdEnum.SL200).ToString())
                 {
                     scale.RegionInfo = ((int)ScaleRegionTypeEnum.EU_AF).ToString();
-                    scale.LpsTps = ((int)ScaleLpsTpsTypeEnum.Tps).ToString();
-                    scale.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.Openmarket).ToString();
+                    scale.LpsTps = ((int)ScaleLpsTpsTypeEnum.TPS).ToString();
+                    scale.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.OM).ToString();
                 }
             }
             #endregion
@@ -152,20 +152,20 @@ namespace Landavio.Store.Service.Standard
                 if (entity.ScaleType.Id == ((int)ScaleTypeIdEnum.JAPAN).ToString() && (string.IsNullOrEmpty(entity.ImageVersion) || string.IsNullOrEmpty(entity.CountryInfo)))
                 {
                     entity.RegionInfo = ((int)ScaleRegionTypeEnum.AS_America).ToString();
-                    entity.LpsTps = ((int)ScaleLpsTpsTypeEnum.Lps).ToString();
-                    entity.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.Openmarket).ToString();
+                    entity.LpsTps = ((int)ScaleLpsTpsTypeEnum.LPS).ToString();
+                    entity.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.OM).ToString();
                 }
                 else if (entity.ScaleType.Id == ((int)ScaleTypeIdEnum.JP_QUALCOMM).ToString() && string.IsNullOrEmpty(entity.CountryInfo))
                 {
                     entity.RegionInfo = ((int)ScaleRegionTypeEnum.AS_America).ToString();
-                    entity.LpsTps = ((int)ScaleLpsTpsTypeEnum.Lps).ToString();
-                    entity.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.Openmarket).ToString();
+                    entity.LpsTps = ((int)ScaleLpsTpsTypeEnum.LPS).ToString();
+                    entity.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.OM).ToString();
                 }
                 else if (entity.ScaleType.Id == ((int)ScaleTypeIdEnum.Europe).ToString() && string.IsNullOrEmpty(entity.SoftVersion))
                 {
                     entity.RegionInfo = ((int)ScaleRegionTypeEnum.EU_AF).ToString();
-                    entity.LpsTps = ((int)ScaleLpsTpsTypeEnum.Tps).ToString();
-                    entity.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.Openmarket).ToString();
+                    entity.LpsTps = ((int)ScaleLpsTpsTypeEnum.TPS).ToString();
+                    entity.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.OM).ToString();
                 }
                 else if (entity.ScaleType.Id == ((int)ScaleTypeIdEnum.Oceania).ToString() && (string.IsNullOrEmpty(entity.Ucid) || string.IsNullOrEmpty(entity.CountryInfo)))
                 {
@@ -173,82 +173,82 @@ namespace Landavio.Store.Service.Standard
                         entity.RegionInfo = ((int)ScaleRegionTypeEnum.AS_America).ToString();
                     else
                         entity.RegionInfo = ((int)ScaleRegionTypeEnum.EU_AF).ToString();
-                    entity.LpsTps = ((int)ScaleLpsTpsTypeEnum.Tps).ToString();
-                    entity.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.Openmarket).ToString();
+                    entity.LpsTps = ((int)ScaleLpsTpsTypeEnum.TPS).ToString();
+                    entity.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.OM).ToString();
                 }
                 else if (entity.ScaleType.Id == ((int)ScaleTypeIdEnum.America).ToString() && string.IsNullOrEmpty(entity.CountryInfo))
                 {
                     if (IconHelper.IsMT)
                     {
                         entity.RegionInfo = ((int)ScaleRegionTypeEnum.AS_America).ToString();
-                        entity.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.Openmarket).ToString();
+                        entity.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.OM).ToString();
                     }
                     else
                     {
                         entity.RegionInfo = ((int)ScaleRegionTypeEnum.EU_AF).ToString();
-                        entity.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.ChainStore).ToString();
+                        entity.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.CS).ToString();
                     }
-                    entity.LpsTps = ((int)ScaleLpsTpsTypeEnum.Lps).ToString();
+                    entity.LpsTps = ((int)ScaleLpsTpsTypeEnum.LPS).ToString();
                 }
                 else if (entity.ScaleType.Id == ((int)ScaleTypeIdEnum.CHINA).ToString() && (string.IsNullOrEmpty(entity.ImageVersion) || string.IsNullOrEmpty(entity.CountryInfo)))
                 {
                     entity.RegionInfo = ((int)ScaleRegionTypeEnum.EU_AF).ToString();
-                    entity.LpsTps = ((int)ScaleLpsTpsTypeEnum.Tps).ToString();
-                    entity.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.Openmarket).ToString();
+                    entity.LpsTps = ((int)ScaleLpsTpsTypeEnum.TPS).ToString();
+                    entity.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.OM).ToString();
                 }
                 else if (entity.ScaleType.Id == ((int)ScaleTypeIdEnum.S_KOREA).ToString() && (string.IsNullOrEmpty(entity.ImageVersion) || string.IsNullOrEmpty(entity.CountryInfo)))
                 {
                     entity.RegionInfo = ((int)ScaleRegionTypeEnum.AS_America).ToString();
-                    entity.LpsTps = ((int)ScaleLpsTpsTypeEnum.Lps).ToString();
-                    entity.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.Openmarket).ToString();
+                    entity.LpsTps = ((int)ScaleLpsTpsTypeEnum.LPS).ToString();
+                    entity.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.OM).ToString();
                 }
                 else if (entity.ScaleType.Id == ((int)ScaleTypeIdEnum.RUSSIAN).ToString() && (string.IsNullOrEmpty(entity.ImageVersion) || string.IsNullOrEmpty(entity.CountryInfo)))
                 {
                     entity.RegionInfo = ((int)ScaleRegionTypeEnum.AS_America).ToString();
-                    entity.LpsTps = ((int)ScaleLpsTpsTypeEnum.Lps).ToString();
-                    entity.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.Openmarket).ToString();
+                    entity.LpsTps = ((int)ScaleLpsTpsTypeEnum.LPS).ToString();
+                    entity.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.OM).ToString();
                 }
                 else if (entity.ScaleType.Id == ((int)ScaleTypeIdEnum.HIGH_MARKET).ToString() && (string.IsNullOrEmpty(entity.ImageVersion) || string.IsNullOrEmpty(entity.CountryInfo)))
                 {
                     entity.RegionInfo = ((int)ScaleRegionTypeEnum.AS_America).ToString();
-                    entity.LpsTps = ((int)ScaleLpsTpsTypeEnum.Lps).ToString();
-                    entity.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.Openmarket).ToString();
+                    entity.LpsTps = ((int)ScaleLpsTpsTypeEnum.LPS).ToString();
+                    entity.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.OM).ToString();
                 }
                 else if (entity.ScaleType.Id == ((int)ScaleTypeIdEnum.HIGHMARKET_HD).ToString() && (string.IsNullOrEmpty(entity.ImageVersion) || string.IsNullOrEmpty(entity.CountryInfo)))
                 {
                     entity.RegionInfo = ((int)ScaleRegionTypeEnum.AS_America).ToString();
-                    entity.LpsTps = ((int)ScaleLpsTpsTypeEnum.Lps).ToString();
-                    entity.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.Openmarket).ToString();
+                    entity.LpsTps = ((int)ScaleLpsTpsTypeEnum.LPS).ToString();
+                    entity.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.OM).ToString();
                 }
                 else if (entity.ScaleType.Id == ((int)ScaleTypeIdEnum.HIGHMARKET_HD_PRINTER).ToString() && (string.IsNullOrEmpty(entity.ImageVersion) || string.IsNullOrEmpty(entity.CountryInfo)))
                 {
                     entity.RegionInfo = ((int)ScaleRegionTypeEnum.AS_America).ToString();
-                    entity.LpsTps = ((int)ScaleLpsTpsTypeEnum.Lps).ToString();
-                    entity.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.Openmarket).ToString();
+                    entity.LpsTps = ((int)ScaleLpsTpsTypeEnum.LPS).ToString();
+                    entity.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.OM).ToString();
                 }
                 else if (entity.ScaleType.Id == ((int)ScaleTypeIdEnum.L100).ToString() && string.IsNullOrEmpty(entity.SoftVersion))
                 {
                     entity.RegionInfo = ((int)ScaleRegionTypeEnum.EU_AF).ToString();
-                    entity.LpsTps = ((int)ScaleLpsTpsTypeEnum.Lps).ToString();
-                    entity.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.Openmarket).ToString();
+                    entity.LpsTps = ((int)ScaleLpsTpsTypeEnum.LPS).ToString();
+                    entity.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.OM).ToString();
                 }
                 else if (entity.ScaleType.Id == ((int)ScaleTypeIdEnum.L200).ToString() && string.IsNullOrEmpty(entity.SoftVersion))
                 {
                     entity.RegionInfo = ((int)ScaleRegionTypeEnum.EU_AF).ToString();
-                    entity.LpsTps = ((int)ScaleLpsTpsTypeEnum.Lps).ToString();
-                    entity.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.Openmarket).ToString();
+                    entity.LpsTps = ((int)ScaleLpsTpsTypeEnum.LPS).ToString();
+                    entity.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.OM).ToString();
                 }
                 else if (entity.ScaleType.Id == ((int)ScaleTypeIdEnum.SL300).ToString() && string.IsNullOrEmpty(entity.SoftVersion))
                 {
                     entity.RegionInfo = ((int)ScaleRegionTypeEnum.EU_AF).ToString();
-                    entity.LpsTps = ((int)ScaleLpsTpsTypeEnum.Tps).ToString();
-                    entity.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.Openmarket).ToString();
+                    entity.LpsTps = ((int)ScaleLpsTpsTypeEnum.TPS).ToString();
+                    entity.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.OM).ToString();
                 }
                 else if (entity.ScaleType.Id == ((int)ScaleTypeIdEnum.SL200).ToString() && string.IsNullOrEmpty(entity.SoftVersion))
                 {
                     entity.RegionInfo = ((int)ScaleRegionTypeEnum.EU_AF).ToString();
-                    entity.LpsTps = ((int)ScaleLpsTpsTypeEnum.Tps).ToString();
-                    entity.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.Openmarket).ToString();
+                    entity.LpsTps = ((int)ScaleLpsTpsTypeEnum.TPS).ToString();
+                    entity.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.OM).ToString();
                 }
             }
             #endregion
@@ -289,7 +289,7 @@ namespace Landavio.Store.Service.Standard
             {
                 IList<Scale> updateList = new List<Scale>();
                 ScaleFilter scaleFilter = new ScaleFilter { isGetDept = true, isGetGroup = true };
-                scaleFilter.FieldList.Add(new DataFieldDto { FieldName = "Id", FieldType = (int)DataFieldType.StringField, DataValueList = scaleIds.ToArray(), FilterType = FieldsFilterInfo.In, SearchMethod = FieldsSearchMode.Accurate });
+                scaleFilter.FieldList.Add(new DataFieldDto { FieldName = "Id", FieldType = (int)FieldTypeEnum.stringType, DataValueList = scaleIds.ToArray(), FilterType = FieldsFilterInfo.In, SearchMethod = FieldsSearchMode.Accurate });
                 IList<Scale> scaleList = ScaleDao.List(scaleFilter, null);
                 if (scaleList.Count > 0)
                 {
@@ -343,20 +343,20 @@ namespace Landavio.Store.Service.Standard
                     if (scale.ScaleType.Id == ((int)ScaleTypeIdEnum.JAPAN).ToString())
                     {
                         scale.RegionInfo = ((int)ScaleRegionTypeEnum.AS_America).ToString();
-                        scale.LpsTps = ((int)ScaleLpsTpsTypeEnum.Lps).ToString();
-                        scale.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.Openmarket).ToString();
+                        scale.LpsTps = ((int)ScaleLpsTpsTypeEnum.LPS).ToString();
+                        scale.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.OM).ToString();
                     }
                     else if (scale.ScaleType.Id == ((int)ScaleTypeIdEnum.JP_QUALCOMM).ToString())
                     {
                         scale.RegionInfo = ((int)ScaleRegionTypeEnum.AS_America).ToString();
-                        scale.LpsTps = ((int)ScaleLpsTpsTypeEnum.Lps).ToString();
-                        scale.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.Openmarket).ToString();
+                        scale.LpsTps = ((int)ScaleLpsTpsTypeEnum.LPS).ToString();
+                        scale.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.OM).ToString();
                     }
                     else if (scale.ScaleType.Id == ((int)ScaleTypeIdEnum.Europe).ToString())
                     {
                         scale.RegionInfo = ((int)ScaleRegionTypeEnum.EU_AF).ToString();
-                        scale.LpsTps = ((int)ScaleLpsTpsTypeEnum.Tps).ToString();
-                        scale.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.Openmarket).ToString();
+                        scale.LpsTps = ((int)ScaleLpsTpsTypeEnum.TPS).ToString();
+                        scale.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.OM).ToString();
                     }
                     else if (scale.ScaleType.Id == ((int)ScaleTypeIdEnum.Oceania).ToString())
                     {
@@ -364,62 +364,62 @@ namespace Landavio.Store.Service.Standard
                             scale.RegionInfo = ((int)ScaleRegionTypeEnum.AS_America).ToString();
                         else
                             scale.RegionInfo = ((int)ScaleRegionTypeEnum.EU_AF).ToString();
-                        scale.LpsTps = ((int)ScaleLpsTpsTypeEnum.Tps).ToString();
-                        scale.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.Openmarket).ToString();
+                        scale.LpsTps = ((int)ScaleLpsTpsTypeEnum.TPS).ToString();
+                        scale.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.OM).ToString();
                     }
                     else if (scale.ScaleType.Id == ((int)ScaleTypeIdEnum.America).ToString())
                     {
                         if (IconHelper.IsMT)
                         {
                             scale.RegionInfo = ((int)ScaleRegionTypeEnum.AS_America).ToString();
-                            scale.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.Openmarket).ToString();
+                            scale.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.OM).ToString();
                         }
                         else
                         {
                             scale.RegionInfo = ((int)ScaleRegionTypeEnum.EU_AF).ToString();
-                            scale.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.ChainStore).ToString();
+                            scale.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.CS).ToString();
                         }
-                        scale.LpsTps = ((int)ScaleLpsTpsTypeEnum.Lps).ToString();
+                        scale.LpsTps = ((int)ScaleLpsTpsTypeEnum.LPS).ToString();
                     }
                     else if (scale.ScaleType.Id == ((int)ScaleTypeIdEnum.CHINA).ToString())
                     {
                         scale.RegionInfo = ((int)ScaleRegionTypeEnum.EU_AF).ToString();
-                        scale.LpsTps = ((int)ScaleLpsTpsTypeEnum.Tps).ToString();
-                        scale.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.Openmarket).ToString();
+                        scale.LpsTps = ((int)ScaleLpsTpsTypeEnum.TPS).ToString();
+                        scale.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.OM).ToString();
                     }
                     else if (scale.ScaleType.Id == ((int)ScaleTypeIdEnum.S_KOREA).ToString())
                     {
                         scale.RegionInfo = ((int)ScaleRegionTypeEnum.AS_America).ToString();
-                        scale.LpsTps = ((int)ScaleLpsTpsTypeEnum.Lps).ToString();
-                        scale.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.Openmarket).ToString();
+                        scale.LpsTps = ((int)ScaleLpsTpsTypeEnum.LPS).ToString();
+                        scale.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.OM).ToString();
                     }
                     else if (scale.ScaleType.Id == ((int)ScaleTypeIdEnum.RUSSIAN).ToString())
                     {
                         scale.RegionInfo = ((int)ScaleRegionTypeEnum.AS_America).ToString();
-                        scale.LpsTps = ((int)ScaleLpsTpsTypeEnum.Lps).ToString();
-                        scale.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.Openmarket).ToString();
+                        scale.LpsTps = ((int)ScaleLpsTpsTypeEnum.LPS).ToString();
+                        scale.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.OM).ToString();
                     }
                     else if (scale.ScaleType.Id == ((int)ScaleTypeIdEnum.HIGH_MARKET).ToString()
                         || scale.ScaleType.Id == ((int)ScaleTypeIdEnum.HIGHMARKET_HD).ToString()
                         || scale.ScaleType.Id == ((int)ScaleTypeIdEnum.HIGHMARKET_HD_PRINTER).ToString())
                     {
                         scale.RegionInfo = ((int)ScaleRegionTypeEnum.AS_America).ToString();
-                        scale.LpsTps = ((int)ScaleLpsTpsTypeEnum.Lps).ToString();
-                        scale.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.Openmarket).ToString();
+                        scale.LpsTps = ((int)ScaleLpsTpsTypeEnum.LPS).ToString();
+                        scale.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.OM).ToString();
                     }
                     else if (scale.ScaleType.Id == ((int)ScaleTypeIdEnum.L100).ToString()
                         || scale.ScaleType.Id == ((int)ScaleTypeIdEnum.L200).ToString())
                     {
                         scale.RegionInfo = ((int)ScaleRegionTypeEnum.EU_AF).ToString();
-                        scale.LpsTps = ((int)ScaleLpsTpsTypeEnum.Lps).ToString();
-                        scale.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.Openmarket).ToString();
+                        scale.LpsTps = ((int)ScaleLpsTpsTypeEnum.LPS).ToString();
+                        scale.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.OM).ToString();
                     }
                     else if (scale.ScaleType.Id == ((int)ScaleTypeIdEnum.SL300).ToString()
                         || scale.ScaleType.Id == ((int)ScaleTypeIdEnum.SL200).ToString())
                     {
                         scale.RegionInfo = ((int)ScaleRegionTypeEnum.EU_AF).ToString();
-                        scale.LpsTps = ((int)ScaleLpsTpsTypeEnum.Tps).ToString();
-                        scale.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.Openmarket).ToString();
+                        scale.LpsTps = ((int)ScaleLpsTpsTypeEnum.TPS).ToString();
+                        scale.OpenmarketChainstore = ((int)ScaleMarketTypeEnum.OM).ToString();
                     }
                 }
                 #endregion
@@ -457,7 +457,7 @@ namespace Landavio.Store.Service.Standard
                 if(scale.SubType.Id==null&&!string.IsNullOrEmpty(scale.SubType.TypeName))
                 {
                     CommonFilter filter=new CommonFilter();
-                    filter.FieldList.Add(new DataFieldDto{FieldName="Id",FieldType=(int)DataFieldType.StringField, DataValue=scale.SubType.TypeName,
+                    filter.FieldList.Add(new DataFieldDto{FieldName="Id",FieldType=(int)FieldTypeEnum.stringType, DataValue=scale.SubType.TypeName,
                         SearchMethod=FieldsSearchMode.Accurate,FilterType=FieldsFilterInfo.Equal});
                     // First() throws InvalidOperationException when no keyboard type matches, and
                     // the attribute's transaction then aborts the whole batch.
@@ -503,7 +503,7 @@ namespace Landavio.Store.Service.Standard
             OrderByDto order = new OrderByDto { ColumnName = "StoreNo", IsDesc = false };
 
             CommonFilter commonFilter = new CommonFilter();
-            commonFilter.FieldList = new List<DataFieldDto>(){ new DataFieldDto { FieldName = "FolderNo", FieldType = (int)DataFieldType.NumberField
+            commonFilter.FieldList = new List<DataFieldDto>(){ new DataFieldDto { FieldName = "FolderNo", FieldType = (int)FieldTypeEnum.intType
                 , DataValue = 0, SearchMethod = FieldsSearchMode.Accurate, FilterType = FieldsFilterInfo.Equal }};
 
             IList<Store> storeList = StoreDao.List(commonFilter, new List<OrderByDto>() { order });
@@ -523,7 +523,7 @@ namespace Landavio.Store.Service.Standard
             // its column only affects the scale query.
             order.ColumnName = "ScaleNo";
             ScaleFilter scaleFilter = new ScaleFilter();
-            scaleFilter.FieldList = new List<DataFieldDto>(){ new DataFieldDto { FieldName = "FolderNo", FieldType = (int)DataFieldType.NumberField
+            scaleFilter.FieldList = new List<DataFieldDto>(){ new DataFieldDto { FieldName = "FolderNo", FieldType = (int)FieldTypeEnum.intType
                 , DataValue = 0, SearchMethod = FieldsSearchMode.Accurate, FilterType = FieldsFilterInfo.Equal }};
             scaleFilter.isGetDept = true;
             IList<Scale> scaleList = ScaleDao.List(scaleFilter, new List<OrderByDto>() { order });
@@ -551,7 +551,7 @@ namespace Landavio.Store.Service.Standard
             OrderByDto order = new OrderByDto { ColumnName = "StoreNo", IsDesc = false };
 
             CommonFilter commonFilter = new CommonFilter();
-            commonFilter.FieldList = new List<DataFieldDto>(){ new DataFieldDto { FieldName = "FolderNo", FieldType = (int)DataFieldType.NumberField
+            commonFilter.FieldList = new List<DataFieldDto>(){ new DataFieldDto { FieldName = "FolderNo", FieldType = (int)FieldTypeEnum.intType
                 , DataValue = 0, SearchMethod = FieldsSearchMode.Accurate, FilterType = FieldsFilterInfo.Equal }};
 
             IList<Store> storeList = StoreDao.List(commonFilter, new List<OrderByDto>() { order });
@@ -569,7 +569,7 @@ namespace Landavio.Store.Service.Standard
 
             order = new OrderByDto { ColumnName = "DeptNo", IsDesc = false };
             commonFilter = new CommonFilter();
-            commonFilter.FieldList = new List<DataFieldDto>(){ new DataFieldDto { FieldName = "FolderNo", FieldType = (int)DataFieldType.NumberField
+            commonFilter.FieldList = new List<DataFieldDto>(){ new DataFieldDto { FieldName = "FolderNo", FieldType = (int)FieldTypeEnum.intType
                 , DataValue = 0, SearchMethod = FieldsSearchMode.Accurate, FilterType = FieldsFilterInfo.Equal }};
 
             IList<Dept> deptList = DeptDao.List(commonFilter, new List<OrderByDto>() { order });
@@ -587,7 +587,7 @@ namespace Landavio.Store.Service.Standard
 
                 order.ColumnName = "ScaleNo";
                 ScaleFilter scaleFilter = new ScaleFilter();
-                scaleFilter.FieldList = new List<DataFieldDto>(){ new DataFieldDto { FieldName = "FolderNo", FieldType = (int)DataFieldType.NumberField
+                scaleFilter.FieldList = new List<DataFieldDto>(){ new DataFieldDto { FieldName = "FolderNo", FieldType = (int)FieldTypeEnum.intType
                 , DataValue = 0, SearchMethod = FieldsSearchMode.Accurate, FilterType = FieldsFilterInfo.Equal }};
                 scaleFilter.isGetDept = true;
                 IList<Scale> scaleList = ScaleDao.List(scaleFilter, new List<OrderByDto>() { order });
@@ -626,7 +626,7 @@ namespace Landavio.Store.Service.Standard
             OrderByDto order = new OrderByDto { ColumnName = "StoreNo", IsDesc = false };
 
             CommonFilter commonFilter = new CommonFilter();
-            commonFilter.FieldList = new List<DataFieldDto>() { new DataFieldDto { FieldName = "FolderNo", FieldType = (int)DataFieldType.NumberField
+            commonFilter.FieldList = new List<DataFieldDto>() { new DataFieldDto { FieldName = "FolderNo", FieldType = (int)FieldTypeEnum.intType
                 , DataValue = 0, SearchMethod = FieldsSearchMode.Accurate, FilterType = FieldsFilterInfo.Equal }};
 
             IList<Store> storeList = StoreDao.List(commonFilter, new List<OrderByDto>() { order });
@@ -644,7 +644,7 @@ namespace Landavio.Store.Service.Standard
 
             order = new OrderByDto { ColumnName = "GroupNo", IsDesc = false };
             commonFilter = new CommonFilter();
-            commonFilter.FieldList = new List<DataFieldDto>() { new DataFieldDto { FieldName = "FolderNo", FieldType = (int)DataFieldType.NumberField
+            commonFilter.FieldList = new List<DataFieldDto>() { new DataFieldDto { FieldName = "FolderNo", FieldType = (int)FieldTypeEnum.intType
                 , DataValue = 0, SearchMethod = FieldsSearchMode.Accurate, FilterType = FieldsFilterInfo.Equal }};
 
             IList<PluGroup> groupList = PluGroupDao.List(commonFilter, new List<OrderByDto>() { order });
@@ -662,7 +662,7 @@ namespace Landavio.Store.Service.Standard
 
                 order.ColumnName = "ScaleNo";
                 ScaleFilter scaleFilter = new ScaleFilter();
-                scaleFilter.FieldList = new List<DataFieldDto>() { new DataFieldDto { FieldName = "FolderNo", FieldType = (int)DataFieldType.NumberField
+                scaleFilter.FieldList = new List<DataFieldDto>() { new DataFieldDto { FieldName = "FolderNo", FieldType = (int)FieldTypeEnum.intType
                 , DataValue = 0, SearchMethod = FieldsSearchMode.Accurate, FilterType = FieldsFilterInfo.Equal }};
                 // isGetGroup makes the DAO fill scale.Groups, which the nested loop below walks.
                 scaleFilter.isGetGroup = true;
@@ -696,7 +696,7 @@ namespace Landavio.Store.Service.Standard
             OrderByDto order = new OrderByDto { ColumnName = "DeptNo", IsDesc = false };
 
             CommonFilter commonFilter = new CommonFilter();
-            commonFilter.FieldList = new List<DataFieldDto>(){ new DataFieldDto { FieldName = "FolderNo", FieldType = (int)DataFieldType.NumberField
+            commonFilter.FieldList = new List<DataFieldDto>(){ new DataFieldDto { FieldName = "FolderNo", FieldType = (int)FieldTypeEnum.intType
                 , DataValue = 0, SearchMethod = FieldsSearchMode.Accurate, FilterType = FieldsFilterInfo.Equal }};
             // Only null skips the store filter; an empty string is still applied as an exact
             // StoreNo match.
@@ -705,7 +705,7 @@ namespace Landavio.Store.Service.Standard
                 commonFilter.FieldList.Add(new DataFieldDto
                 {
                     FieldName = "StoreNo",
-                    FieldType = (int)DataFieldType.StringField,
+                    FieldType = (int)FieldTypeEnum.stringType,
                     DataValue = storeNo,
                     SearchMethod = FieldsSearchMode.Accurate,
                     FilterType = FieldsFilterInfo.Equal
@@ -721,7 +721,7 @@ namespace Landavio.Store.Service.Standard
 
             order.ColumnName = "ScaleNo";
             ScaleFilter scaleFilter = new ScaleFilter();
-            scaleFilter.FieldList = new List<DataFieldDto>() { new DataFieldDto { FieldName = "FolderNo", FieldType = (int)DataFieldType.NumberField
+            scaleFilter.FieldList = new List<DataFieldDto>() { new DataFieldDto { FieldName = "FolderNo", FieldType = (int)FieldTypeEnum.intType
                 , DataValue = 0, SearchMethod = FieldsSearchMode.Accurate, FilterType = FieldsFilterInfo.Equal }};
             scaleFilter.isGetDept = true;
             IList<Scale> scaleList = ScaleDao.List(scaleFilter, new List<OrderByDto>() { order });
@@ -747,14 +747,14 @@ namespace Landavio.Store.Service.Standard
             OrderByDto order = new OrderByDto { ColumnName = "GroupNo", IsDesc = false };
 
             CommonFilter commonFilter = new CommonFilter();
-            commonFilter.FieldList = new List<DataFieldDto>() { new DataFieldDto { FieldName = "FolderNo", FieldType = (int)DataFieldType.NumberField
+            commonFilter.FieldList = new List<DataFieldDto>() { new DataFieldDto { FieldName = "FolderNo", FieldType = (int)FieldTypeEnum.intType
                 , DataValue = 0, SearchMethod = FieldsSearchMode.Accurate, FilterType = FieldsFilterInfo.Equal }};
             if (null != storeNo)
             {
                 commonFilter.FieldList.Add(new DataFieldDto
                 {
                     FieldName = "StoreNo",
-                    FieldType = (int)DataFieldType.StringField,
+                    FieldType = (int)FieldTypeEnum.stringType,
                     DataValue = storeNo,
                     SearchMethod = FieldsSearchMode.Accurate,
                     FilterType = FieldsFilterInfo.Equal
@@ -770,7 +770,7 @@ namespace Landavio.Store.Service.Standard
 
             order.ColumnName = "ScaleNo";
             ScaleFilter scaleFilter = new ScaleFilter();
-            scaleFilter.FieldList = new List<DataFieldDto>() { new DataFieldDto { FieldName = "FolderNo", FieldType = (int)DataFieldType.NumberField
+            scaleFilter.FieldList = new List<DataFieldDto>() { new DataFieldDto { FieldName = "FolderNo", FieldType = (int)FieldTypeEnum.intType
                 , DataValue = 0, SearchMethod = FieldsSearchMode.Accurate, FilterType = FieldsFilterInfo.Equal }};
             scaleFilter.isGetGroup = true;
             IList<Scale> scaleList = ScaleDao.List(scaleFilter, new List<OrderByDto>() { order });

@@ -1,0 +1,84 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Landavio.Store.Common;
+using Landavio.Store.Desktop.CommonControl;
+using Landavio.Store.Domain.Entity;
+using Xunit;
+
+namespace Landavio.Store.Desktop.CommonControl.Tests
+{
+    public class CommonControlRulesTests
+    {
+        [Fact]
+        public void SendAllLeavesOutTheSmtpSettingsThatABackupCarries()
+        {
+            var send = new TaskSend();
+            List<string> sendAll = send.GetBackupScaleDataContentInfoList(true).Select(p => p.DataType).ToList();
+            List<string> backup = send.GetBackupScaleDataContentInfoList(false).Select(p => p.DataType).ToList();
+
+            Assert.DoesNotContain(DataTypeEnum.SMTP_Settings.ToString(), sendAll);
+            Assert.Contains(DataTypeEnum.SMTP_Settings.ToString(), backup);
+            Assert.Equal(backup.Count - 1, sendAll.Count);
+            Assert.Equal(DataTypeEnum.Scale.ToString(), sendAll[0]);
+        }
+
+        [Fact]
+        public void AHiddenGroupRootHidesItsRunAndDisabledFieldsAreDropped()
+        {
+            var fields = new List<DataFields>
+            {
+                new DataFields { FieldName = "Root", FieldGroup = "G", IsGroupRoot = 1, IsCommonVisible = 0 },
+                new DataFields { FieldName = "G1", FieldGroup = "G", IsCommonVisible = 1 },
+                new DataFields { FieldName = "H1", FieldGroup = "H", IsCommonVisible = 1 },
+                new DataFields { FieldName = "G2", FieldGroup = "G", IsCommonVisible = 1 },
+                new DataFields { FieldName = "Off", IsEnabled = -1, IsCommonVisible = 1 }
+            };
+
+            List<string> shown = CommonCtlHelper.TransferDataFields(fields).Select(p => p.FieldName).ToList();
+
+            Assert.Equal(new[] { "Root", "H1", "G2" }, shown);
+        }
+
+        [Fact]
+        public void FieldsOfOneGroupShareAnEntryAndUngroupedOnesStandAlone()
+        {
+            var fields = new List<DataFields>
+            {
+                new DataFields { FieldName = "A", FieldGroup = "P" },
+                new DataFields { FieldName = "B" },
+                new DataFields { FieldName = "C", FieldGroup = "P" }
+            };
+
+            var dic = CommonCtlHelper.TransformToDic(fields);
+
+            Assert.Equal(new[] { "P", "B" }, dic.Keys.ToArray());
+            Assert.Equal(new[] { "A", "C" }, dic["P"].Select(p => p.FieldName).ToArray());
+            Assert.Null(CommonCtlHelper.TransformToDic(new List<DataFields>()));
+        }
+
+        [Fact]
+        public void AnImportTemplateFileIsReadAndAnythingElseGivesNull()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "landavio-template-" + System.Guid.NewGuid() + ".xml");
+            File.WriteAllText(path,
+                "<?xml version=\"1.0\"?>\n<Configuration><MTTemplateConfiguration><MTFieldList>" +
+                "<MTFieldItem><FieldName>PluNo</FieldName></MTFieldItem>" +
+                "<MTFieldItem><FieldName>PluName</FieldName></MTFieldItem>" +
+                "</MTFieldList></MTTemplateConfiguration></Configuration>");
+            try
+            {
+                var config = ImportHelper.LoadConfiguration(path);
+                Assert.Equal(new[] { "PluNo", "PluName" }, config.MTTemplateConfiguration.MTFieldList.Select(p => p.FieldName).ToArray());
+
+                File.WriteAllText(path, "PluNo,PluName");
+                Assert.Null(ImportHelper.LoadConfiguration(path));
+                Assert.Null(ImportHelper.LoadConfiguration(path + ".missing"));
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+    }
+}
