@@ -422,7 +422,7 @@ namespace Landavio.Store.TaskServer
                 }
                 // Only added or updated scales are rechecked; every action, including others, is
                 // still synced to the key config.
-                if (dto.Action == ScaleSyncTypeEnum.ADD || dto.Action == ScaleSyncTypeEnum.UPDATE)
+                if (dto.Action == ScaleSyncTypeEnum.Add || dto.Action == ScaleSyncTypeEnum.Modify)
                 {
                     ScaleStatusMonitor.CheckStatus(dto.ScaleList);
                     ScaleUseStatusMonitor.CheckUseStatus(dto.ScaleList);

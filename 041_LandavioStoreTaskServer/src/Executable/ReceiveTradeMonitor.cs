@@ -60,7 +60,7 @@ namespace Landavio.Store.TaskServer.Executable
                         DataValue = (short)IsEnabledEnum.IsEnabled,
                         SearchMethod = Domain.Business.FieldsSearchMode.FullMatch,
                         FilterType = Domain.Business.FieldsFilterInfo.And,
-                        FieldType = Domain.Business.DataValueType.Int
+                        FieldType = 1
                     });
                     // SnycScale returns without sending when the list is empty or the scale-key
                     // process is stopped.
@@ -68,7 +68,7 @@ namespace Landavio.Store.TaskServer.Executable
 
                     // Database settings are pushed only when the transaction log location is the
                     // Database value, compared by enum name.
-                    if (IniSetting.GetTransationLogLoction() == TransactionLogLocationEnum.Database.ToString())
+                    if (IniSetting.GetTransationLogLoction() == TransactionLogLocationEnum.LocalSql.ToString())
                     {
                         SetScaleKeyConfig.SetDatabaseParams();
                     }

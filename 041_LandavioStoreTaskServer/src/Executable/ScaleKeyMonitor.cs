@@ -36,8 +36,8 @@ namespace Landavio.Store.TaskServer.Executable
         /// </summary>
         public ScaleKeyMonitor()
         {
-            // Creating a new instance resets the shared status to Stoped.
-            CurrentScaleKeyStatus = ScaleKeyStatusEnum.Stoped;
+            // Creating a new instance resets the shared status to Unavailable.
+            CurrentScaleKeyStatus = ScaleKeyStatusEnum.Unavailable;
         }
 
         /// <summary>

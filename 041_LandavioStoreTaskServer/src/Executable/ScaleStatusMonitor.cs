@@ -63,7 +63,7 @@ namespace Landavio.Store.TaskServer.Executable
                     DataValue = (short)IsEnabledEnum.IsEnabled,
                     SearchMethod = Domain.Business.FieldsSearchMode.FullMatch,
                     FilterType = Domain.Business.FieldsFilterInfo.And,
-                    FieldType = Domain.Business.DataValueType.Int
+                    FieldType = 1
                 });
                 // Only enabled scales are checked.
                 CheckStatus(ScaleService.List(filter));
@@ -83,7 +83,7 @@ namespace Landavio.Store.TaskServer.Executable
                 return;
             }
             // No checks run while the scale-key process is stopped.
-            if (ScaleKeyMonitor.CurrentScaleKeyStatus == ScaleKeyStatusEnum.Stoped)
+            if (ScaleKeyMonitor.CurrentScaleKeyStatus == ScaleKeyStatusEnum.Unavailable)
             {
                 return;
             }
@@ -161,10 +161,10 @@ namespace Landavio.Store.TaskServer.Executable
                     // Online now and online before: the logon time is set only if none was stored.
                     // Any other previous status, including null, counts as a change, and the logon
                     // time becomes the check time.
-                    if (status.OnlineStatus == (short)ScaleOnLineStatus.Online)
+                    if (status.OnlineStatus == (short)ScaleOnlineStatusEnum.Online)
                     {
                         // Updated at boot , Later. Set LastLoginTime
-                        if ((short)ScaleOnLineStatus.Online == scale.OnlineStatus && scale.OnlineStatus!=null)
+                        if ((short)ScaleOnlineStatusEnum.Online == scale.OnlineStatus && scale.OnlineStatus!=null)
                         {
                             if (scale.LastLogonTime == null)
                             {
@@ -184,10 +184,10 @@ namespace Landavio.Store.TaskServer.Executable
                             }
                         }
                     }
-                    else if (status.OnlineStatus == (short)ScaleOnLineStatus.Offline)
+                    else if (status.OnlineStatus == (short)ScaleOnlineStatusEnum.Offline)
                     {
                         // Updated at boot , Later. Set LastLogoffTime
-                        if ((short)ScaleOnLineStatus.Offline == scale.OnlineStatus && scale.OnlineStatus != null)
+                        if ((short)ScaleOnlineStatusEnum.Offline == scale.OnlineStatus && scale.OnlineStatus != null)
                         {
                             if (scale.LastLogoffTime == null)
                             {

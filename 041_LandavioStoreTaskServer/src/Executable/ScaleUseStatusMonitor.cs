@@ -51,7 +51,7 @@ namespace Landavio.Store.TaskServer.Executable
                     DataValue = (short)IsEnabledEnum.IsEnabled,
                     SearchMethod = Domain.Business.FieldsSearchMode.FullMatch,
                     FilterType = Domain.Business.FieldsFilterInfo.And,
-                    FieldType = Domain.Business.DataValueType.Int
+                    FieldType = 1
                 });
                 CheckUseStatus(ScaleService.List(filter));
             }
@@ -70,7 +70,7 @@ namespace Landavio.Store.TaskServer.Executable
             }
             // Same guards as the online check: skipped while the process is stopped or a
             // transmission is active.
-            if (ScaleKeyMonitor.CurrentScaleKeyStatus == ScaleKeyStatusEnum.Stoped)
+            if (ScaleKeyMonitor.CurrentScaleKeyStatus == ScaleKeyStatusEnum.Unavailable)
             {
                 return;
             }

@@ -94,7 +94,7 @@ namespace Landavio.Store.TaskServer.Executable
                     var status = m_TouchProxy.Touch();
                     // Keeps probing and notifying while the process reads Stoped. There is no
                     // delay or limit, so this blocks until a probe reports any other status.
-                    while (status == ScaleKeyStatusEnum.Stoped)
+                    while (status == ScaleKeyStatusEnum.Unavailable)
                     {
                         LandavioAppFacade.Instance.SendNotification("CHANGE_SCALE_KEY_STATUS", status);
                         status = m_TouchProxy.Touch();
@@ -156,7 +156,7 @@ namespace Landavio.Store.TaskServer.Executable
         {
             // Nothing is sent while the process is stopped, and nothing is sent when no connection
             // string is configured.
-            if (ScaleKeyMonitor.CurrentScaleKeyStatus == ScaleKeyStatusEnum.Stoped)
+            if (ScaleKeyMonitor.CurrentScaleKeyStatus == ScaleKeyStatusEnum.Unavailable)
             {
                 return;
             }
@@ -217,14 +217,14 @@ namespace Landavio.Store.TaskServer.Executable
 
         public void SetSysScaleKeyParams()
         {
-            if (ScaleKeyMonitor.CurrentScaleKeyStatus == ScaleKeyStatusEnum.Stoped)
+            if (ScaleKeyMonitor.CurrentScaleKeyStatus == ScaleKeyStatusEnum.Unavailable)
             {
                 return;
             }
 
             IList<Setting> settingList = new List<Setting>();
             
-            Setting setting = new Setting() { Name = "MTScalekey.LogSettings.LogLevel", Value = IniSetting.GetLogLevel() };
+            Setting setting = new Setting() { Name = "MTScalekey.LogSettings.LogLevel", Value = IniSetting.LogLevel };
             settingList.Add(setting);
             
             SetParams(settingList);
@@ -242,7 +242,7 @@ namespace Landavio.Store.TaskServer.Executable
                 log.Debug("No scales need status check.");
                 return;
             }
-            if (ScaleKeyMonitor.CurrentScaleKeyStatus == ScaleKeyStatusEnum.Stoped)
+            if (ScaleKeyMonitor.CurrentScaleKeyStatus == ScaleKeyStatusEnum.Unavailable)
             {
                 return;
             }
@@ -263,12 +263,12 @@ namespace Landavio.Store.TaskServer.Executable
                     switch (action)
                     {
                         case ScaleSyncTypeEnum.Add:
-                        case ScaleSyncTypeEnum.Upd:
+                        case ScaleSyncTypeEnum.Modify:
                         case ScaleSyncTypeEnum.AddOrUpdScaleKeyAndCrypto:
                            
                             setting.Name = "MTScalekey.ScaleSettings.Update";
                             break;
-                        case ScaleSyncTypeEnum.Del:
+                        case ScaleSyncTypeEnum.Delete:
                             setting.Name = "MTScalekey.ScaleSettings.Delete";
                             break;
                         default:

@@ -70,14 +70,14 @@ namespace Landavio.Store.TaskServer.Export
             if (!datasSourcePath.Exists)
             {
                 log.Error("Import\\DestData folder not found.");
-                FailBeforeWrite(resultDto, TaskResultDetailEnum.ExportParseDataFolderNotFound);       
+                FailBeforeWrite(resultDto, TaskResultDetailEnum.ImportNoDestDataFolder);       
                 return false;
             }
 		    var files = datasSourcePath.GetFiles("*.xml");
             if (files.Length == 0) 
             {
                 log.Error("No inter file found in the Import\\DestData.");
-                FailBeforeWrite(resultDto, TaskResultDetailEnum.ExportParseInterFileNotFound);
+                FailBeforeWrite(resultDto, TaskResultDetailEnum.ExportNoSplitFileError);
                 return false;
             }
 		    // Set before the export calls so that deletions seen by OnDeleted are measured against
@@ -225,7 +225,7 @@ namespace Landavio.Store.TaskServer.Export
             {
                 DataType = dataType
             };
-            if (result == (uint)MTRunServerReturn.MTRun_OK)
+            if (result == 0)
             {
                 writeResult.Result = ImportTaskResult.PASS;
                 string resultFile = AppDomain.CurrentDomain.BaseDirectory + SystemConfigSettings.Instance.ExportParsedResultFilePath;
@@ -233,7 +233,7 @@ namespace Landavio.Store.TaskServer.Export
                 {
                     log.Error("Export result file ParseResult.xml not found in " + resultFile);
                     resultDto.Result = ImportTaskResult.FAIL;
-                    resultDto.ResultDetail = (int) TaskResultDetailEnum.ExportParseResultFileNotFound;
+                    resultDto.ResultDetail = (int) TaskResultDetailEnum.ExportNoResultFileError;
                     SendParseUpdate(resultDto);
                 }
 
@@ -256,7 +256,7 @@ namespace Landavio.Store.TaskServer.Export
                 }
                 else
                 {
-                    writeResult.ResultDetail = (int)TaskResultDetailEnum.ServerUnknown;
+                    writeResult.ResultDetail = (int)TaskResultDetailEnum.ImportExportParserUnknownError;
                 }
                 // The overall detail takes this code only when no data-type list is attached to
                 // the entry.

@@ -54,7 +54,7 @@ namespace Landavio.Store.TaskServer.Export
                     if (writer == null)
                     {
                         log.Error("No IBatchWriter found with export data type : " + record.Key);
-                        FailBeforeSplit(resultDto, TaskResultDetailEnum.ExportNoBatchWriter);
+                        FailBeforeSplit(resultDto, TaskResultDetailEnum.ImportNoTargetWriter);
                         return false;
                     }
                     // Cancel returns true with no notification, the same as a normal finish, so
@@ -228,7 +228,7 @@ namespace Landavio.Store.TaskServer.Export
             {
                 log.Error("Exception while spliting...", e);
                 resultDto.Result = ImportTaskResult.FAIL;
-                resultDto.ResultDetail = (int)TaskResultDetailEnum.ExportSplitFatal;
+                resultDto.ResultDetail = (int)TaskResultDetailEnum.ExportSplitError;
                 SendUpdate(resultDto);
                 return false;
             }

@@ -127,7 +127,7 @@ namespace Landavio.Store.TaskServer.Import
                 // stay true and the result is reported as Success.
                 foreach (var writeResultDto in result.WriteResultList)
                 {
-                    if (writeResultDto.Result == (int)TaskResultEnum.Success)
+                    if (writeResultDto.Result == (int)TaskResultEnum.Successful)
                     {
                         isAllFailed = false;
                     }
@@ -139,11 +139,11 @@ namespace Landavio.Store.TaskServer.Import
 
                 if(isAllSucceed)
                 {
-                    result.Result = (int)TaskResultEnum.Success;
+                    result.Result = (int)TaskResultEnum.Successful;
                 }
                 else if (isAllFailed)
                 {
-                    result.Result = (int)TaskResultEnum.Failure;
+                    result.Result = (int)TaskResultEnum.Failed;
                 }
                 else
                 {
@@ -157,8 +157,8 @@ namespace Landavio.Store.TaskServer.Import
             catch (Exception ex)
             {
                 log.Error("Exception while parsing with MTImport.", ex);
-                result.Result = (int)TaskResultEnum.Failure;
-                result.ResultDetail = (int)TaskResultDetailEnum.ParseFailed;
+                result.Result = (int)TaskResultEnum.Failed;
+                result.ResultDetail = (int)TaskResultDetailEnum.ImportParseError;
             }
             finally
             {
@@ -247,7 +247,7 @@ namespace Landavio.Store.TaskServer.Import
             var parseResultDto = new ImportWriteResultDto() { DataType = dataType };
             if (result == 0)
             {
-                parseResultDto.Result = (int)TaskResultEnum.Success;
+                parseResultDto.Result = (int)TaskResultEnum.Successful;
 
                 // Read ParseResult.xml
                 var resultFilePath = AppDomain.CurrentDomain.BaseDirectory + SystemConfigSettings.Instance.ImportParsedResultFilePath;
@@ -256,8 +256,8 @@ namespace Landavio.Store.TaskServer.Import
                 if (!File.Exists(resultFilePath))
                 {
                     log.Error("Export result file ParseResult.xml not found in " + resultFilePath);
-                    resultDto.Result = (int)TaskResultEnum.Failure;
-                    resultDto.ResultDetail = (int)TaskResultDetailEnum.NoParseResultFile;
+                    resultDto.Result = (int)TaskResultEnum.Failed;
+                    resultDto.ResultDetail = (int)TaskResultDetailEnum.ImportNoParseResultXmlError;
                     this.SendParseUpdate(resultDto);
                 }
 
@@ -272,8 +272,8 @@ namespace Landavio.Store.TaskServer.Import
             }
             else
             {
-                parseResultDto.Result = (int)TaskResultEnum.Failure;
-                resultDto.Result = (int)TaskResultEnum.Failure;
+                parseResultDto.Result = (int)TaskResultEnum.Failed;
+                resultDto.Result = (int)TaskResultEnum.Failed;
                 // Codes 1 to 24 map one to one onto detail values, and any other code counts as an
                 // unknown failure.
                 switch (result)
@@ -351,7 +351,7 @@ namespace Landavio.Store.TaskServer.Import
                         parseResultDto.ResultDetail = (int)TaskResultDetailEnum.ImportErrorCode24;
                         break;
                     default:
-                        parseResultDto.ResultDetail = (int)TaskResultDetailEnum.FailedWithUnknownReason;
+                        parseResultDto.ResultDetail = (int)TaskResultDetailEnum.ImportExportParserUnknownError;
                         break;
                 }
 

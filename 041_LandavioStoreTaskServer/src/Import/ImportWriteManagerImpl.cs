@@ -70,7 +70,7 @@ namespace Landavio.Store.TaskServer.Import
             if (!folder.Exists)
             {
                 log.Error("Import\\DestData folder not found.");
-                FailBeforeWrite(result, TaskResultDetailEnum.NoImportResultFolder);
+                FailBeforeWrite(result, TaskResultDetailEnum.ImportNoDestDataFolder);
                 return false;
             }
 
@@ -78,7 +78,7 @@ namespace Landavio.Store.TaskServer.Import
             if (fileList.Length == 0)
             {
                 log.Error("No inter file found in the Import\\DestData.");
-                FailBeforeWrite(result, TaskResultDetailEnum.NoImportResultFile);
+                FailBeforeWrite(result, TaskResultDetailEnum.ImportNoDestFile);
                 return false;
             }
 
@@ -104,7 +104,7 @@ namespace Landavio.Store.TaskServer.Import
                     if (batchWriter == null)
                     {
                         log.Error("No IBatchWriter found with import data type : " + item.Key);
-                        FailBeforeWrite(result, TaskResultDetailEnum.NoSupportedImportDataType);
+                        FailBeforeWrite(result, TaskResultDetailEnum.ImportNoTargetWriter);
                         return false;
                     }
 
@@ -120,7 +120,7 @@ namespace Landavio.Store.TaskServer.Import
                         // A missing file for one type is recorded on that type only, and the loop
                         // moves on to the next type.
                         writeDto.Result = -1;
-                        writeDto.ResultDetail = (int)TaskResultDetailEnum.ImportDataTypeFileNotFound;
+                        writeDto.ResultDetail = (int)TaskResultDetailEnum.ImportNoTargetDestFile;
                         log.Error("No inter file found for " + item.Key);
                         continue;
                     }
@@ -243,13 +243,13 @@ namespace Landavio.Store.TaskServer.Import
                 // An exception can leave a file half-written, with staging done but the merge not,
                 // because no rollback is done here.
                 log.Error("Exception while importing.", ex);
-                result.Result = (int)TaskResultEnum.Failure;
-                result.ResultDetail = (int)TaskResultDetailEnum.ImportWriteFailed;
+                result.Result = (int)TaskResultEnum.Failed;
+                result.ResultDetail = (int)TaskResultDetailEnum.ImportWriteError;
                 this.SendUpdate(result);
                 return false;
             }
 
-            result.Result = (int)TaskResultEnum.Success;
+            result.Result = (int)TaskResultEnum.Successful;
             result.WritePercent = 100;
             this.SendUpdate(result);
             return true;
@@ -261,7 +261,7 @@ namespace Landavio.Store.TaskServer.Import
         private void FailBeforeWrite(ImportResultDto resultDto, TaskResultDetailEnum detail)
         {
             resultDto.WritePercent = 0;
-            resultDto.Result = (int)TaskResultEnum.Failure;
+            resultDto.Result = (int)TaskResultEnum.Failed;
             resultDto.ResultDetail = (int)detail;
             this.SendUpdate(resultDto);
         }

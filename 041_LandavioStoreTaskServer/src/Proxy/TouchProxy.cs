@@ -85,7 +85,7 @@ namespace Landavio.Store.TaskServer.Proxy
             }
             else
             {
-                return ScaleKeyStatusEnum.OFF;
+                return ScaleKeyStatusEnum.Unavailable;
             }
         }
 
@@ -193,15 +193,15 @@ namespace Landavio.Store.TaskServer.Proxy
         {
             if (milliseconds < FastMilliseconds)
             {
-                return ScaleKeyStatusEnum.FAST;
+                return ScaleKeyStatusEnum.Fast;
             }
             else if (FastMilliseconds <= milliseconds && milliseconds <= NormalMilliseconds)
             {
-                return ScaleKeyStatusEnum.NORMAL;
+                return ScaleKeyStatusEnum.Normal;
             }
             else
             {
-                return ScaleKeyStatusEnum.SlOW;
+                return ScaleKeyStatusEnum.Slow;
             }
         }
 

@@ -1,6 +1,7 @@
 using System;
 using PRIRONOR.Common.Data;
 using Landavio.Store.Desktop.Common;
+using Landavio.Store.Domain.Enum;
 
 namespace Landavio.Store.TaskServer.Transmission
 {

@@ -25,5 +25,10 @@ namespace Landavio.Store.TaskServer.Transmission
         void SucceedBeforeTransmission(TransExec exec);
 
         void RunTaskAndExec(TransExec exec);
+
+        /// <summary>
+        /// Ends the execution once the scales have answered, storing each scale's result.
+        /// </summary>
+        void EndTaskAndExec(TransExec exec);
     }
 }

@@ -65,19 +65,19 @@ namespace Landavio.Store.TaskServer.Transmission
                 // 10003 as a multi page. An unknown type keeps ID i + 1 but is labelled MultiPage.
                 switch (pskpage.PageType) 
                 {
-                    case (int)Landavio.Store.Common.PskPage.PageTypesEnum.Multi:
+                    case (int)Landavio.Store.Domain.Entity.PskPage.PageTypesEnum.Multi:
                         pagePsd.ID = i + 1 + 10000;
                         pagePsd.Type = PresetDefinitionPresetPageType.MultiPage.ToString();
                         break;
-                    case (int)Landavio.Store.Common.PskPage.PageTypesEnum.ScreenSave:
+                    case (int)Landavio.Store.Domain.Entity.PskPage.PageTypesEnum.ScreenSave:
                         pagePsd.ID = i + 1 + 2000;
                         pagePsd.Type = PresetDefinitionPresetPageType.ScreenSavePage.ToString();
                         break;
-                    case (int)Landavio.Store.Common.PskPage.PageTypesEnum.Group:
+                    case (int)Landavio.Store.Domain.Entity.PskPage.PageTypesEnum.Group:
                         pagePsd.ID = i + 1 + 1000;
                         pagePsd.Type = PresetDefinitionPresetPageType.GroupPage.ToString();
                         break;
-                    case (int)Landavio.Store.Common.PskPage.PageTypesEnum.CommonKeyPad:
+                    case (int)Landavio.Store.Domain.Entity.PskPage.PageTypesEnum.CommonKeyPad:
                         pagePsd.ID = i + 1;
                         pagePsd.Type = PresetDefinitionPresetPageType.CommonPage.ToString();
                         break;
@@ -196,19 +196,19 @@ namespace Landavio.Store.TaskServer.Transmission
                         };
                     if (presetPage.Type == PresetDefinitionPresetPageType.CommonPage.ToString())
                     {
-                        pskPage.PageType = (int)Landavio.Store.Common.PskPage.PageTypesEnum.CommonKeyPad;
+                        pskPage.PageType = (int)Landavio.Store.Domain.Entity.PskPage.PageTypesEnum.CommonKeyPad;
                     }
                     else if (presetPage.Type == PresetDefinitionPresetPageType.GroupPage.ToString())
                     {
-                        pskPage.PageType = (int)Landavio.Store.Common.PskPage.PageTypesEnum.Group;
+                        pskPage.PageType = (int)Landavio.Store.Domain.Entity.PskPage.PageTypesEnum.Group;
                     }
                     else if (presetPage.Type == PresetDefinitionPresetPageType.ScreenSavePage.ToString())
                     {
-                        pskPage.PageType = (int)Landavio.Store.Common.PskPage.PageTypesEnum.ScreenSave;
+                        pskPage.PageType = (int)Landavio.Store.Domain.Entity.PskPage.PageTypesEnum.ScreenSave;
                     }
                     else if (presetPage.Type == PresetDefinitionPresetPageType.MultiPage.ToString())
                     {
-                        pskPage.PageType = (int)Landavio.Store.Common.PskPage.PageTypesEnum.Multi;
+                        pskPage.PageType = (int)Landavio.Store.Domain.Entity.PskPage.PageTypesEnum.Multi;
                     }
                     else
                     {

@@ -18,6 +18,8 @@ using Landavio.Store.Domain.Enum;
 using Landavio.Store.Desktop.Common;
 using Landavio.Store.TaskServer.Proxy;
 using File = System.IO.File;
+using Landavio.Store.Domain.Business;
+using Newtonsoft.Json;
 
 namespace Landavio.Store.TaskServer.Transmission
 {
@@ -113,6 +115,19 @@ namespace Landavio.Store.TaskServer.Transmission
 
                     TransExec exec = tasksToQuery[scaleResult.TaskID];
                     Task task = exec.Task;
+                    if (scaleResult.ScaleResults != null)
+                    {
+                        ParseScaleResults(scaleResult, exec);
+                    }
+                    // A finished or failed task leaves the polling; a running one reports progress.
+                    if (scaleResult.TaskStatus == TaskStatusEnmus.Finished || scaleResult.TaskStatus == TaskStatusEnmus.Failed)
+                    {
+                        results.EndTask(exec);
+                    }
+                    else
+                    {
+                        results.UpdateTask(exec);
+                    }
                 }
             }
             else
@@ -235,9 +250,12 @@ namespace Landavio.Store.TaskServer.Transmission
 
                                 // Check whether to clear existing records
                                 bool clear = (1 == exec.TaskTrans.IsClear);
+                                // The data folder is the one the task's first content entry names.
+                                int folderNo = JsonConvert.DeserializeObject<List<ContentInfoDto>>(exec.TaskTrans.ContentInfo)[0].FolderNo ?? 0;
                                 if (clear)
                                 {
                                     log.Info("Clear dest folder");
+                                    batchWriter.DeleteByFolder(folderNo);
                                 }
 
                                 log.Info("Import isolated");
@@ -262,7 +280,9 @@ namespace Landavio.Store.TaskServer.Transmission
                                     // Primary key fields are stored comma separated; empty entries
                                     // such as from "a,,b" are dropped.
                                     IList<string> pks = importType.PkFields.Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries).ToList();
-
+                                    batchWriter.DeleteByFlag(-888, folderNo, tableName, pks);
+                                    batchWriter.ChangeIsolatedFolderNo(-888, folderNo);
+                                    batchWriter.MergeFieldsByFolder(-888, folderNo, tableName, pks);
 
                                 }
                                 // The writer's cache is cleared after each retrieve so the next

@@ -47,7 +47,7 @@ namespace Landavio.Store.TaskServer.Transmission
             {
                 // Connection parameters are set only for the LAN and Internet types; any other
                 // type leaves ConnectParams null.
-                if (p.ConnType.Id == ((ConnectTypeEnums)ConnectTypeEnums.LAN).ToString())
+                if (p.ConnType.Id == ((ConnectTypeEnums)ConnectTypeEnums.Network).ToString())
                 {
                     dto.ConnectParams = new ScaleConnectParams();
                     dto.ConnectParams.NetworkParams = new ScaleConnectParamsNetworkParams
@@ -193,7 +193,7 @@ namespace Landavio.Store.TaskServer.Transmission
                 {
                     dto.ScaleIp = s.ConnectParams.NetworkParams.Address;
                     dto.ScalePort = s.ConnectParams.NetworkParams.Port;
-                    dto.ConnType = new ScaleConnType{ Id = ((ConnectTypeEnums)ConnectTypeEnums.LAN).ToString() };
+                    dto.ConnType = new ScaleConnType{ Id = ((ConnectTypeEnums)ConnectTypeEnums.Network).ToString() };
                 }
                 else if (s.ConnectParams.InternetParams != null)
                 {
@@ -210,7 +210,7 @@ namespace Landavio.Store.TaskServer.Transmission
             // constructor has already set a connection type.
             if (dto.ConnType == null)
             {
-                dto.ConnType = new ScaleConnType { Id = ((ConnectTypeEnums)ConnectTypeEnums.LAN).ToString() };
+                dto.ConnType = new ScaleConnType { Id = ((ConnectTypeEnums)ConnectTypeEnums.Network).ToString() };
             }
 
             // An empty ip is written rather than null.

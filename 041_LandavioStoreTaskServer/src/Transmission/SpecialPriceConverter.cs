@@ -168,9 +168,9 @@ namespace Landavio.Store.TaskServer.Transmission
 
                     // A department column is listed if any target carried one; targets without one
                     // get 0.
-                    if (s.DepartmentID != null)
+                    if (s.DepartmentIDSpecified)
                     {
-                        defTarget.DeptNo = s.DepartmentID.Value;
+                        defTarget.DeptNo = s.DepartmentID;
                         fields.Add("dept_no");
                     }
                     else

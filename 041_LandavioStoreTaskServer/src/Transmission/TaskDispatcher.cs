@@ -4,7 +4,9 @@ using System.Linq;
 using System.Threading;
 using Landavio.Store.Domain.Business;
 using Landavio.Store.Domain.Entity;
+using Landavio.Store.Domain.Nms;
 using log4net;
+using Newtonsoft.Json;
 
 #region PortConsole.Transmission, 18.may.2008
 namespace Landavio.Store.TaskServer.Transmission
@@ -114,15 +116,17 @@ namespace Landavio.Store.TaskServer.Transmission
             string taskId = null; TransExec exec = null;
             try
             {
-                // Any argument that is not a TaskHeader, or has an empty id, is logged and
-                // dropped. The finally block still releases its queue slot.
-                TaskHeader task = param as TaskHeader;
-                if (null == task || string.IsNullOrEmpty(task.TaskId))
+                // The queue holds the TaskOperationBean of SCHEDULE_TRANSMISSION_TASK; its first
+                // task is run. Any other argument, or an empty id, is logged and dropped. The
+                // finally block still releases its queue slot.
+                TaskOperationBean bean = param as TaskOperationBean;
+                TaskBean task = (null == bean || null == bean.TaskList || bean.TaskList.Count == 0) ? null : bean.TaskList[0];
+                if (null == task || string.IsNullOrEmpty(task.Id))
                 {
-                    log.Error("ERROR while dispatching. TaskHeader object is NULL or its ID is empty.");
+                    log.Error("ERROR while dispatching. TaskBean object is NULL or its ID is empty.");
                     return;
                 }
-                taskId = task.TaskId;
+                taskId = task.Id;
 
                 exec = TransmissionManager.StartTaskAndCreateExec(taskId);
                 if (null == exec)
@@ -132,7 +136,13 @@ namespace Landavio.Store.TaskServer.Transmission
                 }
 
                 TaskTransmission taskTrans = exec.TaskTrans;
+                // ContentInfo holds the desktop's JSON list of ContentInfoDto; its first entry
+                // names the data type that selects the transmitter.
                 string contentData = taskTrans.ContentInfo;
+                if (null != contentData && contentData.StartsWith("["))
+                {
+                    contentData = JsonConvert.DeserializeObject<List<ContentInfoDto>>(contentData).Select(c => c.DataType).FirstOrDefault();
+                }
 
                 ITransmitter transmitter = null;
                 // A null ContentInfo cannot be used as a dictionary key, so it is treated the same
@@ -194,6 +204,17 @@ namespace Landavio.Store.TaskServer.Transmission
                     SendTaskResult(exec);
                     return;
                 }
+
+                // With no scale or no data nothing was handed to the scales: the task ends here.
+                // Otherwise the scale rows are stored and the result handler polls the scales.
+                if (!exec.TransExecScales.Any(s => 0 == s.Result))
+                {
+                    TransmissionManager.SucceedBeforeTransmission(exec);
+                    SendTaskResult(exec);
+                    return;
+                }
+                TransmissionManager.RunTaskAndExec(exec);
+                TransmissionResultPollingMap.Instance.Add(exec);
             }
             catch (Exception e)
             {

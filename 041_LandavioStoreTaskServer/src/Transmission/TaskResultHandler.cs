@@ -20,6 +20,7 @@ namespace Landavio.Store.TaskServer.Transmission
         private static readonly ILog log = LogManager.GetLogger(typeof(TaskResultHandler));
         public IResultPollingManager ResultPollingManager { protected get; set; }
         public ITaskService TaskService { protected get; set; }
+        public ITransmissionManager TransmissionManager { protected get; set; }
 
         /// <summary>
         /// Polling runs every 1000 milliseconds.
@@ -44,7 +45,7 @@ namespace Landavio.Store.TaskServer.Transmission
             try
             {
                 // wait for scale key to init
-                if (ScaleKeyMonitor.CurrentScaleKeyStatus == ScaleKeyStatusEnum.UNINITED)
+                if (ScaleKeyMonitor.CurrentScaleKeyStatus == ScaleKeyStatusEnum.Unavailable)
                 {
                     return;
                 }
@@ -69,6 +70,10 @@ namespace Landavio.Store.TaskServer.Transmission
 
                 // Remove tasks finished, only runnable tasks remain
                 TransmissionResultPollingMap.Instance.Remove(results.FinishedExecList);
+                foreach (TransExec exec in results.FinishedExecList)
+                {
+                    TransmissionManager.EndTaskAndExec(exec);
+                }
 
                 // convert to dto
                 List<TransStatusDto> dtoList = new List<TransStatusDto>();

@@ -92,6 +92,13 @@ namespace Landavio.Store.TaskServer.Transmission
         }
 
         [Transaction]
+        public void EndTaskAndExec(TransExec exec)
+        {
+            TaskDao.UpdateResult(exec.Task);
+            TransExecScaleDao.Update(exec.TransExecScales);
+        }
+
+        [Transaction]
         public void FailWithoutRetry(TransExec exec, int? errorCode)
         {
             var task = exec.Task;

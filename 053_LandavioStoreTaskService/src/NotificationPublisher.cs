@@ -1,0 +1,54 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using Landavio.Store.Foundation.Module;
+using Landavio.Store.Foundation.Observer;
+using log4net;
+using Newtonsoft.Json;
+using Spring.Messaging.Nms.Core;
+
+namespace Landavio.Store.TaskService
+{
+    /// <summary>
+    /// Sends each notification the task server raises for the desktop to the topic the desktop's
+    /// listener reads, its body as JSON. A list body of a notification in ItemNotifications goes
+    /// out one message per item (names separated by commas).
+    /// </summary>
+    public class NotificationPublisher : Module
+    {
+        private static readonly ILog log = LogManager.GetLogger(typeof(NotificationPublisher));
+
+        public NmsTemplate NmsTemplate { get; set; }
+
+        public IDictionary<string, string> Topics { get; set; }
+
+        public string ItemNotifications { get; set; }
+
+        public override string ModuleName
+        {
+            get { return "NotificationPublisher"; }
+        }
+
+        public override IList<string> ListNotificationInterests()
+        {
+            return Topics.Keys.ToList();
+        }
+
+        public override void HandleNotification(INotification notification)
+        {
+            try
+            {
+                IEnumerable items = ItemNotifications.Split(',').Contains(notification.Name) ? notification.Body as IEnumerable : null;
+                foreach (object body in items ?? new[] { notification.Body })
+                {
+                    NmsTemplate.ConvertAndSend(Topics[notification.Name], JsonConvert.SerializeObject(body));
+                }
+            }
+            catch (Exception ex)
+            {
+                log.Error("Exception while sending " + notification.Name + ".", ex);
+            }
+        }
+    }
+}

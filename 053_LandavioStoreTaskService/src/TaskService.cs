@@ -1,0 +1,32 @@
+using System.ServiceProcess;
+using Landavio.Store.Desktop.Common;
+using Spring.Context.Support;
+
+namespace Landavio.Store.TaskService
+{
+    /// <summary>
+    /// "JStar Store Task Service": builds the Spring context (its broker listeners start with it),
+    /// then registers the task server and the module that publishes its notifications, which
+    /// starts the task server's timers.
+    /// </summary>
+    public class TaskService : ServiceBase
+    {
+        public TaskService()
+        {
+            ServiceName = "JStar Store Task Service";
+        }
+
+        protected override void OnStart(string[] args)
+        {
+            ContextRegistry.GetContext();
+            LandavioAppFacade.Instance.TryRetrieveModule("TaskServerModule");
+            LandavioAppFacade.Instance.TryRetrieveModule("NotificationPublisher");
+        }
+
+        protected override void OnStop()
+        {
+            LandavioAppFacade.Instance.RemoveModule("NotificationPublisher");
+            LandavioAppFacade.Instance.RemoveModule("TaskServerModule");
+        }
+    }
+}
