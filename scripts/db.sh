@@ -17,7 +17,7 @@ case "${1:-start}" in
     [ -d "/etc/postgresql/$VER/main" ] || pg_createcluster "$VER" main
     pg_ctlcluster "$VER" main status >/dev/null 2>&1 || pg_ctlcluster "$VER" main start
     for i in $(seq 30); do as_pg pg_isready -q -h 127.0.0.1 -p 5432 && break; sleep 1; done
-    as_pg psql -q -v ON_ERROR_STOP=1 -d postgres <<SQL
+    as_pg env PGOPTIONS="-c client_min_messages=warning" psql -q -v ON_ERROR_STOP=1 -d postgres >/dev/null <<SQL
 SELECT pg_terminate_backend(pid) FROM pg_stat_activity WHERE datname = '$DB' AND pid <> pg_backend_pid();
 DROP DATABASE IF EXISTS $DB;
 DROP ROLE IF EXISTS $DB;

@@ -106,7 +106,7 @@ namespace Landavio.Store.Repository.Hibernate
             if(folder == null)
             {
                 // A null folder is reported as neither existing.
-                return DataFolderExistEnum.NoExistName_No;
+                return DataFolderExistEnum.AllNotExist;
             }
             var session = CurrentSession;
             long cntNo = session.CreateQuery(@"SELECT count(*) from DataFolder where ContentType=:contentType and FolderNo=:folderNo").SetString("contentType", folder.ContentType).SetInt32("folderNo", folder.FolderNo).UniqueResult<long>(); ;
@@ -115,22 +115,22 @@ namespace Landavio.Store.Repository.Hibernate
             {
                 if (cntName > 0)
                 {
-                    return DataFolderExistEnum.Exist_Both;
+                    return DataFolderExistEnum.AllExist;
                 }
                 else
                 {
-                    return DataFolderExistEnum.Exist_No;
+                    return DataFolderExistEnum.FolderNoExist;
                 }
             }
             else
             {
                 if(cntName > 0)
                 {
-                    return DataFolderExistEnum.Exist_Name;
+                    return DataFolderExistEnum.FolderNameExist;
                 }
                 else
                 {
-                    return DataFolderExistEnum.NoExistName_No;
+                    return DataFolderExistEnum.AllNotExist;
                 }
             }
         }

@@ -15,7 +15,6 @@ using Spring.Stereotype;
 using Landavio.Store.Domain.Business;
 using Landavio.Store.Repository;
 using Landavio.Store.Domain.Filter;
-using Landavio.Store.Common.Util.Collections;
 
 namespace Landavio.Store.Repository.Hibernate
 {
@@ -1061,7 +1060,7 @@ namespace Landavio.Store.Repository.Hibernate
             string entityName = session.GetEntityName(entity);
             object identifier = session.GetIdentifier(entity);
 
-            Configuration config = new Configuration();
+            NHibernate.Cfg.Configuration config = new NHibernate.Cfg.Configuration();
 
             PersistentClass classMapping = config.GetClassMapping(typeof(T));
 

@@ -356,10 +356,10 @@ namespace Landavio.Store.Repository.Hibernate
             {
                 switch (type)
                 {
-                    case PskKeyTypeEnum.KEYBOARD_2:
+                    case PskKeyTypeEnum.Tare:
                         // Each query's columns are aliased to KeyContentList property names,
                         // because AliasToBeanResultTransformer matches aliases to properties.
-                        var taReast = ss.CreateQuery("SELECT " + (int)PskKeyTypeEnum.KEYBOARD_2 + 
+                        var taReast = ss.CreateQuery("SELECT " + (int)PskKeyTypeEnum.Tare + 
                                                          " as KeyType, cast(Tare.TareNo as string) as KeyDest," + 
                                                                             "Tare.TareWeight as KeyValue," + 
                                                                             "UnitOfMeasure.UnitName as KeyUnit " +
@@ -371,8 +371,8 @@ namespace Landavio.Store.Repository.Hibernate
                         rst.Add(taReast);
 
                         break;
-                    case PskKeyTypeEnum.KEYBOARD_6:
-                        var ftReast = ss.CreateQuery("SELECT " + (int)PskKeyTypeEnum.KEYBOARD_6 + 
+                    case PskKeyTypeEnum.FastTender:
+                        var ftReast = ss.CreateQuery("SELECT " + (int)PskKeyTypeEnum.FastTender + 
                                                         " as KeyType, CONCAT('FastTender(',cast(TenderNo as string),')') as KeyDest,"+
                                                                     "TenderValue as KeyValue " + 
                                                         "FROM FastTender where FolderNo>=0")
@@ -381,10 +381,10 @@ namespace Landavio.Store.Repository.Hibernate
                         rst.Add(ftReast);
 
                         break;
-                    case PskKeyTypeEnum.KEYBOARD_3:
+                    case PskKeyTypeEnum.Function:
                         // ScaleSubType is matched as a substring of SupportScaleType, so a null or
                         // empty value matches every command.
-                        var semReastA = ss.CreateQuery("SELECT " + (int)PskKeyTypeEnum.KEYBOARD_3 + 
+                        var semReastA = ss.CreateQuery("SELECT " + (int)PskKeyTypeEnum.Function + 
                                                                     " as KeyType, CommandName as KeyDest,CaptionName as CaptionName,id as KeyOrder " + 
                                                               "FROM ScaleCommand " +
                                                               " where FunctionBelongs=" + (int)CommandTypeEnum.CommonCommand + " and SupportScaleType like :scaleSubType order by id")
@@ -394,8 +394,8 @@ namespace Landavio.Store.Repository.Hibernate
                         rst.Add(semReastA);
                         
                         break;
-                    case PskKeyTypeEnum.KEYBOARD_8:
-                        var payReast = ss.CreateQuery("SELECT " + (int)PskKeyTypeEnum.KEYBOARD_8 + 
+                    case PskKeyTypeEnum.Payment:
+                        var payReast = ss.CreateQuery("SELECT " + (int)PskKeyTypeEnum.Payment + 
                                                                  " as KeyType, CONCAT('PaymentMethod(',cast(PaymentNo as string),')') as KeyDest," + 
                                                                         "CONCAT('(',cast(PaymentNo as string),')',Payment.PaymentName) as CaptionName " +                                                          
                                                                "FROM Payment Payment where Payment.FolderNo>=0")
@@ -405,8 +405,8 @@ namespace Landavio.Store.Repository.Hibernate
                                           
                         rst.Add(payReast);
                         break;
-                    case PskKeyTypeEnum.KEYBOARD_9:
-                        var markReast = ss.CreateQuery("SELECT " + (int)PskKeyTypeEnum.KEYBOARD_9 + 
+                    case PskKeyTypeEnum.MarkUp:
+                        var markReast = ss.CreateQuery("SELECT " + (int)PskKeyTypeEnum.MarkUp + 
                                                                     " as KeyType, CONCAT('PresetMarkUp(',cast(MarkUpNo as string),')') as KeyDest," +
                                                                         "MarkUpValue as KeyValue," +
                                                                         "MarkUpType.Id as KeyUnit " +
@@ -417,11 +417,11 @@ namespace Landavio.Store.Repository.Hibernate
                  
                         rst.Add(markReast);
                         break;
-                    case PskKeyTypeEnum.KEYBOARD_5:
+                    case PskKeyTypeEnum.Vendor:
                         // This query reports KeyType as KEYBOARD_3, not KEYBOARD_5. Scale commands
                         // and common commands share one key type value and differ only in
                         // FunctionBelongs.
-                        var semReastB = ss.CreateQuery("SELECT " + (int)PskKeyTypeEnum.KEYBOARD_3 +
+                        var semReastB = ss.CreateQuery("SELECT " + (int)PskKeyTypeEnum.Function +
                                                                     " as KeyType, CommandName as KeyDest,CaptionName as CaptionName,id as KeyOrder " +
                                                               "FROM ScaleCommand " + 
                                                               " where FunctionBelongs=" + (int)CommandTypeEnum.ScaleCommand + " and SupportScaleType like :scaleSubType order by id")
@@ -430,8 +430,8 @@ namespace Landavio.Store.Repository.Hibernate
                                   .Future<KeyContentList>();
                         rst.Add(semReastB);
                         break;
-                    case PskKeyTypeEnum.KEYBOARD_4:
-                        var discountReast = ss.CreateQuery("SELECT " + (int)PskKeyTypeEnum.KEYBOARD_4 +
+                    case PskKeyTypeEnum.Discount:
+                        var discountReast = ss.CreateQuery("SELECT " + (int)PskKeyTypeEnum.Discount +
                                                                         " as KeyType, CONCAT('PresetDiscount(',cast(DiscountNo as string),')') as KeyDest," +
                                                                             "DiscountValue as KeyValue," +
                                                                             "DiscountType.Id as KeyUnit " +
@@ -442,8 +442,8 @@ namespace Landavio.Store.Repository.Hibernate
                  
                         rst.Add(discountReast);
                         break;
-                    case PskKeyTypeEnum.KEYBOARD_10:
-                        var deptReast = ss.CreateQuery("SELECT " + (int)PskKeyTypeEnum.KEYBOARD_10 +
+                    case PskKeyTypeEnum.Department:
+                        var deptReast = ss.CreateQuery("SELECT " + (int)PskKeyTypeEnum.Department +
                                                                     " as KeyType, CONCAT('DepartmentPreset(',cast(DeptNo as string),')') " +
                                                                     " as KeyDest " +
                                                                     " , cast(DeptNo as string) as CaptionName " +

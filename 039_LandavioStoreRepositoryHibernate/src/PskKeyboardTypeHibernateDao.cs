@@ -72,7 +72,7 @@ namespace Landavio.Store.Repository.Hibernate
             // A bulk HQL update goes straight to the database and bypasses entities already loaded
             // in the session, which keep their old IsEnabled value.
             IQuery query = session.CreateQuery("update PskKeyboardType set IsEnabled = :endabled where Id in (:IdList)");
-            query.SetBoolean("endabled", isEnabled);
+            query.SetInt16("endabled", (short)(isEnabled ? 1 : 0));
             query.SetParameterList("IdList", idList);
             query.ExecuteUpdate();
         }

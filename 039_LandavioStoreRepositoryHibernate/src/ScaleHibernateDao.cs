@@ -6,7 +6,6 @@ using Spring.Stereotype;
 using Landavio.Store.Domain.Entity;
 using Landavio.Store.Domain.Filter;
 using Landavio.Store.Domain.Business;
-using Landavio.Store.Domain.Exceptions;
 using NHibernate.Criterion;
 using NHibernate;
 using NHibernate.Transform;
@@ -100,7 +99,7 @@ namespace Landavio.Store.Repository.Hibernate
             {
                     new DataFieldDto() {
                         FieldName = "FolderNo",
-                        FieldType = DataTypeEnum.Int,
+                        FieldType = DataType.Int,
                         DataValue = folderNo,
                         SearchMethod = FieldsSearchMode.Equel,
                         FilterType = FieldsFilterInfo.And,
@@ -198,14 +197,14 @@ namespace Landavio.Store.Repository.Hibernate
             {
                 query = session.CreateQuery("update Scale set IsEnabled = :endabled where Id in (:IdList)");
                
-                query.SetBoolean("endabled", isEnabled);
+                query.SetInt16("endabled", (short)(isEnabled ? 1 : 0));
                 query.SetParameterList("IdList", idList);
                 query.ExecuteUpdate();
             }
             else
             {
-                IQuery query2 = CurrentSession.CreateQuery("update Scale set IsEnabled = :endabled and MonitorFlag= :endabled where Id in (:IdList)");
-                query2.SetBoolean("endabled", isEnabled);
+                IQuery query2 = CurrentSession.CreateQuery("update Scale set IsEnabled = :endabled, MonitorFlag= :endabled where Id in (:IdList)");
+                query2.SetInt16("endabled", (short)(isEnabled ? 1 : 0));
                 query2.SetParameterList("IdList", idList);
                 query2.ExecuteUpdate();
             }

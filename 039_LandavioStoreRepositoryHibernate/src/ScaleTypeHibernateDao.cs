@@ -35,7 +35,7 @@ namespace Landavio.Store.Repository.Hibernate
 
             ISession session = CurrentSession;
             IQuery query = session.CreateQuery("update ScaleType set IsEnabled = :endabled where Id in (:IdList)");
-            query.SetBoolean("endabled", isEnabled);
+            query.SetInt16("endabled", (short)(isEnabled ? 1 : 0));
             query.SetParameterList("IdList", idList);
             // A bulk HQL update goes straight to the database and does not refresh ScaleType
             // objects already loaded in the session.

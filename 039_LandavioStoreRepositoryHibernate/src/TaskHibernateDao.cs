@@ -12,8 +12,6 @@ using Landavio.Store.Common;
 
 
 using NHibernate.SqlCommand;
-using Landavio.Store.Common.Log;
-using Landavio.Store.Common.Constant;
 using Newtonsoft.Json;
 using Landavio.Store.Repository.Hibernate;
 using Spring.Stereotype;
@@ -60,7 +58,7 @@ namespace Landavio.Store.Repository.Hibernate
                     {
                         id = subtask.Id,
                         SubTaskIndex = subtask.SubTaskIndex,
-                        TaskType = subtask.TransType == 1?SubTaskTypeEnum.Transmission.ToString():SubTaskTypeEnum.ReceiveClear.ToString(),
+                        TaskType = subtask.TransType == 1?SubTaskTypeEnum.SCALE_TRANSMISSION.ToString():SubTaskTypeEnum.SCALE_RETRIEVE.ToString(),
                     };
                     subTaskIds.Add(subTask);
                 }
@@ -73,7 +71,7 @@ namespace Landavio.Store.Repository.Hibernate
                     {
                         id = subtask.Id,
                         SubTaskIndex = subtask.SubTaskIndex,
-                        TaskType = SubTaskTypeEnum.Import.ToString(),
+                        TaskType = SubTaskTypeEnum.DATA_IMPORT.ToString(),
                     };
                     subTaskIds.Add(subTask);
                 }
@@ -86,7 +84,7 @@ namespace Landavio.Store.Repository.Hibernate
                     {
                         id = subtask.Id,
                         SubTaskIndex = subtask.SubTaskIndex,
-                        TaskType = SubTaskTypeEnum.Export.ToString(),
+                        TaskType = SubTaskTypeEnum.DATA_EXPORT.ToString(),
                     };
                     subTaskIds.Add(subTask);
                 }
@@ -99,7 +97,7 @@ namespace Landavio.Store.Repository.Hibernate
                     {
                         id = subtask.Id,
                         SubTaskIndex = subtask.SubTaskIndex,
-                        TaskType = SubTaskTypeEnum.Customized.ToString(),
+                        TaskType = SubTaskTypeEnum.CUSTOMIZED_COMMAND.ToString(),
                     };
                     subTaskIds.Add(subTask);
                 }
@@ -112,7 +110,7 @@ namespace Landavio.Store.Repository.Hibernate
                     {
                         id = subtask.Id,
                         SubTaskIndex = subtask.SubTaskIndex,
-                        TaskType = SubTaskTypeEnum.TraceCleanup.ToString(),
+                        TaskType = SubTaskTypeEnum.TRACE_CLEANUP.ToString(),
                     };
                     subTaskIds.Add(subTask);
                 }
@@ -125,7 +123,7 @@ namespace Landavio.Store.Repository.Hibernate
                     {
                         id = subtask.Id,
                         SubTaskIndex = subtask.SubTaskIndex,
-                        TaskType = SubTaskTypeEnum.ScaleStatusCheck.ToString(),
+                        TaskType = SubTaskTypeEnum.SCALE_STATUS_CHECK.ToString(),
                     };
                     subTaskIds.Add(subTask);
                 }
@@ -138,7 +136,7 @@ namespace Landavio.Store.Repository.Hibernate
                     {
                         id = subtask.Id,
                         SubTaskIndex = subtask.SubTaskIndex,
-                        TaskType = SubTaskTypeEnum.Report.ToString(),
+                        TaskType = SubTaskTypeEnum.REPORT_EXPORT.ToString(),
                     };
                     subTaskIds.Add(subTask);
                 }
@@ -151,7 +149,7 @@ namespace Landavio.Store.Repository.Hibernate
                     {
                         id = subtask.Id,
                         SubTaskIndex = subtask.SubTaskIndex,
-                        TaskType = SubTaskTypeEnum.PluLabelNoCleanup.ToString(),
+                        TaskType = SubTaskTypeEnum.PLU_LABEL_NO_CLEANUP.ToString(),
                     };
                     subTaskIds.Add(subTask);
                 }
@@ -164,7 +162,7 @@ namespace Landavio.Store.Repository.Hibernate
                     {
                         id = subtask.Id,
                         SubTaskIndex = subtask.SubTaskIndex,
-                        TaskType = SubTaskTypeEnum.TransactionExport.ToString(),
+                        TaskType = SubTaskTypeEnum.TRANSACTION_EXPORT.ToString(),
                     };
                     subTaskIds.Add(subTask);
                 }
@@ -433,9 +431,9 @@ namespace Landavio.Store.Repository.Hibernate
                 // Runs that are still Pending, Executing or TimeoutPaused are set to StopPaused,
                 // so disabled tasks leave no live runs. The status values are formatted into the
                 // HQL text as integers.
-                queryString.AppendFormat("update TaskExec set Status = :status,MDatetime ='{0}' where Task.Id in (:ids) and Status in ({1},{2},{3})", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), (int)TaskExecStatusEnum.Pending, (int)TaskExecStatusEnum.Executing, (int)TaskExecStatusEnum.TimeoutPaused);
+                queryString.AppendFormat("update TaskExec set Status = :status,MDatetime ='{0}' where Task.Id in (:ids) and Status in ({1},{2},{3})", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), (int)TaskExecStatusEnum.Ready, (int)TaskExecStatusEnum.Running, (int)TaskExecStatusEnum.Retry);
                 IQuery query2 = session.CreateQuery(queryString.ToString());
-                query2.SetInt16("status", (short)TaskExecStatusEnum.StopPaused);
+                query2.SetInt16("status", (short)TaskExecStatusEnum.Stop);
                 query2.SetParameterList("ids", ids);
                 query2.ExecuteUpdate();
             }

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Landavio.Store.Common.Utility;
 using Landavio.Store.Domain.Entity;
 using Landavio.Store.Domain.Filter;
 

@@ -1,5 +1,4 @@
 using Landavio.Store.Domain.Business;
-using Landavio.Store.Domain.Common;
 using Landavio.Store.Domain.Entity;
 using Landavio.Store.Domain.Filter;
 

@@ -92,7 +92,7 @@ namespace Landavio.Store.Repository.Hibernate
 
                                     break;
 
-                                case ReportTypeEnum.PluReport:
+                                case ReportTypeEnum.PLUReport:
 
                                     var orPluList = Restrictions.Disjunction();
                                     foreach (var dataValue in (field.DataValueList as Array))
@@ -105,7 +105,7 @@ namespace Landavio.Store.Repository.Hibernate
                                     criteria = criteria.Add(orPluList);
                                     break;
 
-                                case ReportTypeEnum.VendorSummaryReport:
+                                case ReportTypeEnum.VendorReport:
 
                                     var orUserList = Restrictions.Disjunction();
 
@@ -240,7 +240,7 @@ namespace Landavio.Store.Repository.Hibernate
                     }
                     else//帳票
                     {
-                        if (searchFilter.ChartType == ChartTypeEnum.Table)
+                        if (searchFilter.ChartType == ChartTypeEnum.Details)
                         {
                             // IsDetailsTotal must be set for table reports, or .Value throws. When
                             // it is false, totals are broken down per scale. When it is true, one
@@ -310,7 +310,7 @@ namespace Landavio.Store.Repository.Hibernate
 
                     // A trendline returns a single measure named DataValue, chosen by the content
                     // setting. A table returns every measure, each under its own alias.
-                    if (searchFilter.ChartType == ChartTypeEnum.Table
+                    if (searchFilter.ChartType == ChartTypeEnum.Details
                         ||
                         (searchFilter.ChartType == ChartTypeEnum.Trendline &&
                         searchFilter.SalesTrendlineReportContent ==
@@ -329,11 +329,11 @@ namespace Landavio.Store.Repository.Hibernate
                         Projections.Property("FormulaDecimalField"))
                          ).As(searchFilter.ChartType == ChartTypeEnum.Trendline ? "DataValue" : "SalesTotal"));
                     }
-                    if (searchFilter.ChartType == ChartTypeEnum.Table
+                    if (searchFilter.ChartType == ChartTypeEnum.Details
                         ||
                           (searchFilter.ChartType == ChartTypeEnum.Trendline &&
                         searchFilter.SalesTrendlineReportContent ==
-                        SalesReportTrendlineContentEnum.Refund))
+                        SalesReportTrendlineContentEnum.RefundTotal))
                     {
                         proList = proList.Add(Projections.Sum(
                                       Projections.Conditional(
@@ -346,11 +346,11 @@ namespace Landavio.Store.Repository.Hibernate
                     }
 
 
-                    if (searchFilter.ChartType == ChartTypeEnum.Table
+                    if (searchFilter.ChartType == ChartTypeEnum.Details
                         ||
                           (searchFilter.ChartType == ChartTypeEnum.Trendline &&
                         searchFilter.SalesTrendlineReportContent ==
-                        SalesReportTrendlineContentEnum.TransactionCount))
+                        SalesReportTrendlineContentEnum.TranscationAmount))
                     {
                         // Counts one for each sale record of the three sales types. This gives the
                         // number of transactions rather than a sum of amounts.
@@ -374,12 +374,12 @@ namespace Landavio.Store.Repository.Hibernate
 
                     break;
 
-                case ReportTypeEnum.VendorSummaryReport:
+                case ReportTypeEnum.VendorReport:
 
                     #region Vendor Summary Report
 
 
-                    if (searchFilter.ChartType == ChartTypeEnum.Table
+                    if (searchFilter.ChartType == ChartTypeEnum.Details
                         ||
                         (searchFilter.ChartType == ChartTypeEnum.Trendline &&
                         searchFilter.VendorTrendlineReportContent ==
@@ -400,7 +400,7 @@ namespace Landavio.Store.Repository.Hibernate
                       ).As(searchFilter.ChartType == ChartTypeEnum.Trendline ? "DataValue" : "SalesTotal"));
                     }
 
-                    if (searchFilter.ChartType == ChartTypeEnum.Table
+                    if (searchFilter.ChartType == ChartTypeEnum.Details
                         ||
                          (searchFilter.ChartType == ChartTypeEnum.Trendline &&
                         searchFilter.VendorTrendlineReportContent ==
@@ -419,11 +419,11 @@ namespace Landavio.Store.Repository.Hibernate
                          ).As(searchFilter.ChartType == ChartTypeEnum.Trendline ? "DataValue" : "VoidTotal"));
                     }
 
-                    if (searchFilter.ChartType == ChartTypeEnum.Table
+                    if (searchFilter.ChartType == ChartTypeEnum.Details
                         ||
                            (searchFilter.ChartType == ChartTypeEnum.Trendline &&
                         searchFilter.VendorTrendlineReportContent ==
-                        VendorReportTrendlineContentEnum.TransactionCount))
+                        VendorReportTrendlineContentEnum.TranscationAmount))
                     {
                         proList = proList.Add(Projections.Sum(
                                       Projections.Conditional(
@@ -440,7 +440,7 @@ namespace Landavio.Store.Repository.Hibernate
                        Projections.Constant(0M))
                         ).As(searchFilter.ChartType == ChartTypeEnum.Trendline ? "DataValue" : "TransactionCount"));
                     }
-                    if (searchFilter.ChartType == ChartTypeEnum.Table)
+                    if (searchFilter.ChartType == ChartTypeEnum.Details)
                     {
                         // Grouping per user is added only when a detailed breakdown is wanted.
                         // Otherwise one total row is returned.
@@ -483,10 +483,10 @@ namespace Landavio.Store.Repository.Hibernate
                     #endregion
                     break;
 
-                case ReportTypeEnum.PluReport:
+                case ReportTypeEnum.PLUReport:
 
                     #region Plu Report
-                    if (searchFilter.ChartType == ChartTypeEnum.Table
+                    if (searchFilter.ChartType == ChartTypeEnum.Details
                         ||
                         (searchFilter.ChartType == ChartTypeEnum.Trendline &&
                         searchFilter.PluTrendlineReportContent ==
@@ -507,7 +507,7 @@ namespace Landavio.Store.Repository.Hibernate
                       ).As(searchFilter.ChartType == ChartTypeEnum.Trendline ? "DataValue" : "SalesTotal"));
                     }
 
-                    if (searchFilter.ChartType == ChartTypeEnum.Table
+                    if (searchFilter.ChartType == ChartTypeEnum.Details
                         ||
                         (searchFilter.ChartType == ChartTypeEnum.Trendline &&
                         searchFilter.PluTrendlineReportContent ==
@@ -533,7 +533,7 @@ namespace Landavio.Store.Repository.Hibernate
                       ).As(searchFilter.ChartType == ChartTypeEnum.Trendline ? "DataValue" : "SalesWeightAmount"));
                     }
 
-                    if (searchFilter.ChartType == ChartTypeEnum.Table
+                    if (searchFilter.ChartType == ChartTypeEnum.Details
                         ||
                         (searchFilter.ChartType == ChartTypeEnum.Trendline &&
                         searchFilter.PluTrendlineReportContent ==
@@ -557,7 +557,7 @@ namespace Landavio.Store.Repository.Hibernate
                       ).As(searchFilter.ChartType == ChartTypeEnum.Trendline ? "DataValue" : "SalesQuantityAmount"));
                     }
 
-                    if (searchFilter.ChartType == ChartTypeEnum.Table
+                    if (searchFilter.ChartType == ChartTypeEnum.Details
                         ||
                         (searchFilter.ChartType == ChartTypeEnum.Trendline &&
                         searchFilter.PluTrendlineReportContent ==
@@ -574,7 +574,7 @@ namespace Landavio.Store.Repository.Hibernate
                       ).As(searchFilter.ChartType == ChartTypeEnum.Trendline ? "DataValue" : "RefundTotal"));
                     }
 
-                    if (searchFilter.ChartType == ChartTypeEnum.Table
+                    if (searchFilter.ChartType == ChartTypeEnum.Details
                         ||
                         (searchFilter.ChartType == ChartTypeEnum.Trendline &&
                         searchFilter.PluTrendlineReportContent ==
@@ -592,7 +592,7 @@ namespace Landavio.Store.Repository.Hibernate
                       ).As(searchFilter.ChartType == ChartTypeEnum.Trendline ? "DataValue" : "RefundWeightAmount"));
                     }
 
-                    if (searchFilter.ChartType == ChartTypeEnum.Table
+                    if (searchFilter.ChartType == ChartTypeEnum.Details
                         ||
                         (searchFilter.ChartType == ChartTypeEnum.Trendline &&
                         searchFilter.PluTrendlineReportContent ==
@@ -610,7 +610,7 @@ namespace Landavio.Store.Repository.Hibernate
                       ).As(searchFilter.ChartType == ChartTypeEnum.Trendline ? "DataValue" : "RefundQuantityAmount"));
                     }
 
-                    if (searchFilter.ChartType == ChartTypeEnum.Table
+                    if (searchFilter.ChartType == ChartTypeEnum.Details
                         ||
                         (searchFilter.ChartType == ChartTypeEnum.Trendline &&
                         searchFilter.PluTrendlineReportContent ==
@@ -630,7 +630,7 @@ namespace Landavio.Store.Repository.Hibernate
                       ).As(searchFilter.ChartType == ChartTypeEnum.Trendline ? "DataValue" : "VoidTotal"));
                     }
 
-                    if (searchFilter.ChartType == ChartTypeEnum.Table
+                    if (searchFilter.ChartType == ChartTypeEnum.Details
                         ||
                         (searchFilter.ChartType == ChartTypeEnum.Trendline &&
                         searchFilter.PluTrendlineReportContent ==
@@ -650,7 +650,7 @@ namespace Landavio.Store.Repository.Hibernate
                      Projections.Property("FormulaDecimalField"))
                       ).As(searchFilter.ChartType == ChartTypeEnum.Trendline ? "DataValue" : "VoidQuantityAmount"));
                     }
-                    if (searchFilter.ChartType == ChartTypeEnum.Table
+                    if (searchFilter.ChartType == ChartTypeEnum.Details
                         ||
                         (searchFilter.ChartType == ChartTypeEnum.Trendline &&
                         searchFilter.PluTrendlineReportContent ==
@@ -671,7 +671,7 @@ namespace Landavio.Store.Repository.Hibernate
                       ).As(searchFilter.ChartType == ChartTypeEnum.Trendline ? "DataValue" : "VoidWeightAmount"));
                     }
 
-                    if (searchFilter.ChartType == ChartTypeEnum.Table
+                    if (searchFilter.ChartType == ChartTypeEnum.Details
                         ||
                         (searchFilter.ChartType == ChartTypeEnum.Trendline &&
                         searchFilter.PluTrendlineReportContent ==
@@ -688,7 +688,7 @@ namespace Landavio.Store.Repository.Hibernate
                       ).As(searchFilter.ChartType == ChartTypeEnum.Trendline ? "DataValue" : "WriteOffTotal"));
                     }
 
-                    if (searchFilter.ChartType == ChartTypeEnum.Table
+                    if (searchFilter.ChartType == ChartTypeEnum.Details
                         ||
                         (searchFilter.ChartType == ChartTypeEnum.Trendline &&
                         searchFilter.PluTrendlineReportContent ==
@@ -706,7 +706,7 @@ namespace Landavio.Store.Repository.Hibernate
                      Projections.Property("FormulaDecimalField"))
                       ).As(searchFilter.ChartType == ChartTypeEnum.Trendline ? "DataValue" : "WriteOffWeightAmount"));
                     }
-                    if (searchFilter.ChartType == ChartTypeEnum.Table
+                    if (searchFilter.ChartType == ChartTypeEnum.Details
                         ||
                         (searchFilter.ChartType == ChartTypeEnum.Trendline &&
                         searchFilter.PluTrendlineReportContent ==
@@ -726,7 +726,7 @@ namespace Landavio.Store.Repository.Hibernate
                     }
 
 
-                    if (searchFilter.ChartType == ChartTypeEnum.Table)
+                    if (searchFilter.ChartType == ChartTypeEnum.Details)
                     {
                         // Groups by PLU, department and group, and orders by PLU and then
                         // department so the name lookup in GetPluReportList can match rows on
@@ -789,7 +789,7 @@ namespace Landavio.Store.Repository.Hibernate
                     logTypeList.Add((int)TransactionLogTypeEnum.SubtotalNo);
  
 
-                    if (searchFilter.ChartType == ChartTypeEnum.Table)
+                    if (searchFilter.ChartType == ChartTypeEnum.Details)
                     {
                         proList = proList
                               .Add(Projections.GroupProperty("SubtotalVatId").As("VatNo"))
@@ -849,8 +849,8 @@ namespace Landavio.Store.Repository.Hibernate
                     switch (trendTimeType)
                     {
 
-                        case TrendlineDateTimeTypeEnum.ByTime:
-                        case TrendlineDateTimeTypeEnum.ByDateAndTime:
+                        case TrendlineDateTimeTypeEnum.Last24H:
+                        case TrendlineDateTimeTypeEnum.Next24H:
                             // Groups on the hour-truncated trade time and also selects it as
                             // TicketTradeTime so each point carries its bucket. date_trunc is
                             // PostgreSQL syntax, and ticket_trade_time must be the physical column
@@ -860,10 +860,10 @@ namespace Landavio.Store.Repository.Hibernate
                                 .Add(Projections.SqlProjection("date_trunc('hour', ticket_trade_time) as TicketTradeTime", new[] { "TicketTradeTime" }, new IType[] { new DateTimeType() }));
                             break;
 
-                        case TrendlineDateTimeTypeEnum.ByDate:
-                        case TrendlineDateTimeTypeEnum.ByMonthAndDate:
-                        case TrendlineDateTimeTypeEnum.ByYearAndMonthAndDate:
-                        case TrendlineDateTimeTypeEnum.ByEra:
+                        case TrendlineDateTimeTypeEnum.Last7D:
+                        case TrendlineDateTimeTypeEnum.Next7D:
+                        case TrendlineDateTimeTypeEnum.This30D:
+                        case TrendlineDateTimeTypeEnum.Next30D:
                             // Every day-based option shares one daily bucket. They differ only in
                             // how the date is displayed, not in how rows are grouped.
                             proList = proList
@@ -871,8 +871,8 @@ namespace Landavio.Store.Repository.Hibernate
                                 .Add(Projections.SqlProjection("date_trunc('day', ticket_trade_time) as TicketTradeTime", new[] { "TicketTradeTime" }, new IType[] { new DateTimeType() }));
                             break;
 
-                        case TrendlineDateTimeTypeEnum.ByMonth:
-                        case TrendlineDateTimeTypeEnum.ByYearAndMonth:
+                        case TrendlineDateTimeTypeEnum.Last12M:
+                        case TrendlineDateTimeTypeEnum.Next12M:
                             proList = proList
                                 .Add(Projections.GroupProperty(Projections.SqlProjection("date_trunc('month', ticket_trade_time) as TicketTradeTime", new[] { "TicketTradeTime" }, new IType[] { new DateTimeType() })))
                                 .Add(Projections.SqlProjection("date_trunc('month', ticket_trade_time) as TicketTradeTime", new[] { "TicketTradeTime" }, new IType[] { new DateTimeType() }));
@@ -927,7 +927,7 @@ namespace Landavio.Store.Repository.Hibernate
             ReportSearchFilter searchFilter = filter as ReportSearchFilter;
             // Names are looked up separately because the grouped query does not select a name.
             // Each row takes the last matching name from the lookup.
-            if (searchFilter.ChartType == ChartTypeEnum.Table)
+            if (searchFilter.ChartType == ChartTypeEnum.Details)
             {
                 IList<PluReportDto> plu_dto_name = GetPluNameReport(filter);
                 foreach (var dto in plu_dto)
