@@ -99,7 +99,7 @@ namespace Landavio.Store.Repail
                             }
                         }
 
-                        bool repailResult = RepailService("ScaleManager Database", "1");
+                        bool repailResult = RepailService("ScaleManagerDB", "1");
                         if (!repailResult)
                         {
                             SendMsg("false");
@@ -111,7 +111,7 @@ namespace Landavio.Store.Repail
                     //修复JStar.MessageService
                     if (index.Contains("2"))
                     {
-                        bool repailResult = RepailService("SelneNor Message Service", "2");
+                        bool repailResult = RepailService("JStar Message Service", "2");
                         if (!repailResult)
                         {
                             SendMsg("false");
@@ -122,7 +122,7 @@ namespace Landavio.Store.Repail
                         if (list.Contains("3"))
                             continue;
 
-                        var serviceName = "SelneNor Store Task Service";
+                        var serviceName = "JStar Store Task Service";
                         var sc = new ServiceController(serviceName);
                         // A running store task service is stopped and started again so that it
                         // comes up after the message service.
@@ -154,7 +154,7 @@ namespace Landavio.Store.Repail
                     //修复JStarStoreTaskService
                     if (index.Contains("3"))
                     {
-                        bool repailResult = RepailService("SelneNor Store Task Service", "3");
+                        bool repailResult = RepailService("JStar Store Task Service", "3");
                         if (!repailResult)
                         {
                             SendMsg("false");

@@ -6,6 +6,7 @@ using System.ServiceProcess;
 using System.Diagnostics;
 using System.Threading;
 using Cjwdev.WindowsApi;
+using Landavio.Store.Common;
 using log4net;
 
 namespace Landavio.Store.TaskNote
