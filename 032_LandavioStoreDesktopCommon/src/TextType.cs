@@ -186,6 +186,28 @@ namespace Landavio.Store.Desktop.Common
         [Description("common_enum_Recovering")]
         Recovering,
         [Description("ui_common_scan")]
-        Scan
+        Scan,
+        [Description("ui_common_error")]
+        Error,
+        [Description("ui_common_warn")]
+        Warning,
+        [Description("message_info_common_save_success")]
+        SaveSuccess,
+        [Description("message_error_common_data_integrity_violation")]
+        DataIntegrityViolation,
+        [Description("message_info_common_save_file_failed")]
+        WriteFileFailed,
+        [Description("message_error_network_is_not_normal")]
+        message_error_network_is_not_normal,
+        [Description("message_error_sas_offline_during_send")]
+        InfoMessageSasIsOffLineDuringSendData,
+        [Description("ui_evaluation_user_explanation")]
+        TxtUserexplanation,
+        [Description("ui_fields_scale_datetime_unupload")]
+        scale_datetime_unupload,
+        text_24,
+        text_34,
+        [Description("common_enum_Failed")]
+        Fail
     }
 }
