@@ -2321,7 +2321,6 @@ create table t_transaction_log (
    payment_is_reopened boolean,
    ticket_trade_time timestamp,
    is_same_log_group boolean,
-   formula_decimal_field decimal(19,5),
    primary key (id)
 );
 
@@ -3036,12 +3035,14 @@ alter table t_tare
 alter table t_task_customized 
     add constraint FK_355EA502 
     foreign key (task) 
-    references t_task;
+    references t_task 
+    on delete cascade;
 
 alter table t_task_exec 
     add constraint FK_F04FD8F2 
     foreign key (task) 
-    references t_task;
+    references t_task 
+    on delete cascade;
 
 alter table t_task_export 
     add constraint FK_9A837C82 
@@ -3051,7 +3052,8 @@ alter table t_task_export
 alter table t_task_export 
     add constraint FK_27B726FA 
     foreign key (task) 
-    references t_task;
+    references t_task 
+    on delete cascade;
 
 alter table t_task_import 
     add constraint FK_7DBE2186 
@@ -3061,7 +3063,8 @@ alter table t_task_import
 alter table t_task_import 
     add constraint FK_93952E1C 
     foreign key (task) 
-    references t_task;
+    references t_task 
+    on delete cascade;
 
 alter table t_task_import 
     add constraint FK_A61AB694 
@@ -3071,17 +3074,20 @@ alter table t_task_import
 alter table t_task_plu_label_no_cleanup 
     add constraint FK_5B021A40 
     foreign key (task) 
-    references t_task;
+    references t_task 
+    on delete cascade;
 
 alter table t_task_report 
     add constraint FK_D64688C 
     foreign key (task) 
-    references t_task;
+    references t_task 
+    on delete cascade;
 
 alter table t_task_scale_status_check 
     add constraint FK_E6AC3E71 
     foreign key (task) 
-    references t_task;
+    references t_task 
+    on delete cascade;
 
 alter table t_task_store 
     add constraint FK_52AC89C3 
@@ -3091,22 +3097,26 @@ alter table t_task_store
 alter table t_task_store 
     add constraint FK_6C51F37 
     foreign key (task) 
-    references t_task;
+    references t_task 
+    on delete cascade;
 
 alter table t_task_trace_cleanup 
     add constraint FK_A865EC3B 
     foreign key (task) 
-    references t_task;
+    references t_task 
+    on delete cascade;
 
 alter table t_task_transaction_export 
     add constraint FK_7F133AB5 
     foreign key (task) 
-    references t_task;
+    references t_task 
+    on delete cascade;
 
 alter table t_task_trans_log 
     add constraint FK_64726E68 
     foreign key (task) 
-    references t_task;
+    references t_task 
+    on delete cascade;
 
 alter table t_task_trans_log 
     add constraint FK_991017A1 
@@ -3121,7 +3131,8 @@ alter table t_task_trans_log
 alter table t_task_trans_log_detail 
     add constraint FK_EB12E9AC 
     foreign key (task_trans_log) 
-    references t_task_trans_log;
+    references t_task_trans_log 
+    on delete cascade;
 
 alter table t_task_trans_log_detail 
     add constraint FK_97C817F8 
@@ -3146,7 +3157,8 @@ alter table t_task_trans_log_detail
 alter table t_task_transmission 
     add constraint FK_F35E6F23 
     foreign key (task) 
-    references t_task;
+    references t_task 
+    on delete cascade;
 
 alter table t_tax_rule 
     add constraint FK_DDE77E94 
@@ -3201,7 +3213,8 @@ alter table t_transaction_log
 alter table t_trans_exec 
     add constraint FK_DF4FB415 
     foreign key (task) 
-    references t_task;
+    references t_task 
+    on delete cascade;
 
 alter table t_trans_exec 
     add constraint FK_90A4B3E0 
@@ -3216,7 +3229,8 @@ alter table t_trans_exec
 alter table t_trans_exec_scale 
     add constraint FK_30BFD867 
     foreign key (trans_exec) 
-    references t_trans_exec;
+    references t_trans_exec 
+    on delete cascade;
 
 alter table t_trans_exec_scale 
     add constraint FK_451E9EE1 

@@ -329,3 +329,19 @@ INSERT INTO t_discount_type (id, type_name) VALUES
   ('Absolute', 'Absolute');
 INSERT INTO t_barcode_parity (id, parity_name, is_enabled, parity_order) VALUES
   ('None', 'None', 1, 1);
+-- Scale connection types (ids as ConnectTypeEnums names them), the scale of the scale stand-in
+-- (053_LandavioStoreTaskService/ScaleDevice/scales.xml: scale 1, bComS, Network, 127.0.0.1:3001) and its type.
+INSERT INTO t_scale_conn_type (id, conn_name, conn_order) VALUES
+  ('Network', 'Network', 1),
+  ('Internet', 'Internet', 2);
+INSERT INTO t_scale_type (id, type_name, scalekey_type, scale_port, type_order, is_enabled, modifier, m_datetime, m_location) VALUES
+  ('bComS', 'bComS', 'bComS', 3001, 5, 1, 'ADMIN_USER', '2024-01-01 00:00:00', 0);
+INSERT INTO t_psk_keyboard_type (id, type_name, is_enabled, use_predefined, use_func_key, scale_type, type_order) VALUES
+  ('0005', 'bComS', 1, 0, 0, 'bComS', 5);
+INSERT INTO t_scale (id, folder_no, store_no, scale_no, scale_name, is_name_sync, scale_ip, scale_port, is_no_last_ip, is_enabled, is_transmit, online_status, is_readonly, creator, c_datetime, c_location, modifier, m_datetime, m_location, is_monitored, is_locked, monitor_flag, delete_flag, sub_type, conn_type, scale_type) VALUES
+  ('SCALE_1', 0, '1', 1, 'Scale 1', 0, '127.0.0.1', 3001, 0, 1, 1, 0, 0, 'ADMIN_USER', '2024-01-01 00:00:00', 0, 'ADMIN_USER', '2024-01-01 00:00:00', 0, 1, 0, 1, 0, '0005', 'Network', 'bComS');
+-- Import type of the tares a retrieve writes back (merged by tare number), with its enabled data config.
+INSERT INTO t_import_trans_type (id, scalekey_type, type_name, table_name, pk_fields, is_enabled, import_customer_flag, export_customer_flag, import_usb_flag, export_usb_flag, send_scale_flag, retrieve_scale_flag, delete_scale_flag, type_order, remote_data_flag) VALUES
+  ('Tare', 'Tare', 'Tare', 't_tare', 'tare_no', 1, 1, 1, 1, 1, 1, 1, 1, 1, 0);
+INSERT INTO t_data_config (id, data_type, is_enabled, management_mode, distribute_flag, gather_flag, transmit_flag, auto_transmit, create_flag, scope, modifier, m_datetime, m_location, folder_flag) VALUES
+  ('CONFIG_TARE', 'Tare', 1, 0, 1, 1, 1, 0, 1, 0, 'ADMIN_USER', '2024-01-01 00:00:00', 0, 0);

@@ -647,7 +647,7 @@ namespace Landavio.Store.Desktop.CommonControl
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.FailToGetData);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 log.Error(ex);
                 return null;
             }
@@ -667,7 +667,7 @@ namespace Landavio.Store.Desktop.CommonControl
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.FailToGetData);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 log.Error(ex);
                 return null;
             }
@@ -697,7 +697,7 @@ namespace Landavio.Store.Desktop.CommonControl
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.FailToGetData);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 log.Error(ex);
                 return null;
             }
@@ -728,14 +728,14 @@ namespace Landavio.Store.Desktop.CommonControl
             }
             catch (DataIntegrityViolationException dix)
             {
-                errorText = CommonText.GetCommonText(TextType.ApplyExceptionMsg1);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 log.Error(dix);
             }
             catch (Exception ex)
             {
 
                 log.Error(ex);
-                errorText = CommonText.GetCommonText(TextType.FailToGetData);
+                errorText = CommonText.GetCommonText(TextType.MainError);
             }
             return null;
         }
@@ -765,7 +765,7 @@ namespace Landavio.Store.Desktop.CommonControl
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.FailToGetData);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 log.Error(ex);
                 return null;
             }
@@ -821,13 +821,13 @@ namespace Landavio.Store.Desktop.CommonControl
             }
             catch (DataIntegrityViolationException dix)
             {
-                errorText = CommonText.GetCommonText(TextType.ApplyExceptionMsg1);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 log.Error(dix);
             }
             catch (Exception ex)
             {
                 log.Error(ex);
-                errorText = CommonText.GetCommonText(TextType.FailToGetData);
+                errorText = CommonText.GetCommonText(TextType.MainError);
             }
         }
 
@@ -845,7 +845,7 @@ namespace Landavio.Store.Desktop.CommonControl
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.FailToGetData);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 log.Error(ex);
                 return null;
             }
@@ -978,7 +978,7 @@ namespace Landavio.Store.Desktop.CommonControl
             catch (Exception ex)
             {
                 log.Error(ex);
-                errorText = CommonText.GetCommonText(TextType.FailToGetData);
+                errorText = CommonText.GetCommonText(TextType.MainError);
             }
         }
 
@@ -1095,12 +1095,12 @@ namespace Landavio.Store.Desktop.CommonControl
             }
             catch (DataIntegrityViolationException dix)
             {
-                errorText = CommonText.GetCommonText(TextType.ApplyExceptionMsg1);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 log.Error(dix);
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.FailToGetData);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 log.Error(ex);
             }
             return null;
@@ -1124,12 +1124,12 @@ namespace Landavio.Store.Desktop.CommonControl
             }
             catch (DataIntegrityViolationException dix)
             {
-                errorText = CommonText.GetCommonText(TextType.FailToDelete);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 log.Error(dix);
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.FailToGetData);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 log.Error(ex);
             }
         }
@@ -1148,7 +1148,7 @@ namespace Landavio.Store.Desktop.CommonControl
             }
             catch (Exception ex)
             {
-                errText = CommonText.GetCommonText(TextType.FailToGetData);
+                errText = CommonText.GetCommonText(TextType.MainError);
                 log.Error(ex);
                 return null;
             }
@@ -1172,12 +1172,12 @@ namespace Landavio.Store.Desktop.CommonControl
             }
             catch (DataIntegrityViolationException dix)
             {
-                errorText = CommonText.GetCommonText(TextType.FailToDelete);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 log.Error(dix);
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.FailToGetData);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 log.Error(ex);
             }
         }
@@ -1225,7 +1225,7 @@ namespace Landavio.Store.Desktop.CommonControl
             catch (Exception ex)
             {
                 log.Error(ex);
-                errText = CommonText.GetCommonText(TextType.FailToGetData);
+                errText = CommonText.GetCommonText(TextType.MainError);
             }
             return null;
         }
@@ -1277,7 +1277,7 @@ namespace Landavio.Store.Desktop.CommonControl
             catch (Exception ex)
             {
                 log.Error(ex);
-                errText = CommonText.GetCommonText(TextType.FailToGetData);
+                errText = CommonText.GetCommonText(TextType.MainError);
             }
             return null;
         }
@@ -1353,7 +1353,7 @@ namespace Landavio.Store.Desktop.CommonControl
             catch (Exception ex)
             {
                 log.Error(ex);
-                errText = CommonText.GetCommonText(TextType.FailToGetData);
+                errText = CommonText.GetCommonText(TextType.MainError);
             }
         }
 
@@ -1438,7 +1438,7 @@ namespace Landavio.Store.Desktop.CommonControl
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.FailToGetData);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 log.Error(ex);
                 return null;
             }
@@ -1477,12 +1477,12 @@ namespace Landavio.Store.Desktop.CommonControl
             }
             catch (DataIntegrityViolationException dix)
             {
-                errorText = CommonText.GetCommonText(TextType.ApplyExceptionMsg1);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 log.Error(dix);
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.FailToGetData);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 log.Error(ex);
             }
             return id;
@@ -1507,7 +1507,7 @@ namespace Landavio.Store.Desktop.CommonControl
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.FailToGetData);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 log.Error(ex);
             }
             return null;
@@ -1564,7 +1564,7 @@ namespace Landavio.Store.Desktop.CommonControl
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.FailToGetData);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 log.Error(ex);
             }
             return null;
@@ -1587,7 +1587,7 @@ namespace Landavio.Store.Desktop.CommonControl
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.FailToGetData);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 log.Error(ex);
             }
             return null;
@@ -1612,7 +1612,7 @@ namespace Landavio.Store.Desktop.CommonControl
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.FailToGetData);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 log.Error(ex);
             }
             return null;
@@ -1636,7 +1636,7 @@ namespace Landavio.Store.Desktop.CommonControl
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.FailToGetData);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 log.Error(ex);
             }
             return null;
@@ -1660,7 +1660,7 @@ namespace Landavio.Store.Desktop.CommonControl
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.FailToGetData);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 log.Error(ex);
             }
             return null;
@@ -1716,7 +1716,7 @@ namespace Landavio.Store.Desktop.CommonControl
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.FailToGetData);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 log.Error(ex);
             }
             return null;
@@ -1754,7 +1754,7 @@ namespace Landavio.Store.Desktop.CommonControl
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.FailToGetData);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 log.Error(ex);
             }
             return null;
@@ -1793,7 +1793,7 @@ namespace Landavio.Store.Desktop.CommonControl
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.FailToGetData);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 log.Error(ex);
             }
             return null;
@@ -1832,7 +1832,7 @@ namespace Landavio.Store.Desktop.CommonControl
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.FailToGetData);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 log.Error(ex);
             }
             return null;
@@ -1871,7 +1871,7 @@ namespace Landavio.Store.Desktop.CommonControl
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.FailToGetData);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 log.Error(ex);
             }
             return null;
@@ -1900,7 +1900,7 @@ namespace Landavio.Store.Desktop.CommonControl
             catch (Exception ex)
             {
                 log.Error(ex);
-                errText = CommonText.GetCommonText(TextType.FailToGetData);
+                errText = CommonText.GetCommonText(TextType.MainError);
                 return null;
             }
         }
@@ -1927,7 +1927,7 @@ namespace Landavio.Store.Desktop.CommonControl
             catch (Exception ex)
             {
                 log.Error(ex);
-                errText = CommonText.GetCommonText(TextType.FailToGetData);
+                errText = CommonText.GetCommonText(TextType.MainError);
                 return null;
             }
         }
@@ -1966,7 +1966,7 @@ namespace Landavio.Store.Desktop.CommonControl
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.FailToGetData);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 log.Error(ex);
             }
             return null;
@@ -1989,7 +1989,7 @@ namespace Landavio.Store.Desktop.CommonControl
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.FailToGetData);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 log.Error(ex);
             }
             return null;
@@ -2009,7 +2009,7 @@ namespace Landavio.Store.Desktop.CommonControl
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.FailToGetData);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 log.Error(ex);
             }
             return null;
@@ -2125,7 +2125,7 @@ namespace Landavio.Store.Desktop.CommonControl
             catch (Exception ex)
             {
                 log.Error(ex);
-                errText = CommonText.GetCommonText(TextType.FailToGetData);
+                errText = CommonText.GetCommonText(TextType.MainError);
             }
             return null;
         }
@@ -2155,7 +2155,7 @@ namespace Landavio.Store.Desktop.CommonControl
             }
             catch (DataIntegrityViolationException dix)
             {
-                errText = CommonText.GetCommonText(TextType.ApplyExceptionMsg1);
+                errText = CommonText.GetCommonText(TextType.MainError);
                 log.Error(dix);
             }
             catch (Exception ex)
@@ -2288,7 +2288,7 @@ namespace Landavio.Store.Desktop.CommonControl
             catch (Exception ex)
             {
                 log.Error(ex);
-                errorText = CommonText.GetCommonText(TextType.FailToGetData);
+                errorText = CommonText.GetCommonText(TextType.MainError);
             }
         }
         #endregion
@@ -2347,12 +2347,12 @@ namespace Landavio.Store.Desktop.CommonControl
             }
             catch (DataIntegrityViolationException dix)
             {
-                errorText = CommonText.GetCommonText(TextType.ApplyExceptionMsg1);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 log.Error(dix);
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.FailToGetData);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 log.Error(ex);
             }
             return id;
@@ -2374,12 +2374,12 @@ namespace Landavio.Store.Desktop.CommonControl
             }
             catch (DataIntegrityViolationException dix)
             {
-                errorText = CommonText.GetCommonText(TextType.FailToDelete);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 log.Error(dix);
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.FailToGetData);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 log.Error(ex);
             }
         }
@@ -2404,7 +2404,7 @@ namespace Landavio.Store.Desktop.CommonControl
             catch (Exception ex)
             {
                 log.Error(ex);
-                errText = CommonText.GetCommonText(TextType.FailToGetData);
+                errText = CommonText.GetCommonText(TextType.MainError);
             }
         }
 
@@ -2484,12 +2484,12 @@ namespace Landavio.Store.Desktop.CommonControl
             }
             catch (DataIntegrityViolationException dix)
             {
-                errorText = CommonText.GetCommonText(TextType.ApplyExceptionMsg1);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 log.Error(dix);
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.FailToGetData);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 log.Error(ex);
             }
             return null;
@@ -2511,12 +2511,12 @@ namespace Landavio.Store.Desktop.CommonControl
             }
             catch (DataIntegrityViolationException dix)
             {
-                errorText = CommonText.GetCommonText(TextType.FailToDelete);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 log.Error(dix);
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.FailToGetData);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 log.Error(ex);
             }
         }
@@ -2621,7 +2621,7 @@ namespace Landavio.Store.Desktop.CommonControl
             catch (Exception ex)
             {
                 log.Error(ex);
-                errorText = CommonText.GetCommonText(TextType.FailToGetData);
+                errorText = CommonText.GetCommonText(TextType.MainError);
             }
         }
         #endregion
@@ -2678,13 +2678,13 @@ namespace Landavio.Store.Desktop.CommonControl
             }
             catch (DataIntegrityViolationException dix)
             {
-                errorText = CommonText.GetCommonText(TextType.ApplyExceptionMsg1);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 log.Error(dix);
             }
             catch (Exception ex)
             {
                 log.Error(ex);
-                errorText = CommonText.GetCommonText(TextType.FailToGetData);
+                errorText = CommonText.GetCommonText(TextType.MainError);
             }
             // This always returns null, even on success. The outcome is reported only through
             // errorText.

@@ -101,7 +101,7 @@ namespace Landavio.Store.Desktop.CommonControl
             tempTask.IsSystem = 0;
             tempTask.IsScheduled = 0;
             tempTask.IsDistributed = 0;
-            tempTask.TaskSource = (int)TaskSourceEnum.NormalTask;
+            tempTask.TaskSource = (int)TaskSourceEnum.MannualImmediate;
             tempTask.TriggerType = (int)TaskTriggerTypes.Job;
             tempTask.ExecMode = (int)TaskExecutationMode.Manual;
             tempTask.DeleteFlag = 0;
@@ -156,7 +156,7 @@ namespace Landavio.Store.Desktop.CommonControl
             tempTask.Id = taskId;
             var taskOperationBean = new TaskOperationBean()
             {
-                Operation = TaskOperationType.add.ToString(),
+                Operation = TaskOperationType.ADD.ToString(),
                 TaskList = new List<TaskBean> { MyModule.Instance.TranferToTaskBean(tempTask) },
             };
             // The scheduler is notified only after the task was created without an error message.
@@ -208,7 +208,7 @@ namespace Landavio.Store.Desktop.CommonControl
             tempTask.IsSystem = 0;
             tempTask.IsScheduled = 0;
             tempTask.IsDistributed = 0;
-            tempTask.TaskSource = (int)TaskSourceEnum.NormalTask;
+            tempTask.TaskSource = (int)TaskSourceEnum.MannualImmediate;
             tempTask.TriggerType = (int)TaskTriggerTypes.Job;
             tempTask.ExecMode = (int)TaskExecutationMode.Manual;
             tempTask.DeleteFlag = 0;
@@ -254,7 +254,7 @@ namespace Landavio.Store.Desktop.CommonControl
             tempTask.Id = taskId;
             var taskOperationBean = new TaskOperationBean()
             {
-                Operation = TaskOperationType.add.ToString(),
+                Operation = TaskOperationType.ADD.ToString(),
                 TaskList = new List<TaskBean> { MyModule.Instance.TranferToTaskBean(tempTask) },
             };
             MyModule.Instance.SendNotification("SCHEDULE_TRANSMISSION_TASK", taskOperationBean);
@@ -317,7 +317,7 @@ namespace Landavio.Store.Desktop.CommonControl
 
             var scales = new ContentInfoDto()
             {
-                DataType = DataTypeEnum.Scale.ToString(),
+                DataType = DataTypeEnum.SCALE.ToString(),
 
                 FolderNo = null,
                 ExtraInfo = extraInfo,
@@ -326,7 +326,7 @@ namespace Landavio.Store.Desktop.CommonControl
 
             var labelFormats = new ContentInfoDto()
             {
-                DataType = DataTypeEnum.LabelFormat.ToString(),
+                DataType = DataTypeEnum.GENERAL_LABEL_FORMAT.ToString(),
 
                 FolderNo = null,
                 ExtraInfo = extraInfo,
@@ -344,7 +344,7 @@ namespace Landavio.Store.Desktop.CommonControl
 
             var tares = new ContentInfoDto()
             {
-                DataType = DataTypeEnum.Tare.ToString(),
+                DataType = DataTypeEnum.TARE.ToString(),
 
                 FolderNo = null,
                 ExtraInfo = extraInfo,
@@ -371,7 +371,7 @@ namespace Landavio.Store.Desktop.CommonControl
 
             var pluFlags = new ContentInfoDto()
             {
-                DataType = DataTypeEnum.PluNutritionFacts.ToString(),
+                DataType = DataTypeEnum.NUTRITION_INFORMATION.ToString(),
 
                 FolderNo = null,
                 ExtraInfo = extraInfo,
@@ -387,7 +387,7 @@ namespace Landavio.Store.Desktop.CommonControl
             };
             var groups = new ContentInfoDto()
             {
-                DataType = DataTypeEnum.Group.ToString(),
+                DataType = DataTypeEnum.ITEM_GROUP.ToString(),
 
                 FolderNo = null,
                 ExtraInfo = extraInfo,
@@ -396,7 +396,7 @@ namespace Landavio.Store.Desktop.CommonControl
 
             var reports = new ContentInfoDto()
             {
-                DataType = DataTypeEnum.Report.ToString(),
+                DataType = DataTypeEnum.REPORT.ToString(),
 
                 FolderNo = null,
                 ExtraInfo = extraInfo,
@@ -414,7 +414,7 @@ namespace Landavio.Store.Desktop.CommonControl
 
             var store = new ContentInfoDto()
             {
-                DataType = DataTypeEnum.Store.ToString(),
+                DataType = DataTypeEnum.STORE.ToString(),
 
                 FolderNo = null,
                 ExtraInfo = extraInfo,
@@ -476,7 +476,7 @@ namespace Landavio.Store.Desktop.CommonControl
             };
             var scaleData = new ContentInfoDto()
             {
-                DataType = DataTypeEnum.ScaleData.ToString(),
+                DataType = DataTypeEnum.SCALE_DATA.ToString(),
 
                 FolderNo = null,
                 ExtraInfo = extraInfo,
@@ -570,7 +570,7 @@ namespace Landavio.Store.Desktop.CommonControl
             tempTask.IsSystem = 0;
             tempTask.IsScheduled = 0;
             tempTask.IsDistributed = 0;
-            tempTask.TaskSource = (int)TaskSourceEnum.NormalTask;
+            tempTask.TaskSource = (int)TaskSourceEnum.MannualImmediate;
             tempTask.TriggerType = (int)TaskTriggerTypes.Job;
             tempTask.ExecMode = (int)TaskExecutationMode.Manual;
             tempTask.DeleteFlag = 0;
@@ -628,7 +628,7 @@ namespace Landavio.Store.Desktop.CommonControl
             tempTask.Id = taskId;
             var taskOperationBean = new TaskOperationBean()
             {
-                Operation = TaskOperationType.add.ToString(),
+                Operation = TaskOperationType.ADD.ToString(),
                 TaskList = new List<TaskBean> { MyModule.Instance.TranferToTaskBean(tempTask) },
             };
             MyModule.Instance.SendNotification("SCHEDULE_TRANSMISSION_TASK", taskOperationBean);
@@ -692,7 +692,7 @@ namespace Landavio.Store.Desktop.CommonControl
                 if (isSingleSelet)
                     deviceGroup.SetSingleSelect();
 
-                var frm = CommonMethods.CreateForm(deviceGroup, CommonText.GetCommonText(TextType.LabSelectScaleAssignment));
+                var frm = CommonMethods.CreateForm(deviceGroup, CommonText.GetCommonText(TextType.ScaleSelect));
                 frm.MinimizeBox = false;
                 frm.MaximizeBox = false;
                 frm.FormBorderStyle = FormBorderStyle.FixedDialog;
@@ -710,7 +710,7 @@ namespace Landavio.Store.Desktop.CommonControl
                 ctl.SetSelected(lstSelectedIds);
                 if (isSingleSelet)
                     ctl.SetSingleSelect();
-                var frm = CommonMethods.CreateForm(ctl, CommonText.GetCommonText(TextType.LabSelectScaleAssignment));
+                var frm = CommonMethods.CreateForm(ctl, CommonText.GetCommonText(TextType.ScaleSelect));
                 frm.MinimizeBox = false;
                 frm.MaximizeBox = false;
                 frm.FormBorderStyle = FormBorderStyle.FixedDialog;
@@ -831,7 +831,7 @@ namespace Landavio.Store.Desktop.CommonControl
             tempTask.IsSystem = 0;
             tempTask.IsScheduled = 0;
             tempTask.IsDistributed = 0;
-            tempTask.TaskSource = (int)TaskSourceEnum.NormalTask;
+            tempTask.TaskSource = (int)TaskSourceEnum.MannualImmediate;
             tempTask.TriggerType = (int)TaskTriggerTypes.Job;
             tempTask.ExecMode = (int)TaskExecutationMode.Manual;
             tempTask.DeleteFlag = 0;
@@ -875,7 +875,7 @@ namespace Landavio.Store.Desktop.CommonControl
                 || contentType == DataTypeEnum.EFT.ToString()
                 || contentType == DataTypeEnum.LIBRARY_ITEM.ToString()
                 || contentType == DataTypeEnum.WORKING.ToString()
-                || contentType == DataTypeEnum.ScaleData.ToString()
+                || contentType == DataTypeEnum.SCALE_DATA.ToString()
                 || contentType == DataTypeEnum.ImportedConfig.ToString()
 
                 )
@@ -884,7 +884,7 @@ namespace Landavio.Store.Desktop.CommonControl
             }
 
             // Example: a PLU image content of "abc" gives the ExtraInfo "ImportSetting:abc".
-            if (contentType == DataTypeEnum.PLU_Image.ToString())
+            if (contentType == DataTypeEnum.PLU_IMAGE_FILE.ToString())
             {
                 extraInfo = this.AddPluImagesFlag(contextData);
             }
@@ -902,7 +902,7 @@ namespace Landavio.Store.Desktop.CommonControl
             // With a selective label send, the items are split by their prefix. "playlistid42"
             // loses its first 10 characters and goes to ExtraInfo as "42,". Items without the
             // prefix stay in the content data. Both lists keep a trailing comma.
-            if (contentType == DataTypeEnum.Label.ToString()
+            if (contentType == DataTypeEnum.LABEL_FILE.ToString()
                 && dataSelectType != 0)
             {
 
@@ -934,7 +934,7 @@ namespace Landavio.Store.Desktop.CommonControl
             {
                 extraInfo = GetConfig(false, contextData);
             }
-            if (contentType == DataTypeEnum.RemoteConfig.ToString())
+            if (contentType == DataTypeEnum.REMOTE_DATA_CONFIG.ToString())
             {
                 extraInfo = GetConfig(true, contextData);
             }
@@ -984,7 +984,7 @@ namespace Landavio.Store.Desktop.CommonControl
             tempTask.Id = taskId;
             var taskOperationBean = new TaskOperationBean()
             {
-                Operation = TaskOperationType.add.ToString(),
+                Operation = TaskOperationType.ADD.ToString(),
                 TaskList = new List<TaskBean> { MyModule.Instance.TranferToTaskBean(tempTask) },
             };
             MyModule.Instance.SendNotification("SCHEDULE_TRANSMISSION_TASK", taskOperationBean);
@@ -1075,7 +1075,7 @@ namespace Landavio.Store.Desktop.CommonControl
             tempTask.IsSystem = 0;
             tempTask.IsScheduled = 0;
             tempTask.IsDistributed = 0;
-            tempTask.TaskSource = (int)TaskSourceEnum.NormalTask;
+            tempTask.TaskSource = (int)TaskSourceEnum.MannualImmediate;
             tempTask.TriggerType = (int)TaskTriggerTypes.Job;
             tempTask.ExecMode = (int)TaskExecutationMode.Manual;
             tempTask.DeleteFlag = 0;
@@ -1115,7 +1115,7 @@ namespace Landavio.Store.Desktop.CommonControl
                 || contentType == DataTypeEnum.EFT.ToString()
                 || contentType == DataTypeEnum.LIBRARY_ITEM.ToString()
                 || contentType == DataTypeEnum.WORKING.ToString()
-                || contentType == DataTypeEnum.ScaleData.ToString()
+                || contentType == DataTypeEnum.SCALE_DATA.ToString()
                 || contentType == DataTypeEnum.ImportedConfig.ToString()
 
                 )
@@ -1131,7 +1131,7 @@ namespace Landavio.Store.Desktop.CommonControl
             {
                 extraInfo = GetConfig(false, contextData);
             }
-            if (contentType == DataTypeEnum.RemoteConfig.ToString())
+            if (contentType == DataTypeEnum.REMOTE_DATA_CONFIG.ToString())
             {
                 extraInfo = GetConfig(true, contextData);
             }
@@ -1182,7 +1182,7 @@ namespace Landavio.Store.Desktop.CommonControl
             tempTask.Id = taskId;
             var taskOperationBean = new TaskOperationBean()
             {
-                Operation = TaskOperationType.add.ToString(),
+                Operation = TaskOperationType.ADD.ToString(),
                 TaskList = new List<TaskBean> { MyModule.Instance.TranferToTaskBean(tempTask) },
             };
             MyModule.Instance.SendNotification("SCHEDULE_TRANSMISSION_TASK", taskOperationBean);
@@ -1201,7 +1201,7 @@ namespace Landavio.Store.Desktop.CommonControl
             tempTask.IsSystem = 0;
             tempTask.IsScheduled = 0;
             tempTask.IsDistributed = 0;
-            tempTask.TaskSource = (int)TaskSourceEnum.NormalTask;
+            tempTask.TaskSource = (int)TaskSourceEnum.MannualImmediate;
             tempTask.TriggerType = (int)TaskTriggerTypes.Job;
             tempTask.ExecMode = (int)TaskExecutationMode.Manual;
             tempTask.DeleteFlag = 0;
@@ -1253,7 +1253,7 @@ namespace Landavio.Store.Desktop.CommonControl
             tempTask.Id = taskId;
             var taskOperationBean = new TaskOperationBean()
             {
-                Operation = TaskOperationType.add.ToString(),
+                Operation = TaskOperationType.ADD.ToString(),
                 TaskList = new List<TaskBean> { MyModule.Instance.TranferToTaskBean(tempTask) },
             };
             MyModule.Instance.SendNotification("SCHEDULE_TRANSMISSION_TASK", taskOperationBean);
@@ -1272,7 +1272,7 @@ namespace Landavio.Store.Desktop.CommonControl
             tempTask.IsSystem = 0;
             tempTask.IsScheduled = 0;
             tempTask.IsDistributed = 0;
-            tempTask.TaskSource = (int)TaskSourceEnum.NormalTask;
+            tempTask.TaskSource = (int)TaskSourceEnum.MannualImmediate;
             tempTask.TriggerType = (int)TaskTriggerTypes.Job;
             tempTask.ExecMode = (int)TaskExecutationMode.Manual;
             tempTask.DeleteFlag = 0;
@@ -1297,7 +1297,7 @@ namespace Landavio.Store.Desktop.CommonControl
             tempTask.Id = taskId;
             var taskOperationBean = new TaskOperationBean()
             {
-                Operation = TaskOperationType.add.ToString(),
+                Operation = TaskOperationType.ADD.ToString(),
                 TaskList = new List<TaskBean> { MyModule.Instance.TranferToTaskBean(tempTask) },
             };
             MyModule.Instance.SendNotification("SCHEDULE_TRANSMISSION_TASK", taskOperationBean);
@@ -1315,7 +1315,7 @@ namespace Landavio.Store.Desktop.CommonControl
             tempTask.IsSystem = 0;
             tempTask.IsScheduled = 0;
             tempTask.IsDistributed = 0;
-            tempTask.TaskSource = (int)TaskSourceEnum.NormalTask;
+            tempTask.TaskSource = (int)TaskSourceEnum.MannualImmediate;
             tempTask.TriggerType = (int)TaskTriggerTypes.Job;
             tempTask.ExecMode = (int)TaskExecutationMode.Manual;
             tempTask.DeleteFlag = 0;
@@ -1338,7 +1338,7 @@ namespace Landavio.Store.Desktop.CommonControl
             tempTask.Id = taskId;
             var taskOperationBean = new TaskOperationBean()
             {
-                Operation = TaskOperationType.add.ToString(),
+                Operation = TaskOperationType.ADD.ToString(),
                 TaskList = new List<TaskBean> { MyModule.Instance.TranferToTaskBean(tempTask) },
             };
             MyModule.Instance.SendNotification("SCHEDULE_TRANSMISSION_TASK", taskOperationBean);

@@ -301,7 +301,7 @@ namespace Landavio.Store.Desktop.CommonControl
             this.tableLayoutPanel2.Visible = IniSetting.IsStoreMode && m_isNeedStore;
             if (this.tableLayoutPanel2.Visible)
             {
-                this.ctlPreview1.Init(DataTypeEnum.Store.ToString(), "0");
+                this.ctlPreview1.Init(DataTypeEnum.STORE.ToString(), "0");
 
                 this.ctlPreview1.myTextBox1.SetDecimalPlace(0, 4);
 
@@ -1582,7 +1582,7 @@ namespace Landavio.Store.Desktop.CommonControl
             // refreshed after it closes, because a save may have changed the rows.
             ctlBaseNewEdit edit =GetNewCtl(this.GetDataFields(), this.GetObjectType(), true, this);
             edit.SaveDataEvent+=new SaveDataDelegate(ctlBaseNewEdit1_SaveDataEvent);
-            Form form = CommonMethods.CreateForm(edit, CommonText.GetCommonText(TextType.AddNew));
+            Form form = CommonMethods.CreateForm(edit, CommonText.GetCommonText(TextType.New));
             form.MinimizeBox = false;
             form.MaximizeBox = false;
             form.FormBorderStyle = FormBorderStyle.FixedDialog;
@@ -1727,7 +1727,7 @@ namespace Landavio.Store.Desktop.CommonControl
                 }
                 if (!string.IsNullOrEmpty(errText))
                 {
-                    XtraMessageBox.Show(errText, CommonText.GetCommonText(TextType.CommonHintTitle), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    XtraMessageBox.Show(errText, CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
                 if (!IsCanGoOn(lstDatas))
@@ -1766,7 +1766,7 @@ namespace Landavio.Store.Desktop.CommonControl
                         lstDatas = this.GetPagedDatas(beginIndex, endIndex, true, out nCount, out errText);
                         if (!string.IsNullOrEmpty(errText))
                         {
-                            XtraMessageBox.Show(errText, CommonText.GetCommonText(TextType.CommonHintTitle), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            XtraMessageBox.Show(errText, CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Information);
                             return;
                         }
                         if (!IsCanGoOn(lstDatas))
@@ -1813,7 +1813,7 @@ namespace Landavio.Store.Desktop.CommonControl
                 e.Result = this.GetData(out errText);
                 if (!string.IsNullOrEmpty(errText))
                 {
-                    XtraMessageBox.Show(errText, CommonText.GetCommonText(TextType.CommonHintTitle), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    XtraMessageBox.Show(errText, CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }   
             }
         }
@@ -1848,7 +1848,7 @@ namespace Landavio.Store.Desktop.CommonControl
             // Paged and Task modules fill the tree themselves, through FillPagedDatas or
             // FillTaskDatas. For them e.Result is not bound, and AfterLoad and the selection reset
             // below never run.
-            if (this.GetModuleType() == DataTypeEnum.Task || this.m_isPaged)
+            if (this.GetModuleType() == DataTypeEnum.SCHEDULE_TASK || this.m_isPaged)
             {
                 this.FillTaskDatas(e.Result);
                 this.SetCount();
@@ -1989,7 +1989,7 @@ namespace Landavio.Store.Desktop.CommonControl
                 }
                 catch
                 {
-                    XtraMessageBox.Show(LanguageTranslate.GetText("ui_enum_task_resultdetail_open_file_failed"), CommonText.GetCommonText(TextType.CommonHintTitle), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    XtraMessageBox.Show(LanguageTranslate.GetText("ui_enum_task_resultdetail_open_file_failed"), CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 }
             }
@@ -2050,7 +2050,7 @@ namespace Landavio.Store.Desktop.CommonControl
                 }
                 catch
                 {
-                    XtraMessageBox.Show(LanguageTranslate.GetText("message_info_common_save_file_failed"), CommonText.GetCommonText(TextType.CommonHintTitle), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    XtraMessageBox.Show(LanguageTranslate.GetText("message_info_common_save_file_failed"), CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
         }
@@ -2125,7 +2125,7 @@ namespace Landavio.Store.Desktop.CommonControl
                     folderNo = (int?)recoverFolderSelect.FolderNo;
                     if (!bIsNewFolder)
                     {
-                        if (XtraMessageBox.Show(LanguageTranslate.GetText("message_confirm_clear_before_retrieve"), CommonText.GetCommonText(TextType.Confirm), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                        if (XtraMessageBox.Show(LanguageTranslate.GetText("message_confirm_clear_before_retrieve"), CommonText.GetCommonText(TextType.Question), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         {
                             bIsClearOldData = true;
                         }
@@ -2138,7 +2138,7 @@ namespace Landavio.Store.Desktop.CommonControl
 
                 retrieveForm.Dispose();
             }
-            else if (sendType == DataTypeEnum.PskKeyboard.ToString())
+            else if (sendType == DataTypeEnum.PRESETKEY.ToString())
             {
                 ctlRecoverPskSelect recoverPskSelect = new ctlRecoverPskSelect();
                 recoverPskSelect.Init(sendType);
@@ -2163,14 +2163,14 @@ namespace Landavio.Store.Desktop.CommonControl
             }
             else
             {
-                if (XtraMessageBox.Show(LanguageTranslate.GetText("message_confirm_clear_before_retrieve"), CommonText.GetCommonText(TextType.Confirm), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                if (XtraMessageBox.Show(LanguageTranslate.GetText("message_confirm_clear_before_retrieve"), CommonText.GetCommonText(TextType.Question), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     bIsClearOldData = true;
                 }
             }
 
             TaskSend send = new TaskSend();
-            if (sendType == DataTypeEnum.PskKeyboard.ToString())
+            if (sendType == DataTypeEnum.PRESETKEY.ToString())
             {
                 List<Scale> lstScales = send.ShowSelectScale(true, null, false, null);
                 if (lstScales == null || lstScales.Count <= 0)
@@ -2178,7 +2178,7 @@ namespace Landavio.Store.Desktop.CommonControl
                     return;
                 }
                 List<KeyValuePair<string, string>> lstTasks = new List<KeyValuePair<string, string>>();
-                lstTasks.Add(new KeyValuePair<string, string>(DataTypeEnum.PskKeyboard.ToString(), fileName));
+                lstTasks.Add(new KeyValuePair<string, string>(DataTypeEnum.PRESETKEY.ToString(), fileName));
                 //sent pcs
                 send.OneKeySend(lstScales, LanguageTranslate.GetText("ui_common_retrieve"), 2,
                     bIsClearOldData, LanguageTranslate.GetText("ui_common_retrieve"), lstTasks);
@@ -2213,7 +2213,7 @@ namespace Landavio.Store.Desktop.CommonControl
             ctlDeleteInScale delete = new ctlDeleteInScale();
 
             //如果是迷你小门店和专家+门店
-            if (GetModuleType() == DataTypeEnum.PskKeyboard || GetModuleType() == DataTypeEnum.MinStore || GetModuleType() == DataTypeEnum.MotaStore)
+            if (GetModuleType() == DataTypeEnum.PRESETKEY || GetModuleType() == DataTypeEnum.MinStore || GetModuleType() == DataTypeEnum.MotaStore)
             {
                 delete.HideRangSelected();
             }
@@ -2278,7 +2278,7 @@ namespace Landavio.Store.Desktop.CommonControl
             string keyboardType = "";
             string scaleFilter = "";
             //键盘
-            if (this.GetModuleType() == DataTypeEnum.PskKeyboard && lstCheckedDatas != null && lstCheckedDatas.Count == 1)
+            if (this.GetModuleType() == DataTypeEnum.PRESETKEY && lstCheckedDatas != null && lstCheckedDatas.Count == 1)
             {
                 PskKeyboard psk = (lstCheckedDatas[0] as PskKeyboard);
                 if (psk != null && psk.KeyboardType != null && psk.KeyboardType.ScaleType != null)
@@ -2308,33 +2308,33 @@ namespace Landavio.Store.Desktop.CommonControl
             {
                 dataSel = (short)DataSelectionTypeEnum.All;
             }
-            if (GetModuleType() == DataTypeEnum.PskKeyboard)
+            if (GetModuleType() == DataTypeEnum.PRESETKEY)
             {
                 if (keyboardType == "0027" || keyboardType == "0034")
                 {
                     List<KeyValuePair<string, string>> lstTasks = new List<KeyValuePair<string, string>>();
-                    lstTasks.Add(new KeyValuePair<string, string>(DataTypeEnum.Picture.ToString(), this.GetSendDatas()));
-                    lstTasks.Add(new KeyValuePair<string, string>(DataTypeEnum.PskKeyboard.ToString(), this.GetSendDatas()));
+                    lstTasks.Add(new KeyValuePair<string, string>(DataTypeEnum.IMAGE.ToString(), this.GetSendDatas()));
+                    lstTasks.Add(new KeyValuePair<string, string>(DataTypeEnum.PRESETKEY.ToString(), this.GetSendDatas()));
                     send.OneKeySend(lstScales, LanguageTranslate.GetText("ui_common_send"), 1, false, LanguageTranslate.GetText("ui_common_send"), lstTasks);
                     return;
                 }
             }
-            if (GetModuleType() == DataTypeEnum.PskKeyboard)
+            if (GetModuleType() == DataTypeEnum.PRESETKEY)
             {
                 if (keyboardType == "0038" || keyboardType == "0041" || keyboardType == "0040" || keyboardType == "0043" || keyboardType == "0044")
                 {
                     List<KeyValuePair<string, string>> lstTasks = new List<KeyValuePair<string, string>>();
-                    lstTasks.Add(new KeyValuePair<string, string>(DataTypeEnum.Picture.ToString(), this.GetSendDatas()));
-                    lstTasks.Add(new KeyValuePair<string, string>(DataTypeEnum.KeyboardLayout.ToString(), this.GetSendDatas()));
-                    lstTasks.Add(new KeyValuePair<string, string>(DataTypeEnum.PskKeyboard.ToString(), this.GetSendDatas()));
+                    lstTasks.Add(new KeyValuePair<string, string>(DataTypeEnum.IMAGE.ToString(), this.GetSendDatas()));
+                    lstTasks.Add(new KeyValuePair<string, string>(DataTypeEnum.PRESETKEY_UI_SETTINGS.ToString(), this.GetSendDatas()));
+                    lstTasks.Add(new KeyValuePair<string, string>(DataTypeEnum.PRESETKEY.ToString(), this.GetSendDatas()));
                     send.OneKeySend(lstScales, LanguageTranslate.GetText("ui_common_send"), 1, false, LanguageTranslate.GetText("ui_common_send"), lstTasks);
                     return;
                 }
             }
-            if (GetModuleType() == DataTypeEnum.PskKeyboard && keyboardType == "0042")
+            if (GetModuleType() == DataTypeEnum.PRESETKEY && keyboardType == "0042")
             {
                 List<KeyValuePair<string, string>> lstTasks = new List<KeyValuePair<string, string>>();
-                lstTasks.Add(new KeyValuePair<string, string>(DataTypeEnum.KeyboardLayout.ToString(), this.GetSendDatas()));
+                lstTasks.Add(new KeyValuePair<string, string>(DataTypeEnum.PRESETKEY_UI_SETTINGS.ToString(), this.GetSendDatas()));
                 send.OneKeySend(lstScales, LanguageTranslate.GetText("ui_common_send"), 1, false, LanguageTranslate.GetText("ui_common_send"), lstTasks);
                 return;
             }
@@ -2370,7 +2370,7 @@ namespace Landavio.Store.Desktop.CommonControl
                 return;
             }
 
-            if (XtraMessageBox.Show(CommonText.GetCommonText(TextType.ConfirmDeleteData), CommonText.GetCommonText(TextType.Confirm), MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+            if (XtraMessageBox.Show(CommonText.GetCommonText(TextType.DeleteNote), CommonText.GetCommonText(TextType.Question), MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
             {
                 return;
             }
@@ -2401,12 +2401,12 @@ namespace Landavio.Store.Desktop.CommonControl
             // On error the message is shown and the counts are not refreshed.
             if (!string.IsNullOrEmpty(errText))
             {
-                XtraMessageBox.Show(errText, CommonText.GetCommonText(TextType.CommonHintTitle), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                XtraMessageBox.Show(errText, CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
             this.SetCount();
             this.SetBtnEnable();
-            MyModule.Instance.SendNotification("SHOW_TIP", CommonText.GetCommonText(TextType.DeleteSuccess));
+            MyModule.Instance.SendNotification("SHOW_TIP", CommonText.GetCommonText(TextType.DeleteSuccend));
         }
 
         /// <summary>
@@ -2415,7 +2415,7 @@ namespace Landavio.Store.Desktop.CommonControl
         /// </summary>
         private NewTreeList GetTreeList()
         {
-            if (this.GetModuleType() == DataTypeEnum.Task)
+            if (this.GetModuleType() == DataTypeEnum.SCHEDULE_TASK)
             {
                 return this.newTreeList1;
             }
@@ -2435,7 +2435,7 @@ namespace Landavio.Store.Desktop.CommonControl
 
                 // Most modules get a narrow fixed blank column first. Send history, multi-send and
                 // transaction log do not.
-                if (GetModuleType() != DataTypeEnum.SendHistory && GetModuleType() != DataTypeEnum.MultiSend && GetModuleType() != DataTypeEnum.TransactionLog)
+                if (GetModuleType() != DataTypeEnum.SendHistory && GetModuleType() != DataTypeEnum.MultiSend && GetModuleType() != DataTypeEnum.TRANSACTION_LOG)
                 {
                 // 加宽占位列
                 DevExpress.XtraTreeList.Columns.TreeListColumn colPlace = new DevExpress.XtraTreeList.Columns.TreeListColumn();
@@ -3170,7 +3170,7 @@ namespace Landavio.Store.Desktop.CommonControl
                 this.ctlSearchTop1.ctlSearchButtones1.btnClearSearch.Click += new EventHandler(btnClearSearch_Click);
 
                 //只有报表中心有签报表脚本功能
-                if (GetModuleType() == DataTypeEnum.SendHistory || GetModuleType() == DataTypeEnum.MultiSend || GetModuleType() == DataTypeEnum.TransactionLog)
+                if (GetModuleType() == DataTypeEnum.SendHistory || GetModuleType() == DataTypeEnum.MultiSend || GetModuleType() == DataTypeEnum.TRANSACTION_LOG)
                 {
                     this.ctlSearchTop1.ctlSearchButtones1.ShowScript(true);
                     this.ctlSearchTop1.ctlSearchButtones1.ctlScriptSelect1.SelectedIndexChanged += new EventHandler(ctlScriptSelect1_SelectedIndexChanged);
@@ -3543,7 +3543,7 @@ namespace Landavio.Store.Desktop.CommonControl
             {
                 return;
             }
-            if (GetModuleType() == DataTypeEnum.PskKeyboard)
+            if (GetModuleType() == DataTypeEnum.PRESETKEY)
             {
                 m_isDrop = false;
                 return;

@@ -48,7 +48,7 @@ namespace Landavio.Store.Desktop.CommonControl
             checkEdit1.Checked = IsAllSelect();
             newTreeList1.ExpandAll();
             checkEdit1.Text = LanguageTranslate.GetText("ui_common_select_all");
-            this.btnOK.Text = CommonText.GetCommonText(TextType.OK);
+            this.btnOK.Text = CommonText.GetCommonText(TextType.Ok);
             this.btnCancel.Text = CommonText.GetCommonText(TextType.Cancel);
         }
 
@@ -244,14 +244,14 @@ namespace Landavio.Store.Desktop.CommonControl
 
             if (lstSale == null || lstSale.Count <= 0)
             {
-                XtraMessageBox.Show(LanguageTranslate.GetText("message_error_scale_null_scale"), CommonText.GetCommonText(TextType.Prompt), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                XtraMessageBox.Show(LanguageTranslate.GetText("message_error_scale_null_scale"), CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
             // In single mode the tree still lets several scales be checked. The limit is enforced
             // only here, and the dialog stays open until one distinct scale remains.
             if (isSingleSelect && lstSale.Count > 1)
             {
-                XtraMessageBox.Show(LanguageTranslate.GetText("scale_msg_SelectOneScale"), CommonText.GetCommonText(TextType.Prompt), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                XtraMessageBox.Show(LanguageTranslate.GetText("scale_msg_SelectOneScale"), CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
             else

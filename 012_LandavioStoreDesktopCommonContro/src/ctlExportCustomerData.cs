@@ -109,7 +109,7 @@ namespace Landavio.Store.Desktop.CommonControl
             // Set a second time because cbeDataType_SelectedIndexChanged clears txtTemplateFile;
             // the assignment before the call only matters to handlers that fire during it.
             txtTemplateFile.Text = taskImport.TemplateFilePath;
-            if (taskImport.SourceDatafileUrlType ==SourceDatafileUrlTypeEnum.Local.ToString())
+            if (taskImport.SourceDatafileUrlType ==SourceDatafileUrlTypeEnum.LOCAL_SERVER.ToString())
             {
                 this.radioButton1.Checked = true;
                 this.txtSaveAs.Text = taskImport.SourceDatafilePath;
@@ -415,11 +415,11 @@ namespace Landavio.Store.Desktop.CommonControl
             TaskImport task = new TaskImport();
             task.IsFromArchone =0;
             task.ImportType = cbeDataType.EditValue as ImportTransType; ;
-            task.SourceType = SourceTypeEnum.Local.ToString();
+            task.SourceType = SourceTypeEnum.FILE.ToString();
             if (radioButton1.Checked)
             {
                 task.SourceDatafilePath = this.txtSaveAs.Text;
-                task.SourceDatafileUrlType = SourceDatafileUrlTypeEnum.Local.ToString();
+                task.SourceDatafileUrlType = SourceDatafileUrlTypeEnum.LOCAL_SERVER.ToString();
             }
             else
             {
@@ -427,7 +427,7 @@ namespace Landavio.Store.Desktop.CommonControl
                 task.RemoteLoginPwd = this.ctlFtpDropDownSelect1.Pwd;
                 task.RemoteTransMode = this.ctlFtpDropDownSelect1.Mode;
                 task.SourceDatafilePath = this.ctlFtpDropDownSelect1.GetFtpPath();
-                task.SourceDatafileUrlType = SourceDatafileUrlTypeEnum.FTP.ToString();
+                task.SourceDatafileUrlType = SourceDatafileUrlTypeEnum.REMOTE.ToString();
             }
        
             task.IsAdaptor =0;

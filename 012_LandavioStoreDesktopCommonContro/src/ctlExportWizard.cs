@@ -356,11 +356,11 @@ namespace Landavio.Store.Desktop.CommonControl
                     {
                         tip = EnumOperator.GetSingleResEnum((TaskResultEnum)data.Result.Value, ((TaskResultEnum)data.Result).ToString());
                     }
-                    XtraMessageBox.Show(tip, CommonText.GetCommonText(TextType.Remind), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    XtraMessageBox.Show(tip, CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 else
                 {
-                    XtraMessageBox.Show(LanguageTranslate.GetText("message_error_import_import_error"), CommonText.GetCommonText(TextType.Remind), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    XtraMessageBox.Show(LanguageTranslate.GetText("message_error_import_import_error"), CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 // Success does not reach here, because it continues in the progress control. Any
                 // failure, including a null result, closes the whole form after the message.
@@ -589,7 +589,7 @@ namespace Landavio.Store.Desktop.CommonControl
             if (ctlExportCustomerData1.radioButton1.Checked)
             {
                 taskExport.DestDatafilePath = ctlExportCustomerData1.txtSaveAs.Text;
-                taskExport.DestDatafileUrlType = SourceDatafileUrlTypeEnum.LOCAL_PATH.ToString();
+                taskExport.DestDatafileUrlType = SourceDatafileUrlTypeEnum.LOCAL_SERVER.ToString();
             }
             else
             {
@@ -597,7 +597,7 @@ namespace Landavio.Store.Desktop.CommonControl
                 taskExport.RemoteLoginPwd = ctlExportCustomerData1.ctlFtpDropDownSelect1.Pwd;
                 taskExport.RemoteTransMode = ctlExportCustomerData1.ctlFtpDropDownSelect1.Mode;
                 taskExport.DestDatafilePath = ctlExportCustomerData1.ctlFtpDropDownSelect1.GetFtpPath();
-                taskExport.DestDatafileUrlType = SourceDatafileUrlTypeEnum.FTP.ToString();
+                taskExport.DestDatafileUrlType = SourceDatafileUrlTypeEnum.REMOTE.ToString();
             }
             // Remembers the chosen destination after the task has been filled from it.
             ctlExportCustomerData1.SavePath();
@@ -612,7 +612,7 @@ namespace Landavio.Store.Desktop.CommonControl
             TaskImport task = new TaskImport();
             task.IsFromArchone = 1;
             task.SourceType = SourceTypeEnum.FILE.ToString();
-            task.SourceDatafileUrlType = SourceDatafileUrlTypeEnum.LOCAL_PATH.ToString();
+            task.SourceDatafileUrlType = SourceDatafileUrlTypeEnum.LOCAL_SERVER.ToString();
             task.SourceDatafilePath = usb_ctlUsbPathSet.GetPath(); ;
             task.IsAdaptor = 0;
             //保存数据

@@ -378,7 +378,7 @@ namespace Landavio.Store.Desktop.CommonControl
                         item.FieldBelongs = field.FieldBelongs;
                         // Defaults used when the field has no rule row; a matching rule row
                         // overrides regular and default.
-                        item.FieldRegular = EnumFieldRegular.Required.ToString();
+                        item.FieldRegular = EnumFieldRegular.Error.ToString();
                         item.FieldType = field.FieldType;
                         item.FieldDefault = "0";
                         item.FieldIsAbsent = false;
@@ -514,7 +514,7 @@ namespace Landavio.Store.Desktop.CommonControl
                     string displayText = this.m_LengthNode.GetDisplayText(i);
                     if (string.IsNullOrEmpty(displayText))
                     {
-                        XtraMessageBox.Show(LanguageTranslate.GetText("message_error_import_template_no_length"), CommonText.GetCommonText(TextType.MessageBoxTitle), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        XtraMessageBox.Show(LanguageTranslate.GetText("message_error_import_template_no_length"), CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return false;
                     }
                 }

@@ -157,7 +157,7 @@ namespace Landavio.Store.Desktop.CommonControl
                     item.FieldIsAbsent=false;
                     item.FieldCaption = itf.CaptionName;
                     item.FieldBelongs = itf.FieldBelongs;
-                item.FieldRegular = EnumFieldRegular.Ign.ToString();
+                item.FieldRegular = EnumFieldRegular.Ignore.ToString();
                 item.FieldType = itf.FieldType;
                 item.FieldDefault = "0"; 
 
@@ -329,7 +329,7 @@ namespace Landavio.Store.Desktop.CommonControl
             {
                 if (string.IsNullOrEmpty(m_EditNode.GetDisplayText(i)))
                 {
-                    XtraMessageBox.Show(LanguageTranslate.GetText("message_error_import_template_no_rule"), CommonText.GetCommonText(TextType.Hint), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    XtraMessageBox.Show(LanguageTranslate.GetText("message_error_import_template_no_rule"), CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return false;
                 }
             }

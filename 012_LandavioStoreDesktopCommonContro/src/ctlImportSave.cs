@@ -39,8 +39,8 @@ namespace Landavio.Store.Desktop.CommonControl
        /// </summary>
        public void Init(string dataType, bool isShowDefault)
        {
-           if (dataType == Common.DataTypeEnum.Goods.ToString() || dataType == Common.DataTypeEnum.Sale.ToString()
-               || dataType == (Common.DataTypeEnum.Goods.ToString() + "," + Common.DataTypeEnum.Sale.ToString()))
+           if (dataType == Store.Common.DataTypeEnum.Goods.ToString() || dataType == Store.Common.DataTypeEnum.Sale.ToString()
+               || dataType == (Store.Common.DataTypeEnum.Goods.ToString() + "," + Store.Common.DataTypeEnum.Sale.ToString()))
            {
                rbtnUpdateChanged.Visible = true;
            }
@@ -67,8 +67,8 @@ namespace Landavio.Store.Desktop.CommonControl
                    string[] dataTypeArr = dataType.Split(',');
                    lblFolder1.Text = ImportHelper.TranferType(dataTypeArr[0]);
                    lblFolder2.Text = ImportHelper.TranferType(dataTypeArr[1]);
-                   cbeeFolderSelect1.Init(dataTypeArr[0], Store.Common.FolderSourceTypeEnum.Garner.ToString());
-                   cbeeFolderSelect2.Init(dataTypeArr[1], Store.Common.FolderSourceTypeEnum.Garner.ToString());
+                   cbeeFolderSelect1.Init(dataTypeArr[0], Store.Common.FolderSourceTypeEnum.Import.ToString());
+                   cbeeFolderSelect2.Init(dataTypeArr[1], Store.Common.FolderSourceTypeEnum.Import.ToString());
                    // Restoring the recent task here, after the selectors are initialised, lets the
                    // saved folder numbers find their lists.
                    if (isShowDefault && ImportHelper.m_ImportRecent != null)
@@ -80,7 +80,7 @@ namespace Landavio.Store.Desktop.CommonControl
                    ctlRedStar2.Visible = false;
                    cbeeFolderSelect2.Visible = false;
                    lblFolder1.Text = ImportHelper.TranferType(dataType);
-                   cbeeFolderSelect1.Init(dataType, Store.Common.FolderSourceTypeEnum.Garner.ToString());
+                   cbeeFolderSelect1.Init(dataType, Store.Common.FolderSourceTypeEnum.Import.ToString());
                    if (isShowDefault && ImportHelper.m_ImportRecent != null)
                        FillData(ImportHelper.TranferTaskImport(ImportHelper.m_ImportRecent));
                }

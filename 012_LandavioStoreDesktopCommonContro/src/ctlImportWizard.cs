@@ -457,7 +457,7 @@ namespace Landavio.Store.Desktop.CommonControl
 
                     // IGNORE_ERR means parsing reported errors that the user may skip. Any other
                     // result, or a null one, ends the wizard with a message.
-                    if (data != null && data.Result != null && data.Result == (int)TaskResultEnum.IGNORE_ERR)
+                    if (data != null && data.Result != null && data.Result == (int)TaskResultEnum.PartialSuccessful)
                     {
                         List<ImportParseStatusBean> lst = data.parseStatusList.ToList();
 
@@ -490,17 +490,17 @@ namespace Landavio.Store.Desktop.CommonControl
                             string message = "";
                             if (data.ResultDetail != null)
                             {
-                                message = EnumOperator.GetSingleResEnum(TaskResultDetailEnum.TASK_ERROR, ((TaskResultDetailEnum)data.ResultDetail).ToString());
+                                message = EnumOperator.GetSingleResEnum(TaskResultDetailEnum.UnknownError, ((TaskResultDetailEnum)data.ResultDetail).ToString());
                             }
                             else
                             {
-                                message = EnumOperator.GetSingleResEnum(TaskResultEnum.IGNORE_ERR, ((TaskResultEnum)data.Result).ToString());
+                                message = EnumOperator.GetSingleResEnum(TaskResultEnum.PartialSuccessful, ((TaskResultEnum)data.Result).ToString());
                             }
-                            XtraMessageBox.Show(message, CommonText.GetCommonText(TextType.Tip), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            XtraMessageBox.Show(message, CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
                         else
                         {
-                            XtraMessageBox.Show(LanguageTranslate.GetText("message_error_import_import_error"), CommonText.GetCommonText(TextType.Tip), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            XtraMessageBox.Show(LanguageTranslate.GetText("message_error_import_import_error"), CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
                         // On failure the host form is closed. This also runs the FormClosed
                         // cleanup.
@@ -533,7 +533,7 @@ namespace Landavio.Store.Desktop.CommonControl
                     // The USB path never shows an error list. IGNORE_ERR continues right away.
                     if (data != null && data.Result != null)
                     {
-                        if (data.Result == (int)TaskResultEnum.IGNORE_ERR)
+                        if (data.Result == (int)TaskResultEnum.PartialSuccessful)
                         {
                             btnIngore_Click(null, null);
                             return;
@@ -544,17 +544,17 @@ namespace Landavio.Store.Desktop.CommonControl
                         string message = "";
                         if (data.ResultDetail != null)
                         {
-                            message = EnumOperator.GetSingleResEnum(TaskResultDetailEnum.TASK_ERROR, ((TaskResultDetailEnum)data.ResultDetail).ToString());
+                            message = EnumOperator.GetSingleResEnum(TaskResultDetailEnum.UnknownError, ((TaskResultDetailEnum)data.ResultDetail).ToString());
                         }
                         else
                         {
-                            message = EnumOperator.GetSingleResEnum(TaskResultEnum.IGNORE_ERR, ((TaskResultEnum)data.Result).ToString());
+                            message = EnumOperator.GetSingleResEnum(TaskResultEnum.PartialSuccessful, ((TaskResultEnum)data.Result).ToString());
                         }
-                        XtraMessageBox.Show(message, CommonText.GetCommonText(TextType.Tip), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        XtraMessageBox.Show(message, CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                     else
                     {
-                        XtraMessageBox.Show(LanguageTranslate.GetText("message_error_import_import_error"), CommonText.GetCommonText(TextType.Tip), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        XtraMessageBox.Show(LanguageTranslate.GetText("message_error_import_import_error"), CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                     this.FindForm().Close();
                 }
@@ -639,7 +639,7 @@ namespace Landavio.Store.Desktop.CommonControl
                 // list the new script.
                 if (!string.IsNullOrEmpty(message))
                 {
-                    XtraMessageBox.Show(message, CommonText.GetCommonText(TextType.Tip), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    XtraMessageBox.Show(message, CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 else
                 {
@@ -962,7 +962,7 @@ namespace Landavio.Store.Desktop.CommonControl
             obj.IsFromArchone = (short)IsFromArchoneEnum.POSlink;
 
             //源数据类型（0：文本，1：Excel，2：内置模板）
-            obj.SourceType = SourceTypeEnum.Text.ToString();
+            obj.SourceType = SourceTypeEnum.FILE.ToString();
             //源数据路径类型（0：本地文件夹，1：本地文件，2：USB）
             obj.SourceDatafileUrlType = SourceDatafileUrlTypeEnum.USB.ToString();
             // Requires that the path page passed Checking, which NextSteup enforces at step 1.

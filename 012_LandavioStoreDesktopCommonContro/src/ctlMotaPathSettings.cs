@@ -242,7 +242,7 @@ namespace Landavio.Store.Desktop.CommonControl
             bool result = true;
             if (!File.Exists(text))
             {
-                XtraMessageBox.Show(LanguageTranslate.GetText("ui_enum_task_resultdetail_file_not_exist") + ": " + text, CommonText.GetCommonText(TextType.Common_Tip), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                XtraMessageBox.Show(LanguageTranslate.GetText("ui_enum_task_resultdetail_file_not_exist") + ": " + text, CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 result = false;
             }
             return result;
@@ -373,7 +373,7 @@ namespace Landavio.Store.Desktop.CommonControl
             }
             if (!result)
             {
-                DevExpress.XtraEditors.XtraMessageBox.Show(LanguageTranslate.GetText("ui_scale_user_right_file_format_error") + " " + text, CommonText.GetCommonText(TextType.Common_Tip), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                DevExpress.XtraEditors.XtraMessageBox.Show(LanguageTranslate.GetText("ui_scale_user_right_file_format_error") + " " + text, CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             return result;
         }

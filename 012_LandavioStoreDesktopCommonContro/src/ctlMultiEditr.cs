@@ -53,7 +53,7 @@ namespace Landavio.Store.Desktop.CommonControl
             m_lstDatas = lstDatas;
             m_ctlBaseView1 = ctlView;
 
-            btnOK.Text = CommonText.GetCommonText(TextType.btnOK);
+            btnOK.Text = CommonText.GetCommonText(TextType.Ok);
 
             if (m_ctlBaseView1 != null && m_ctlBaseView1.Folder != null)
             {
@@ -67,8 +67,8 @@ namespace Landavio.Store.Desktop.CommonControl
 
             ctlMultiEditChild1.Init(lstDataFields, lstDatas);
 
-            btnCancel.Text = CommonText.GetCommonText(TextType.btnCancel);
-            checkEdit1.Text = CommonText.GetCommonText(TextType.chkSelectAll);
+            btnCancel.Text = CommonText.GetCommonText(TextType.Cancel);
+            checkEdit1.Text = CommonText.GetCommonText(TextType.SelectAll);
             // Must run after the child is created above, because InitEvent subscribes to the
             // child's CheckChanged.
             InitEvent();
@@ -103,7 +103,7 @@ namespace Landavio.Store.Desktop.CommonControl
             m_ctlBaseView1.MultiEditSave(lstNewDto, null, out strErrInfo);
             if (!string.IsNullOrEmpty(strErrInfo))
             {
-                XtraMessageBox.Show(strErrInfo, CommonText.GetCommonText(TextType.msgSysMsgBoxTitle),
+                XtraMessageBox.Show(strErrInfo, CommonText.GetCommonText(TextType.Note),
                     MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }

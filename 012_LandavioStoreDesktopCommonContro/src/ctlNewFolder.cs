@@ -43,15 +43,15 @@ namespace Landavio.Store.Desktop.CommonControl
             this.InitializeComponent();
             this.m_module = module;
             this.m_folderSource = folderSource;
-            this.btnOK.Text = CommonText.GetCommonText(TextType.Button_OK);
-            this.btnCancel.Text = CommonText.GetCommonText(TextType.Button_Cancel);
+            this.btnOK.Text = CommonText.GetCommonText(TextType.Ok);
+            this.btnCancel.Text = CommonText.GetCommonText(TextType.Cancel);
             this.btnOK.Click += new EventHandler(this.btnOK_Click);
             this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
             this.lblPluFileName.Text = LanguageTranslate.GetText("ui_fields_folder_name");
             this.lblFolderNo.Text = LanguageTranslate.GetText("ui_fields_folder_no");
             // Validation rules are matched to the text boxes by field name; other field names are
             // ignored.
-            List<DataFields> listDataFields = MyModule.Instance.LoadDataFieldsByModule(DataTypeEnum.Folder);
+            List<DataFields> listDataFields = MyModule.Instance.LoadDataFieldsByModule(DataTypeEnum.DATA_FOLDER);
             foreach (DataFields item in listDataFields)
             {
                 if (item.FieldName == "FolderName")
@@ -97,7 +97,7 @@ namespace Landavio.Store.Desktop.CommonControl
                 if (!string.IsNullOrEmpty(message))
                 {
                     this.isNewFolder = false;
-                    XtraMessageBox.Show(message, CommonText.GetCommonText(TextType.HaveErrorWhenOperate), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    XtraMessageBox.Show(message, CommonText.GetCommonText(TextType.Error), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 else
                 {

@@ -39,7 +39,7 @@ namespace Landavio.Store.Desktop.CommonControl
         {
             m_type = type;
             SetLanguage();
-            ctlFolderSelect.Init(type, FolderSourceTypeEnum.fsml_Folder.ToString());
+            ctlFolderSelect.Init(type, FolderSourceTypeEnum.Default.ToString());
         }
 
         public int FolderNo
@@ -119,7 +119,7 @@ namespace Landavio.Store.Desktop.CommonControl
                 lblFileNo.Text = LanguageTranslate.GetText("ui_menu_item_private_trace");
             }
 
-            btnOK.Text = CommonText.GetCommonText(Landavio.Store.Desktop.Common.TextType.OK);
+            btnOK.Text = CommonText.GetCommonText(Landavio.Store.Desktop.Common.TextType.Ok);
             btnCancel.Text = CommonText.GetCommonText(Landavio.Store.Desktop.Common.TextType.Cancel);
         }
     }

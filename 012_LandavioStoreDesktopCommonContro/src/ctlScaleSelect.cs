@@ -323,7 +323,7 @@ namespace Landavio.Store.Desktop.CommonControl
 
             // 1 maps to online, 0 to offline and -1 to "not scale". Any other non-null value, such
             // as 2, falls through to the "reading" text.
-            return online == 1 && online.HasValue ? CommonText.GetCommonText(TextType.scale_status_online) : (online == 0 && online.HasValue ? CommonText.GetCommonText(TextType.scale_status_offline) : (online == -1 && online.HasValue ? LanguageTranslate.GetText("ui_enum_scale_not_scale") :
+            return online == 1 && online.HasValue ? CommonText.GetCommonText(TextType.OnLine) : (online == 0 && online.HasValue ? CommonText.GetCommonText(TextType.NotOnLine) : (online == -1 && online.HasValue ? LanguageTranslate.GetText("ui_enum_scale_not_scale") :
             LanguageTranslate.GetText("ui_enum_scale_reading")));
         }
 
@@ -408,14 +408,14 @@ namespace Landavio.Store.Desktop.CommonControl
             List<string> lstScaleIds = GetSelectedScaleIds();
             if (lstScaleIds == null || lstScaleIds.Count <= 0)
             {
-                XtraMessageBox.Show(LanguageTranslate.GetText("message_error_scale_null_scale"), CommonText.GetCommonText(TextType.form_tip_caption), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                XtraMessageBox.Show(LanguageTranslate.GetText("message_error_scale_null_scale"), CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
             // In single-select mode the row count is checked again here, because the tree's own
             // check boxes still allow several to be ticked.
             if (isSingleSelect && lstScaleIds.Count > 1)
             {
-                XtraMessageBox.Show(LanguageTranslate.GetText("scale_msg_SelectOneScale"), CommonText.GetCommonText(TextType.form_tip_caption), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                XtraMessageBox.Show(LanguageTranslate.GetText("scale_msg_SelectOneScale"), CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
             // Setting DialogResult closes the hosting modal form. When the control is not on a
@@ -444,8 +444,8 @@ namespace Landavio.Store.Desktop.CommonControl
         }
         private void SetLanguage()
         {
-            btnOK.Text = CommonText.GetCommonText(TextType.form_btn_confirm);
-            btnCancel.Text = CommonText.GetCommonText(TextType.form_btn_cancel);
+            btnOK.Text = CommonText.GetCommonText(TextType.Ok);
+            btnCancel.Text = CommonText.GetCommonText(TextType.Cancel);
             checkEdit1.Text = LanguageTranslate.GetText("ui_common_select_all");
             treeListColumn2.Caption = LanguageTranslate.GetText("ui_fields_scale_no");
             treeListColumn3.Caption = LanguageTranslate.GetText("ui_fields_scale_name");

@@ -65,8 +65,8 @@ namespace Landavio.Store.Desktop.CommonControl {
             this.newTreeList1.ExpandAll();
 
             checkEdit1.Text = LanguageTranslate.GetText("ui_common_select_all");
-            btnOK.Text = CommonText.GetCommonText(TextType.CommonOK);
-            btnCancel.Text = CommonText.GetCommonText(TextType.CommonCancel);
+            btnOK.Text = CommonText.GetCommonText(TextType.Ok);
+            btnCancel.Text = CommonText.GetCommonText(TextType.Cancel);
         }
 
         /// <summary>

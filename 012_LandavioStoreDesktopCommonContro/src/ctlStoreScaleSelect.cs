@@ -39,8 +39,8 @@ namespace Landavio.Store.Desktop.CommonControl
             newTreeList1.ExpandAll();
 
             checkEdit1.Text = LanguageTranslate.GetText("ui_common_select_all");
-            btnOK.Text = CommonText.GetCommonText(TextType._OK_);
-            btnCancel.Text = CommonText.GetCommonText(TextType._Cancel_);
+            btnOK.Text = CommonText.GetCommonText(TextType.Ok);
+            btnCancel.Text = CommonText.GetCommonText(TextType.Cancel);
         }
 
         
@@ -220,13 +220,13 @@ namespace Landavio.Store.Desktop.CommonControl
             // At least one scale must be checked, and in single mode exactly one.
             if (lst == null || lst.Count<=0)
             {
-                XtraMessageBox.Show(LanguageTranslate.GetText("message_error_scale_null_scale"), CommonText.GetCommonText(TextType._MessageBox_Caption_), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                XtraMessageBox.Show(LanguageTranslate.GetText("message_error_scale_null_scale"), CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
 
             if (isSingleSelect && lst.Count>1)
             {
-                XtraMessageBox.Show(LanguageTranslate.GetText("scale_msg_SelectOneScale"), CommonText.GetCommonText(TextType._MessageBox_Caption_), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                XtraMessageBox.Show(LanguageTranslate.GetText("scale_msg_SelectOneScale"), CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
 

@@ -53,7 +53,7 @@ namespace Landavio.Store.Desktop.CommonControl
         /// </summary>
         private void SetLanguage()
         {
-            this.btnOK.Text = CommonText.GetCommonText(TextType.OK);
+            this.btnOK.Text = CommonText.GetCommonText(TextType.Ok);
             this.btnCancel.Text = CommonText.GetCommonText(TextType.Cancel);
         }
 
@@ -94,7 +94,7 @@ namespace Landavio.Store.Desktop.CommonControl
             // below goes out only after an error-free save.
             if (!string.IsNullOrEmpty(error))
             {
-                XtraMessageBox.Show(error, CommonText.GetCommonText(TextType.PromptMessage), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                XtraMessageBox.Show(error, CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return false;
             }
             IList<ScaleKeyConfigBean> value = new List<ScaleKeyConfigBean>();

@@ -55,7 +55,7 @@ namespace Landavio.Store.Desktop.CommonControl
 			}
 			catch (Exception ex)
 			{
-				XtraMessageBox.Show(ex.Message, CommonText.GetCommonText(TextType.Information), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				XtraMessageBox.Show(ex.Message, CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return false;
 			}
 			if (m_lstAll == null || m_lstAll.Count <= 0)

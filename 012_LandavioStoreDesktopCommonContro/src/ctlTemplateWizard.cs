@@ -137,7 +137,7 @@ namespace Landavio.Store.Desktop.CommonControl
             }
             catch (Exception ex)
             {
-                DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, CommonText.GetCommonText(TextType.Desktop), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             return false;
         }
@@ -266,7 +266,7 @@ namespace Landavio.Store.Desktop.CommonControl
                 }
                 catch (Exception ex)
                 {
-                    DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, CommonText.GetCommonText(TextType.Desktop), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
         }
@@ -339,7 +339,7 @@ namespace Landavio.Store.Desktop.CommonControl
                     }
                     if (listSB == null || listSB.Count <= 0 || dt == null)
                     {
-                        DevExpress.XtraEditors.XtraMessageBox.Show(LanguageTranslate.GetText("message_error_import_invalid_data"), CommonText.GetCommonText(TextType.Desktop), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        DevExpress.XtraEditors.XtraMessageBox.Show(LanguageTranslate.GetText("message_error_import_invalid_data"), CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Information);
                         return false;
                     }
                     ctlImportFieldsSet1.InitData(listSB, listTitle, dt, m_dataType);
@@ -357,7 +357,7 @@ namespace Landavio.Store.Desktop.CommonControl
                     }
                     if (listAll == null || listAll.Count <= 0)
                     {
-                        DevExpress.XtraEditors.XtraMessageBox.Show(LanguageTranslate.GetText("message_error_import_invalid_data"), CommonText.GetCommonText(TextType.Desktop), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        DevExpress.XtraEditors.XtraMessageBox.Show(LanguageTranslate.GetText("message_error_import_invalid_data"), CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Information);
                         return false;
                     }
                     ctlImportFieldsSet1.InitFixData(listAll, m_dataType);
@@ -381,7 +381,7 @@ namespace Landavio.Store.Desktop.CommonControl
                 }
                 if (listSB == null || listSB.Count <= 0 || dt == null)
                 {
-                    DevExpress.XtraEditors.XtraMessageBox.Show(LanguageTranslate.GetText("message_error_import_invalid_data"), CommonText.GetCommonText(TextType.Desktop), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    DevExpress.XtraEditors.XtraMessageBox.Show(LanguageTranslate.GetText("message_error_import_invalid_data"), CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return false;
                 }
                 ctlImportFieldsSet1.InitData(listSB, listTitle, dt, m_dataType);

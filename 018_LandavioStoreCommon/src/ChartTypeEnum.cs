@@ -6,6 +6,7 @@ namespace Landavio.Store.Common
     public enum ChartTypeEnum
     {
         Details = 0,
+        Chart = 1,
         PaymentChart = 2,
         Trendline = 3
     }

@@ -344,7 +344,69 @@ namespace Landavio.Store.Common
         TaxRule = 95,
         FastTender = 96,
         SpecialPrice = 97,
-        PromotionRule = 98
+        PromotionRule = 98,
+        None = 99,
+        DataBaseHistory = 100,
+        MinStore = 101,
+        MotaStore = 102,
+        MultiSend = 103,
+        RiderList = 104,
+        ScaleList = 105,
+        ScaleManager = 106,
+        SendHistory = 107,
+        MotaUpgrade = 108,
+        CEEPS = 109,
+        KBD = 110,
+        KBM = 111,
+        PSK = 112,
+        ETEXT = 113,
+        PSK_KEYBOARD = 114,
+        PRIVATE_TRACE = 115,
+        PUBLIC_TRACE = 116,
+        SCALE_CONFIG = 117,
+        diPLU = 118,
+        diET = 119,
+        diPublicTrace = 120,
+        diPrivateTrace = 121,
+        XtrModelDataFile = 122,
+        XtrTaxCodeDataFile = 123,
+        Goods = 124,
+        Sale = 125,
+        ImportSetting = 126,
+        ExportSetting = 127,
+        WEB_SERVICE = 128,
+        PrintStyle = 129,
+        RUT = 130,
+        Recipe = 131,
+        License = 132,
+        Font = 133,
+        IfFile = 134,
+        POS_S_LOCATION = 135,
+        AdminTeam = 136,
+        AdminRole = 137,
+        LicenseData = 138,
+        SMTP_Settings = 139,
+        DDT_RUT = 140,
+        EFT_RUT = 141,
+        LIBRARY_ITEM = 142,
+        ME_BenchMark = 143,
+        ME_Location_EquipId = 144,
+        EFT = 145,
+        WORKING = 146,
+        ImportedConfig = 147,
+        SlaThresholdSetting = 148,
+        TareTable = 149,
+        TransForwordSetting = 150,
+        EXTENDED_TABLE = 151,
+        CONDITIONTYPE = 152,
+        ExtraTextModeList = 153,
+        FBP = 154,
+        Preset_Keys = 155,
+        PSKKeyPLU = 156,
+        FileName = 157,
+        Intervene = 158,
+        PromotionDetail = 159,
+        PromotionTarget = 160
     }
 
     /// <summary>
@@ -776,6 +838,31 @@ namespace Landavio.Store.Common
         /// same way so existing keys keep their meaning.
         /// </summary>
         Department = 10,//部门
+        None = 0,
+        Normal = 11,
+        Letter = 12,
+        Number = 13,
+        Direct = 14,
+        Special = 15,
+        List = 16,
+        Group = 17,
+        GroupKey = 18,
+        PluGroup = 19,
+        PluQuery = 20,
+        PluTest = 21,
+        PluType = 22,
+        KeyPresetPlu = 23,
+        KeyProductTare = 24,
+        KeyPriceMarkDownPercent = 25,
+        TransKey = 26,
+        KeyStrStd = 27,
+        KeyStrBackSpace = 28,
+        MacroString = 29,
+        NewKey = 30,
+        BODY = 31,
+        Pos = 32,
+        Quick = 33,
+        SCALE_DEPARTMENTS = 34
     }
 
     /// <summary>
@@ -816,6 +903,14 @@ namespace Landavio.Store.Common
         Vendor = 10,
         [Description("ui_presetkey_fundition")]
         Function = 15,
+        [Description("ui_presetkey_member_function")]
+        MEMBERFUN = 16,
+        [Description("ui_presetkey_page_direct")]
+        PageDirect = 17,
+        [Description("ui_presetkey_page_letter")]
+        PageLetter = 18,
+        [Description("ui_presetkey_page_number")]
+        PageNumber = 19
     }
 
     /// <summary>
@@ -1043,6 +1138,10 @@ namespace Landavio.Store.Common
         Price = 2,//总价
         [Description("ui_promotion_condition_subtotal")]
         SalesTotal = 3,//全部商品
+        [Description("ui_promotion_condition_discount")]
+        Discount = 4,
+        [Description("ui_promotion_condition_coupon")]
+        Coupon = 5
     }
 
     /// <summary>
@@ -1084,6 +1183,8 @@ namespace Landavio.Store.Common
         StaggerPrice=4,//阶梯价
         [Description("ui_enum_promotion_target_buy_x_get_y")]
         BuyXGetY=5,//满几件打几折
+        [Description("ui_enum_promotion_target_integral")]
+        Integral = 6
     }
 
     /// <summary>
@@ -1216,6 +1317,10 @@ namespace Landavio.Store.Common
         Ignore = 1,//忽略
         [Description("ui_import_template_empty_throw")]
         Error = 2,//数据错误
+        [Description("ui_import_template_match_rule")]
+        Mch = 3,
+        [Description("ui_import_template_ignored_field")]
+        Reserved = 4
     }
 
     /// <summary>
@@ -1346,6 +1451,16 @@ namespace Landavio.Store.Common
         Polski = 12,  //波兰语
         [Description("Hrvatski")]
         Croatian = 13, //克罗地亚
+        [Description("Português")]
+        Portuguese = 14,
+        [Description("Tiếng Việt")]
+        Vietnamese = 15,
+        [Description("Bahasa Melayu")]
+        Malay = 16,
+        [Description("Bahasa Indonesia")]
+        Indonesian = 17,
+        [Description("Slovenščina")]
+        Slovenian = 18
     }
 
     /// <summary>
@@ -1572,6 +1687,8 @@ namespace Landavio.Store.Common
         UTF16BigEndian=6,
         [Description("UTF16BigEndianNoBom")]
         UTF16BigEndianNoBom=7,
+        [Description("OEM")]
+        OEM = 8
     }
 
     public enum ScaleConfigOperateEnum
@@ -1622,6 +1739,8 @@ namespace Landavio.Store.Common
         Archone = 5,
         [Description("ui_enum_mota_package_type_mota")]
         Mota = 6,
+        [Description("ui_enum_mota_package_type_scale")]
+        Scale = 7
     }
 
     public enum MotaDeviceTypeEnum

@@ -8,6 +8,7 @@ namespace Landavio.Store.Common
         FolderNoExist,
         FolderNameExist,
         AllExist,
-        AllNotExist
+        AllNotExist,
+        MAJOR_ERROR
     }
 }

@@ -70,7 +70,28 @@ namespace Landavio.Store.Common
         JAPAN, JP_QUALCOMM, Europe, Oceania, America, CHINA, S_KOREA, RUSSIAN,
         HIGH_MARKET, HIGHMARKET_HD, HIGHMARKET_HD_PRINTER, L100, L200, SL300, SL200,
         // Scale type ids that ScaleTypeHelper (032) groups as AcroOne or legacy.
-        CSWM, Skipper5001, bHighLegacy, bDriveLegacy, bMobileLegacy, bTwinLegacy, bComSLegacy, bComLegacy, bPlusLegacy
+        CSWM, Skipper5001, bHighLegacy, bDriveLegacy, bMobileLegacy, bTwinLegacy, bComSLegacy, bComLegacy, bPlusLegacy,
+        A62,
+        BC,
+        BCM,
+        CD,
+        DeskPlus,
+        DeskPlusP,
+        Desknet,
+        DesknetP,
+        E110,
+        E110_FK,
+        EF,
+        EPD,
+        F2110,
+        FRONTQR,
+        LF,
+        MRI,
+        PC7QR,
+        PD,
+        Q1,
+        SM,
+        TCS
 
         #endregion pre-packaged scale type
     };
@@ -195,7 +216,8 @@ namespace Landavio.Store.Common
         STOP = 2,
         START = 3,
         DELETE = 4,
-        RUN_NOW = 5
+        RUN_NOW = 5,
+        RefreshSchedule = 6
     }
 
     /// <summary>
@@ -527,7 +549,9 @@ namespace Landavio.Store.Common
         TRANSACTION_EXPORT = 11,                    //[ITEM/BARCODE/UNIT/CATEGORY/ITEMGROUP/DEPARTMENT] type export task
 
         [Description("ui_task_type_scale_status_check_task")]
-        SCALE_STATUS_CHECK = 15                     //Scale Status Check 
+        SCALE_STATUS_CHECK = 15,                     //Scale Status Check 
+        [Description("task_status_ready")]
+        Wait = 16
     }
 
     /// <summary>
@@ -545,6 +569,7 @@ namespace Landavio.Store.Common
         SCALE_USE_CHECK = 0x00000003,               //Check whether the scale is in use
         AUTO_CLEAN = 0x00000004,                    //data clean
         BACKUP_DATABASE = 0x00000005,               //data Backup
+        Transmission = 6
     }
 
     /// <summary>
@@ -1211,7 +1236,8 @@ namespace Landavio.Store.Common
         /// <summary>
         /// 本地server服务器/Local server server
         /// </summary>
-        LOCAL_SERVER =2
+        LOCAL_SERVER =2,
+        USB = 3
     };
 
     /// <summary>

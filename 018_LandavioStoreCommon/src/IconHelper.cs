@@ -18,8 +18,8 @@ namespace Landavio.Store.Common
 
         /// <summary>
         /// Never returns null. An empty name or any load failure yields a blank 16x16 bitmap.
-        /// Image.FromFile keeps the file locked until the image is disposed, and the caller owns
-        /// disposal.
+        /// The file is opened through System.IO, so MONO_IOMAP maps its backslash path under Mono, and
+        /// stays open until the image is disposed; the caller owns disposal.
         /// </summary>
         public static System.Drawing.Image GetImage(string strImageName)
         {
@@ -29,7 +29,7 @@ namespace Landavio.Store.Common
             }
             try
             {
-                return System.Drawing.Image.FromFile(GetIconPath(strImageName));
+                return System.Drawing.Image.FromStream(System.IO.File.OpenRead(GetIconPath(strImageName)));
             }
             catch
             {

@@ -83,7 +83,7 @@ namespace Landavio.Store.Repository.Hibernate
                                             bool flagPluField = false;
                                             // An empty input box is matched as equal-to-the-value
                                             // or null, whatever search mode was chosen.
-                                            if (dto.FieldType == FieldsType.InputBox && String.Empty == dto.DataValue.ToString())
+                                            if (dto.FieldType == DataType.String && String.Empty == dto.DataValue.ToString())
                                             {
                                                 searchMode = FieldsSearchMode.Accurate;
                                                 flagPluField = true;
@@ -96,13 +96,13 @@ namespace Landavio.Store.Repository.Hibernate
                                                     IProjection ip = Projections.Property(dto.FieldName);
                                                     // Fields that are not input boxes are cast to string
                                                     // before the LIKE, since LIKE needs character data.
-                                                    if (dto.FieldType != FieldsType.InputBox)
+                                                    if (dto.FieldType != DataType.String)
                                                         ip = Projections.Cast(NHibernate.NHibernateUtil.String, ip);//不是针对字符型字段的操作,要先进行类型转换
                                                     disjctionPskKay.Add(Restrictions.Like(ip, dto.DataValue.ToString(), MatchMode.Start));
                                                     break;
                                                 case FieldsSearchMode.MidMatch:
                                                     IProjection ip2 = Projections.Property(dto.FieldName);
-                                                    if (dto.FieldType != FieldsType.InputBox)
+                                                    if (dto.FieldType != DataType.String)
                                                         ip2 = Projections.Cast(NHibernate.NHibernateUtil.String, ip2);//不是针对字符型字段的操作,要先进行类型转换
                                                     disjctionPskKay.Add(Restrictions.Like(ip2, dto.DataValue.ToString(), MatchMode.Anywhere));
                                                     break;

@@ -387,7 +387,7 @@ namespace Landavio.Store.Repository.Hibernate
                         var semReastA = ss.CreateQuery("SELECT " + (int)PskKeyTypeEnum.Function + 
                                                                     " as KeyType, CommandName as KeyDest,CaptionName as CaptionName,id as KeyOrder " + 
                                                               "FROM ScaleCommand " +
-                                                              " where FunctionBelongs=" + (int)CommandTypeEnum.CommonCommand + " and SupportScaleType like :scaleSubType order by id")
+                                                              " where FunctionBelongs=" + (int)ScaleCommandTypeEnum.Common + " and SupportScaleType like :scaleSubType order by id")
                                   .SetString("scaleSubType", "%" + ScaleSubType + "%")
                                   .SetResultTransformer(new AliasToBeanResultTransformer(typeof(KeyContentList)))
                                   .Future<KeyContentList>();
@@ -424,7 +424,7 @@ namespace Landavio.Store.Repository.Hibernate
                         var semReastB = ss.CreateQuery("SELECT " + (int)PskKeyTypeEnum.Function +
                                                                     " as KeyType, CommandName as KeyDest,CaptionName as CaptionName,id as KeyOrder " +
                                                               "FROM ScaleCommand " + 
-                                                              " where FunctionBelongs=" + (int)CommandTypeEnum.ScaleCommand + " and SupportScaleType like :scaleSubType order by id")
+                                                              " where FunctionBelongs=" + (int)ScaleCommandTypeEnum.Vendor + " and SupportScaleType like :scaleSubType order by id")
                                   .SetString("scaleSubType", "%" + ScaleSubType + "%")
                                   .SetResultTransformer(new AliasToBeanResultTransformer(typeof(KeyContentList)))
                                   .Future<KeyContentList>();

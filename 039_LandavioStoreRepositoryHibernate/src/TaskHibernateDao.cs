@@ -356,8 +356,8 @@ namespace Landavio.Store.Repository.Hibernate
 
         /// <summary>
         /// Writes only the run-result columns (run begin and end times, Status, Progress, Result,
-        /// ResultDetail), so any other pending change on the task is left as it is; returns the
-        /// number of rows updated, and 0 for a null task.
+        /// ResultDetail) of the task's store runs, so any other pending change on the task is left
+        /// as it is; returns the number of rows updated, and 0 for a null task.
         /// </summary>
         public int UpdateResult(Domain.Entity.Task task)
         {
@@ -365,9 +365,14 @@ namespace Landavio.Store.Repository.Hibernate
                 return 0;
 
             ISession session = CurrentSession;
-            IQuery query = session.CreateQuery("update Task set LastBDatetime = :LastBDatetime, LastEDatetime = :LastEDatetime, Status = :Status, Progress = :Progress, Result = :Result, ResultDetail = :ResultDetail where Id = :Id");
-            query.SetProperties(task);
-            return query.ExecuteUpdate();
+            int count = 0;
+            foreach (TaskStore taskStore in task.TaskStores)
+            {
+                IQuery query = session.CreateQuery("update TaskStore set LastBDatetime = :LastBDatetime, LastEDatetime = :LastEDatetime, Status = :Status, Progress = :Progress, Result = :Result, ResultDetail = :ResultDetail where Id = :Id");
+                query.SetProperties(taskStore);
+                count += query.ExecuteUpdate();
+            }
+            return count;
         }
 
         /// <summary>

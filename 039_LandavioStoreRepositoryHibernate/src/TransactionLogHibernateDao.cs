@@ -236,7 +236,7 @@ namespace Landavio.Store.Repository.Hibernate
                         .Add(Projections.Max("PaymentName").As("PaymentName"));
                         // The chart form of the sales report groups payment records by payment
                         // method. Max picks one name for each method ID.
-                        logTypeList.Add((int)TransactionLogTypeEnum.PayAndDiscNo);
+                        logTypeList.Add((int)LogTypeEunm.SubtotalPayment);
                     }
                     else//帳票
                     {
@@ -256,38 +256,38 @@ namespace Landavio.Store.Repository.Hibernate
                                       .Add(Projections.Sum(
                                           Projections.Conditional(
                                               Restrictions.And(
-                                                  Restrictions.Eq("OperateType", (int)OperateMethodEnum.Sales),
+                                                  Restrictions.Eq("OperateType", (int)OperateTypeEunm.Common),
                                                   Restrictions.In("SalesType", new List<string>() { 
-                                                  ((int)SalesTypeEnum.Sales).ToString() }.ToArray())
+                                                  ((int)SalesTypeEunm.Common).ToString() }.ToArray())
                                                   ), Projections.Property("SubtotalPriceToPay"),
                             Projections.Property("FormulaDecimalField"))
                              ).As("ServiceTotal"))
                                        .Add(Projections.Sum(
                                           Projections.Conditional(
                                               Restrictions.And(
-                                                  Restrictions.Eq("OperateType", (int)OperateMethodEnum.Sales),
+                                                  Restrictions.Eq("OperateType", (int)OperateTypeEunm.Common),
                                                   Restrictions.In("SalesType", new List<string>() { 
-                                                  ((int)SalesTypeEnum.Bread).ToString() }.ToArray())
+                                                  ((int)SalesTypeEunm.Prepack).ToString() }.ToArray())
                                                   ), Projections.Property("SubtotalPriceToPay"),
                             Projections.Property("FormulaDecimalField"))
                              ).As("PrepackTotal"))
                                       .Add(Projections.Sum(
                                           Projections.Conditional(
                                               Restrictions.And(
-                                                  Restrictions.Eq("OperateType", (int)OperateMethodEnum.Sales),
+                                                  Restrictions.Eq("OperateType", (int)OperateTypeEunm.Common),
                                                   Restrictions.In("SalesType", new List<string>() { 
-                                                  ((int)SalesTypeEnum.SelfScale).ToString() }.ToArray())
+                                                  ((int)SalesTypeEunm.SelfService).ToString() }.ToArray())
                                                   ), Projections.Property("SubtotalPriceToPay"),
                             Projections.Property("FormulaDecimalField"))
                              ).As("SelfServiceTotal"))
                                        .Add(Projections.Sum(
                                           Projections.Conditional(
                                               Restrictions.And(
-                                                  Restrictions.Eq("OperateType", (int)OperateMethodEnum.Sales),
+                                                  Restrictions.Eq("OperateType", (int)OperateTypeEunm.Common),
                                                   Restrictions.In("SalesType", new List<string>() { 
-                                                  ((int)SalesTypeEnum.Sales).ToString(),
-                                                  ((int)SalesTypeEnum.Bread).ToString(),
-                                                  ((int)SalesTypeEnum.SelfScale).ToString()
+                                                  ((int)SalesTypeEunm.Common).ToString(),
+                                                  ((int)SalesTypeEunm.Prepack).ToString(),
+                                                  ((int)SalesTypeEunm.SelfService).ToString()
                                                   }.ToArray())
                                                   ), Projections.Property("SubtotalVatTotal"),
                             Projections.Property("FormulaDecimalField"))
@@ -295,12 +295,12 @@ namespace Landavio.Store.Repository.Hibernate
 
                             // Table totals read both sale and subtotal records. Sales amounts and
                             // VAT are summed from the subtotal fields.
-                            logTypeList.Add((int)TransactionLogTypeEnum.SalesNo);
-                            logTypeList.Add((int)TransactionLogTypeEnum.SubtotalNo);
+                            logTypeList.Add((int)LogTypeEunm.Subtotal);
+                            logTypeList.Add((int)LogTypeEunm.SubtotalVAT);
                         }
                         else if (searchFilter.ChartType == ChartTypeEnum.Trendline)
                         {
-                            logTypeList.Add((int)TransactionLogTypeEnum.SalesNo);
+                            logTypeList.Add((int)LogTypeEunm.Subtotal);
                         }
 
                     }
@@ -319,11 +319,11 @@ namespace Landavio.Store.Repository.Hibernate
                         proList = proList.Add(Projections.Sum(
                                       Projections.Conditional(
                                           Restrictions.And(
-                                              Restrictions.Eq("OperateType", (int)OperateMethodEnum.Sales),
+                                              Restrictions.Eq("OperateType", (int)OperateTypeEunm.Common),
                                               Restrictions.In("SalesType", new List<string>() { 
-                                              ((int)SalesTypeEnum.Sales).ToString(),
-                                              ((int)SalesTypeEnum.Bread).ToString(),
-                                              ((int)SalesTypeEnum.SelfScale).ToString()
+                                              ((int)SalesTypeEunm.Common).ToString(),
+                                              ((int)SalesTypeEunm.Prepack).ToString(),
+                                              ((int)SalesTypeEunm.SelfService).ToString()
                                               }.ToArray())
                                               ), Projections.Property("SubtotalPriceToPay"),
                         Projections.Property("FormulaDecimalField"))
@@ -338,7 +338,7 @@ namespace Landavio.Store.Repository.Hibernate
                         proList = proList.Add(Projections.Sum(
                                       Projections.Conditional(
                                           Restrictions.In("SalesType", new List<string>() { 
-                                              ((int)SalesTypeEnum.Refund).ToString()
+                                              ((int)SalesTypeEunm.Refund).ToString()
                                               }.ToArray()
                                           ), Projections.Property("SubtotalPriceToPay"),
                         Projections.Property("FormulaDecimalField"))
@@ -358,13 +358,13 @@ namespace Landavio.Store.Repository.Hibernate
                                        Projections.Conditional(
                                            Restrictions.And(
                                            Restrictions.And(
-                                               Restrictions.Eq("OperateType", (int)OperateMethodEnum.Sales),
+                                               Restrictions.Eq("OperateType", (int)OperateTypeEunm.Common),
                                                Restrictions.In("SalesType", new List<string>() { 
-                                              ((int)SalesTypeEnum.Sales).ToString(),
-                                              ((int)SalesTypeEnum.Bread).ToString(),
-                                              ((int)SalesTypeEnum.SelfScale).ToString()
+                                              ((int)SalesTypeEunm.Common).ToString(),
+                                              ((int)SalesTypeEunm.Prepack).ToString(),
+                                              ((int)SalesTypeEunm.SelfService).ToString()
                                               }.ToArray())),
-                                              Restrictions.Eq("LogType", (int)TransactionLogTypeEnum.SalesNo)
+                                              Restrictions.Eq("LogType", (int)LogTypeEunm.Subtotal)
                                               ), Projections.Constant(1M),
                         Projections.Constant(0M))
                          ).As(searchFilter.ChartType == ChartTypeEnum.Trendline ? "DataValue" : "TransactionCount"));
@@ -389,11 +389,11 @@ namespace Landavio.Store.Repository.Hibernate
                                .Add(Projections.Sum(
                                    Projections.Conditional(
                                        Restrictions.And(
-                                           Restrictions.Eq("OperateType", (int)OperateMethodEnum.Sales),
+                                           Restrictions.Eq("OperateType", (int)OperateTypeEunm.Common),
                                            Restrictions.In("SalesType", new List<string>() { 
-                                              ((int)SalesTypeEnum.Sales).ToString(),
-                                              ((int)SalesTypeEnum.Bread).ToString(),
-                                              ((int)SalesTypeEnum.SelfScale).ToString()
+                                              ((int)SalesTypeEunm.Common).ToString(),
+                                              ((int)SalesTypeEunm.Prepack).ToString(),
+                                              ((int)SalesTypeEunm.SelfService).ToString()
                                               }.ToArray())
                                            ), Projections.Property("SubtotalPriceToPay"),
                      Projections.Property("FormulaDecimalField"))
@@ -409,11 +409,11 @@ namespace Landavio.Store.Repository.Hibernate
                         proList = proList.Add(Projections.Sum(
                                        Projections.Conditional(
                                            Restrictions.And(
-                                               Restrictions.Eq("OperateType", (int)OperateMethodEnum.Void),
+                                               Restrictions.Eq("OperateType", (int)OperateTypeEunm.Cancel),
                                                Restrictions.In("SalesType", new List<string>() { 
-                                              ((int)SalesTypeEnum.Sales).ToString(), 
-                                              ((int)SalesTypeEnum.Bread).ToString(),
-                                              ((int)SalesTypeEnum.SelfScale).ToString()
+                                              ((int)SalesTypeEunm.Common).ToString(), 
+                                              ((int)SalesTypeEunm.Prepack).ToString(),
+                                              ((int)SalesTypeEunm.SelfService).ToString()
                                               }.ToArray())), Projections.Property("DetailsEffectivePrice"),
                         Projections.Property("FormulaDecimalField"))
                          ).As(searchFilter.ChartType == ChartTypeEnum.Trendline ? "DataValue" : "VoidTotal"));
@@ -429,13 +429,13 @@ namespace Landavio.Store.Repository.Hibernate
                                       Projections.Conditional(
                                           Restrictions.And(
                                           Restrictions.And(
-                                              Restrictions.Eq("OperateType", (int)OperateMethodEnum.Sales),
+                                              Restrictions.Eq("OperateType", (int)OperateTypeEunm.Common),
                                               Restrictions.In("SalesType", new List<string>() { 
-                                              ((int)SalesTypeEnum.Sales).ToString(), 
-                                              ((int)SalesTypeEnum.Bread).ToString(),
-                                              ((int)SalesTypeEnum.SelfScale).ToString()
+                                              ((int)SalesTypeEunm.Common).ToString(), 
+                                              ((int)SalesTypeEunm.Prepack).ToString(),
+                                              ((int)SalesTypeEunm.SelfService).ToString()
                                               }.ToArray())),
-                                              Restrictions.Eq("LogType", (int)TransactionLogTypeEnum.SalesNo)
+                                              Restrictions.Eq("LogType", (int)LogTypeEunm.Subtotal)
                                               ), Projections.Constant(1M),
                        Projections.Constant(0M))
                         ).As(searchFilter.ChartType == ChartTypeEnum.Trendline ? "DataValue" : "TransactionCount"));
@@ -452,8 +452,8 @@ namespace Landavio.Store.Repository.Hibernate
 
                         // Void totals come from detail records and sales totals come from sale
                         // records, so a table needs both types.
-                        logTypeList.Add((int)TransactionLogTypeEnum.DetailsNo);
-                        logTypeList.Add((int)TransactionLogTypeEnum.SalesNo);
+                        logTypeList.Add((int)LogTypeEunm.Details);
+                        logTypeList.Add((int)LogTypeEunm.Subtotal);
                     }
                     else if (searchFilter.ChartType == ChartTypeEnum.Trendline)
                     {
@@ -463,11 +463,11 @@ namespace Landavio.Store.Repository.Hibernate
                         if (searchFilter.VendorTrendlineReportContent ==
                         VendorReportTrendlineContentEnum.VoidTotal)
                         {
-                            logTypeList.Add((int)TransactionLogTypeEnum.DetailsNo);
+                            logTypeList.Add((int)LogTypeEunm.Details);
                         }
                         else
                         {
-                            logTypeList.Add((int)TransactionLogTypeEnum.SalesNo);
+                            logTypeList.Add((int)LogTypeEunm.Subtotal);
                         }
                         // KeyValue identifies each trend series. Here it is the user ID cast to a
                         // string so that all report types share one string key.
@@ -496,11 +496,11 @@ namespace Landavio.Store.Repository.Hibernate
                                .Add(Projections.Sum(
                                    Projections.Conditional(
                                        Restrictions.And(
-                                       Restrictions.Eq("OperateType", (int)OperateMethodEnum.Sales),
+                                       Restrictions.Eq("OperateType", (int)OperateTypeEunm.Common),
                                                Restrictions.In("SalesType", new List<string>() { 
-                                              ((int)SalesTypeEnum.Sales).ToString(), 
-                                              ((int)SalesTypeEnum.Bread).ToString(),
-                                              ((int)SalesTypeEnum.SelfScale).ToString()
+                                              ((int)SalesTypeEunm.Common).ToString(), 
+                                              ((int)SalesTypeEunm.Prepack).ToString(),
+                                              ((int)SalesTypeEunm.SelfService).ToString()
                                               }.ToArray())
                                            ), Projections.Property("DetailsEffectivePrice"),
                      Projections.Property("FormulaDecimalField"))
@@ -521,13 +521,13 @@ namespace Landavio.Store.Repository.Hibernate
                                    Projections.Conditional(
                                        Restrictions.And(
                                        Restrictions.And(
-                                       Restrictions.Eq("OperateType", (int)OperateMethodEnum.Sales),
+                                       Restrictions.Eq("OperateType", (int)OperateTypeEunm.Common),
                                                Restrictions.In("SalesType", new List<string>() { 
-                                              ((int)SalesTypeEnum.Sales).ToString(), 
-                                              ((int)SalesTypeEnum.Bread).ToString(),
-                                              ((int)SalesTypeEnum.SelfScale).ToString()
+                                              ((int)SalesTypeEunm.Common).ToString(), 
+                                              ((int)SalesTypeEunm.Prepack).ToString(),
+                                              ((int)SalesTypeEunm.SelfService).ToString()
                                               }.ToArray())),
-                                       Restrictions.Eq("DetailsPluType", (int)OperateObjectTypeEnum.Department)
+                                       Restrictions.Eq("DetailsPluType", (int)PluTypeEunm.ByWeight)
                                            ), Projections.Property("DetailsWeight"),
                      Projections.Property("FormulaDecimalField"))
                       ).As(searchFilter.ChartType == ChartTypeEnum.Trendline ? "DataValue" : "SalesWeightAmount"));
@@ -544,13 +544,13 @@ namespace Landavio.Store.Repository.Hibernate
                                    Projections.Conditional(
                                         Restrictions.And(
                                         Restrictions.And(
-                                       Restrictions.Eq("OperateType", (int)OperateMethodEnum.Sales),
+                                       Restrictions.Eq("OperateType", (int)OperateTypeEunm.Common),
                                                Restrictions.In("SalesType", new List<string>() { 
-                                              ((int)SalesTypeEnum.Sales).ToString(), 
-                                              ((int)SalesTypeEnum.Bread).ToString(),
-                                              ((int)SalesTypeEnum.SelfScale).ToString()
+                                              ((int)SalesTypeEunm.Common).ToString(), 
+                                              ((int)SalesTypeEunm.Prepack).ToString(),
+                                              ((int)SalesTypeEunm.SelfService).ToString()
                                               }.ToArray())),
-                                       Restrictions.Eq("DetailsPluType", (int)OperateObjectTypeEnum.Plu)
+                                       Restrictions.Eq("DetailsPluType", (int)PluTypeEunm.ByCount)
                                            ),
                                     Projections.Property("DetailsQuantity"),
                      Projections.Property("FormulaDecimalField"))
@@ -567,8 +567,8 @@ namespace Landavio.Store.Repository.Hibernate
                                .Add(Projections.Sum(
                                    Projections.Conditional(
                                         Restrictions.And(
-                                       Restrictions.Eq("OperateType", (int)OperateMethodEnum.Sales),
-                                               Restrictions.Eq("SalesType", (int)SalesTypeEnum.Refund)),
+                                       Restrictions.Eq("OperateType", (int)OperateTypeEunm.Common),
+                                               Restrictions.Eq("SalesType", (int)SalesTypeEunm.Refund)),
                                             Projections.Property("DetailsEffectivePrice"),
                      Projections.Property("FormulaDecimalField"))
                       ).As(searchFilter.ChartType == ChartTypeEnum.Trendline ? "DataValue" : "RefundTotal"));
@@ -584,9 +584,9 @@ namespace Landavio.Store.Repository.Hibernate
                                .Add(Projections.Sum(
                                    Projections.Conditional(
                                        Restrictions.And(
-                                       Restrictions.And(Restrictions.Eq("OperateType", (int)OperateMethodEnum.Sales),
-                                               Restrictions.Eq("SalesType", (int)SalesTypeEnum.Refund)),
-                                       Restrictions.Eq("DetailsPluType", (int)OperateObjectTypeEnum.Department)),
+                                       Restrictions.And(Restrictions.Eq("OperateType", (int)OperateTypeEunm.Common),
+                                               Restrictions.Eq("SalesType", (int)SalesTypeEunm.Refund)),
+                                       Restrictions.Eq("DetailsPluType", (int)PluTypeEunm.ByWeight)),
                                            Projections.Property("DetailsWeight"),
                      Projections.Property("FormulaDecimalField"))
                       ).As(searchFilter.ChartType == ChartTypeEnum.Trendline ? "DataValue" : "RefundWeightAmount"));
@@ -602,9 +602,9 @@ namespace Landavio.Store.Repository.Hibernate
                                .Add(Projections.Sum(
                                    Projections.Conditional(
                                        Restrictions.And(
-                                       Restrictions.And(Restrictions.Eq("OperateType", (int)OperateMethodEnum.Sales),
-                                               Restrictions.Eq("SalesType", (int)SalesTypeEnum.Refund)),
-                                       Restrictions.Eq("DetailsPluType", (int)OperateObjectTypeEnum.Plu)),
+                                       Restrictions.And(Restrictions.Eq("OperateType", (int)OperateTypeEunm.Common),
+                                               Restrictions.Eq("SalesType", (int)SalesTypeEunm.Refund)),
+                                       Restrictions.Eq("DetailsPluType", (int)PluTypeEunm.ByCount)),
                                     Projections.Property("DetailsQuantity"),
                      Projections.Property("FormulaDecimalField"))
                       ).As(searchFilter.ChartType == ChartTypeEnum.Trendline ? "DataValue" : "RefundQuantityAmount"));
@@ -619,11 +619,11 @@ namespace Landavio.Store.Repository.Hibernate
                         proList = proList
                                .Add(Projections.Sum(
                                    Projections.Conditional(
-                                        Restrictions.And(Restrictions.Eq("OperateType", (int)OperateMethodEnum.Void),
+                                        Restrictions.And(Restrictions.Eq("OperateType", (int)OperateTypeEunm.Cancel),
                                                Restrictions.In("SalesType", new List<string>() { 
-                                              ((int)SalesTypeEnum.Sales).ToString(), 
-                                              ((int)SalesTypeEnum.Bread).ToString(),
-                                              ((int)SalesTypeEnum.SelfScale).ToString()
+                                              ((int)SalesTypeEunm.Common).ToString(), 
+                                              ((int)SalesTypeEunm.Prepack).ToString(),
+                                              ((int)SalesTypeEunm.SelfService).ToString()
                                                })),
                                             Projections.Property("DetailsEffectivePrice"),
                      Projections.Property("FormulaDecimalField"))
@@ -639,13 +639,13 @@ namespace Landavio.Store.Repository.Hibernate
                         proList = proList
                                .Add(Projections.Sum(
                                    Projections.Conditional(
-                                       Restrictions.And(Restrictions.And(Restrictions.Eq("OperateType", (int)OperateMethodEnum.Void),
+                                       Restrictions.And(Restrictions.And(Restrictions.Eq("OperateType", (int)OperateTypeEunm.Cancel),
                                                Restrictions.In("SalesType", new List<string>() { 
-                                              ((int)SalesTypeEnum.Sales).ToString(), 
-                                              ((int)SalesTypeEnum.Bread).ToString(),
-                                              ((int)SalesTypeEnum.SelfScale).ToString()
+                                              ((int)SalesTypeEunm.Common).ToString(), 
+                                              ((int)SalesTypeEunm.Prepack).ToString(),
+                                              ((int)SalesTypeEunm.SelfService).ToString()
                                               })),
-                                       Restrictions.Eq("DetailsPluType", (int)OperateObjectTypeEnum.Plu)),
+                                       Restrictions.Eq("DetailsPluType", (int)PluTypeEunm.ByCount)),
                                             Projections.Property("DetailsQuantity"),
                      Projections.Property("FormulaDecimalField"))
                       ).As(searchFilter.ChartType == ChartTypeEnum.Trendline ? "DataValue" : "VoidQuantityAmount"));
@@ -659,13 +659,13 @@ namespace Landavio.Store.Repository.Hibernate
                         proList = proList
                                .Add(Projections.Sum(
                                    Projections.Conditional(
-                                       Restrictions.And(Restrictions.And(Restrictions.Eq("OperateType", (int)OperateMethodEnum.Void),
+                                       Restrictions.And(Restrictions.And(Restrictions.Eq("OperateType", (int)OperateTypeEunm.Cancel),
                                                Restrictions.In("SalesType", new List<string>() { 
-                                              ((int)SalesTypeEnum.Sales).ToString(), 
-                                              ((int)SalesTypeEnum.Bread).ToString(),
-                                              ((int)SalesTypeEnum.SelfScale).ToString()
+                                              ((int)SalesTypeEunm.Common).ToString(), 
+                                              ((int)SalesTypeEunm.Prepack).ToString(),
+                                              ((int)SalesTypeEunm.SelfService).ToString()
                                               })),
-                                       Restrictions.Eq("DetailsPluType", (int)OperateObjectTypeEnum.Department)),
+                                       Restrictions.Eq("DetailsPluType", (int)PluTypeEunm.ByWeight)),
                                             Projections.Property("DetailsWeight"),
                      Projections.Property("FormulaDecimalField"))
                       ).As(searchFilter.ChartType == ChartTypeEnum.Trendline ? "DataValue" : "VoidWeightAmount"));
@@ -681,8 +681,8 @@ namespace Landavio.Store.Repository.Hibernate
                                .Add(Projections.Sum(
                                    Projections.Conditional(
                                         Restrictions.And(
-                                       Restrictions.Eq("OperateType", (int)OperateMethodEnum.Sales),
-                                               Restrictions.Eq("SalesType", (int)SalesTypeEnum.WriteOff)),
+                                       Restrictions.Eq("OperateType", (int)OperateTypeEunm.Common),
+                                               Restrictions.Eq("SalesType", (int)SalesTypeEunm.WriteOff)),
                                             Projections.Property("DetailsEffectivePrice"),
                      Projections.Property("FormulaDecimalField"))
                       ).As(searchFilter.ChartType == ChartTypeEnum.Trendline ? "DataValue" : "WriteOffTotal"));
@@ -699,9 +699,9 @@ namespace Landavio.Store.Repository.Hibernate
                                    Projections.Conditional(
                                         Restrictions.And(
                                         Restrictions.And(
-                                       Restrictions.Eq("OperateType", (int)OperateMethodEnum.Sales),
-                                               Restrictions.Eq("SalesType", (int)SalesTypeEnum.WriteOff)),
-                                       Restrictions.Eq("DetailsPluType", (int)OperateObjectTypeEnum.Department)),
+                                       Restrictions.Eq("OperateType", (int)OperateTypeEunm.Common),
+                                               Restrictions.Eq("SalesType", (int)SalesTypeEunm.WriteOff)),
+                                       Restrictions.Eq("DetailsPluType", (int)PluTypeEunm.ByWeight)),
                                             Projections.Property("DetailsWeight"),
                      Projections.Property("FormulaDecimalField"))
                       ).As(searchFilter.ChartType == ChartTypeEnum.Trendline ? "DataValue" : "WriteOffWeightAmount"));
@@ -717,9 +717,9 @@ namespace Landavio.Store.Repository.Hibernate
                                    Projections.Conditional(
                                         Restrictions.And(
                                         Restrictions.And(
-                                       Restrictions.Eq("OperateType", (int)OperateMethodEnum.Sales),
-                                               Restrictions.Eq("SalesType", (int)SalesTypeEnum.WriteOff)),
-                                       Restrictions.Eq("DetailsPluType", (int)OperateObjectTypeEnum.Plu)),
+                                       Restrictions.Eq("OperateType", (int)OperateTypeEunm.Common),
+                                               Restrictions.Eq("SalesType", (int)SalesTypeEunm.WriteOff)),
+                                       Restrictions.Eq("DetailsPluType", (int)PluTypeEunm.ByCount)),
                                     Projections.Property("DetailsQuantity"),
                      Projections.Property("FormulaDecimalField"))
                       ).As(searchFilter.ChartType == ChartTypeEnum.Trendline ? "DataValue" : "WriteOffQuantityAmount"));
@@ -736,7 +736,7 @@ namespace Landavio.Store.Repository.Hibernate
                             .Add(Projections.GroupProperty("DetailsDepartmentId").As("DeptNo"))
                             .Add(Projections.GroupProperty("DetailsGroupNo").As("GroupNo"));
 
-                        logTypeList.Add((int)TransactionLogTypeEnum.DetailsNo);
+                        logTypeList.Add((int)LogTypeEunm.Details);
                         criteria = criteria.AddOrder(Order.Asc("PluNo")).AddOrder(Order.Asc("DeptNo"));
                     }
                     else if (searchFilter.ChartType == ChartTypeEnum.Trendline)
@@ -754,7 +754,7 @@ namespace Landavio.Store.Repository.Hibernate
                                                             Projections.Property<TransactionLog>(t => t.DetailsDepartmentId),
                                                             Projections.Constant(","),
                                                             Projections.Property<TransactionLog>(t => t.DetailsGroupNo)), "KeyValue");
-                        logTypeList.Add((int)TransactionLogTypeEnum.DetailsNo);
+                        logTypeList.Add((int)LogTypeEunm.Details);
                         criteria = criteria.AddOrder(Order.Asc(
                             Projections.Max("TicketTradeTime")));
                         criteria = criteria.AddOrder(Order.Asc("DetailsPluNo")).AddOrder(Order.Asc("DetailsDepartmentId"));
@@ -775,18 +775,18 @@ namespace Landavio.Store.Repository.Hibernate
                                .Add(Projections.Sum(
                                    Projections.Conditional(
                                        Restrictions.And(
-                                           Restrictions.Eq("OperateType", (int)OperateMethodEnum.Sales),
+                                           Restrictions.Eq("OperateType", (int)OperateTypeEunm.Common),
                                            Restrictions.In("SalesType", new List<string>() { 
-                                              ((int)SalesTypeEnum.Sales).ToString(),
-                                              ((int)SalesTypeEnum.Bread).ToString(),
-                                              ((int)SalesTypeEnum.SelfScale).ToString(),
-                                              ((int)SalesTypeEnum.Refund).ToString()
+                                              ((int)SalesTypeEunm.Common).ToString(),
+                                              ((int)SalesTypeEunm.Prepack).ToString(),
+                                              ((int)SalesTypeEunm.SelfService).ToString(),
+                                              ((int)SalesTypeEunm.Refund).ToString()
                                               }.ToArray())
                                            ), Projections.Property("SubtotalVatTotal"),
                      Projections.Property("FormulaDecimalField"))
                       ).As(searchFilter.ChartType == ChartTypeEnum.Trendline ? "DataValue" : "VatValue"));
 
-                    logTypeList.Add((int)TransactionLogTypeEnum.SubtotalNo);
+                    logTypeList.Add((int)LogTypeEunm.SubtotalVAT);
  
 
                     if (searchFilter.ChartType == ChartTypeEnum.Details)

@@ -20,7 +20,7 @@ namespace Landavio.Store.Desktop.CommonControl.Tests
             Assert.DoesNotContain(DataTypeEnum.SMTP_Settings.ToString(), sendAll);
             Assert.Contains(DataTypeEnum.SMTP_Settings.ToString(), backup);
             Assert.Equal(backup.Count - 1, sendAll.Count);
-            Assert.Equal(DataTypeEnum.Scale.ToString(), sendAll[0]);
+            Assert.Equal(DataTypeEnum.SCALE.ToString(), sendAll[0]);
         }
 
         [Fact]
@@ -80,5 +80,36 @@ namespace Landavio.Store.Desktop.CommonControl.Tests
                 File.Delete(path);
             }
         }
-    }
+
+        [Fact]
+        public void TemplateRulesBecomeConvertFunctionsOfTheScript()
+        {
+            var valueSet = new ImportTemplateField { FieldName = "PluType", Rule = "W=Weight;P='Pcs'" };
+            string mapping = ctlImportFieldsSet.GetPyFunction(valueSet, false);
+            Assert.Contains("def ConvertPluType(value):", mapping);
+            Assert.Contains("rules = {u'W': u'Weight', u'P': u'\\'Pcs\\''}", mapping);
+
+            var price = new ImportTemplateField { FieldName = "PriceA", Rule = "2" };
+            Assert.Contains("return str(float(value) / 100)", ctlImportFieldsSet.GetPyFunction(price, true));
+        }
+
+        [Fact]
+        public void StaggerPricesAreOrderedByQuantityAndABadRowIsRefused()
+        {
+            int errorRow;
+            var rows = new List<KeyValuePair<string, string>>
+            {
+                new KeyValuePair<string, string>("10", "1.5"),
+                new KeyValuePair<string, string>("", ""),
+                new KeyValuePair<string, string>("5", "2")
+            };
+            var prices = ctlStaggerPriceMain.ParseRows(rows, 3, out errorRow);
+            Assert.Equal(new[] { 5m, 10m }, prices.Select(p => p.Condition).ToArray());
+            Assert.All(prices, p => Assert.Equal(3, p.UnitPriceIndex));
+
+            rows.Add(new KeyValuePair<string, string>("0", "1"));
+            Assert.Null(ctlStaggerPriceMain.ParseRows(rows, 3, out errorRow));
+            Assert.Equal(3, errorRow);
+        }
+}
 }

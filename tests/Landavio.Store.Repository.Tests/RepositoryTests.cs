@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Landavio.Store.Common;
 using Landavio.Store.Domain.Business;
 using Landavio.Store.Domain.Entity;
 using Landavio.Store.Domain.Filter;
@@ -170,6 +171,22 @@ namespace Landavio.Store.Repository.Tests
         }
 
         [Fact]
+        public void SalesReportSumsSubtotalRecordsBySalesType()
+        {
+            DateTime t = new DateTime(2024, 1, 2, 10, 0, 0);
+            foreach (var (salesType, amount) in new[] { (SalesTypeEunm.Common, 3m), (SalesTypeEunm.Prepack, 4m), (SalesTypeEunm.Refund, -1m) })
+            {
+                session.Save(new TransactionLog { FlowNo = salesType.ToString(), LogType = (int)LogTypeEunm.Subtotal, SalesType = (int)salesType, SubtotalPriceToPay = amount, TicketTradeTime = t, TradeTime = t, LocalStoreId = "1" });
+            }
+            session.Flush();
+
+            var filter = new ReportSearchFilter { ReportType = ReportTypeEnum.SalesReport, ChartType = ChartTypeEnum.Details, IsDetailsTotal = true };
+            SalesReportDto total = Assert.Single(Dao<TransactionLogHibernateDao>().GetSalesReportList(filter, null));
+
+            Assert.Equal(new decimal?[] { 7m, 3m, 4m, 0m, -1m, 2m }, new[] { total.SalesTotal, total.ServiceTotal, total.PrepackTotal, total.SelfServiceTotal, total.RefundTotal, total.TransactionCount });
+        }
+
+        [Fact]
         public void FolderMergeAndCountUseTheNamedTable()
         {
             IPrivateTraceDao traces = Dao<PrivateTraceHibernateDao>();
@@ -211,7 +228,7 @@ namespace Landavio.Store.Repository.Tests
                 Assert.Equal(2, result[0].Count);
                 using (ISession other = factory.OpenSession())
                 {
-                    Assert.Equal(2, other.QueryOver<Tare>().Where(x => x.TareNo > 900).RowCount());
+                    Assert.Equal(2, other.QueryOver<Tare>().Where(x => x.TareNo == 901 || x.TareNo == 902).RowCount());
                 }
             }
             finally

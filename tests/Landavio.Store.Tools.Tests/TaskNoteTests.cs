@@ -32,10 +32,15 @@ namespace Landavio.Store.Tools.Tests
 
         private static void RunProcess()
         {
-            typeof(TaskNoteService).GetMethod("RunProcess", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(new TaskNoteService(), new object[] { "ScaleManagerTaskNote" });
-            for (int i = 0; i < 50 && !File.Exists(Marker); i++)
-                Thread.Sleep(100);
+            // The service runs this check every minute; a process that ends while the list is read makes one
+            // round give up, so the test allows the next rounds too.
+            for (int round = 0; round < 3 && !File.Exists(Marker); round++)
+            {
+                typeof(TaskNoteService).GetMethod("RunProcess", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(new TaskNoteService(), new object[] { "ScaleManagerTaskNote" });
+                for (int i = 0; i < 30 && !File.Exists(Marker); i++)
+                    Thread.Sleep(100);
+            }
         }
 
         [Fact]

@@ -196,7 +196,7 @@ namespace Landavio.Store.Desktop.TransactionReportModule
                 if (this.FindForm() == null || this.FindForm().IsDisposed) return;
                 ctlExportProgress1.BeginInvoke((ThreadStart)(() =>
                 {
-                    DevExpress.XtraEditors.XtraMessageBox.Show(LanguageTranslate.GetText("message_error_export_open_file_error"), CommonText.GetCommonText(TextType.Prompt),
+                    DevExpress.XtraEditors.XtraMessageBox.Show(LanguageTranslate.GetText("message_error_export_open_file_error"), CommonText.GetCommonText(TextType.Note),
                           MessageBoxButtons.OK, MessageBoxIcon.Information);
                     this.FindForm().Close();
                     return;
