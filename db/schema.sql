@@ -1746,7 +1746,8 @@ create table t_tare (
    folder_no int4,
    unit_of_measure varchar(50),
    zone varchar(50),
-   primary key (id)
+   primary key (id),
+  unique (tare_no, folder_no)
 );
 
 create table t_tare_measure_unit (

@@ -58,12 +58,12 @@ namespace Landavio.Store.Desktop.PluGroupModule
       }
       catch (Spring.Dao.DataIntegrityViolationException ex)
       {
-         errorText = CommonText.GetCommonText(TextType.Delete_Here);
+         errorText = CommonText.GetCommonText(TextType.CanNotDelete);
          m_Log.Error(ex);
       }
       catch (Exception ex)
       {
-         errorText = CommonText.GetCommonText(TextType.DBError);
+         errorText = CommonText.GetCommonText(TextType.MainError);
          m_Log.Error(ex);
       }
       return null;
@@ -92,13 +92,13 @@ namespace Landavio.Store.Desktop.PluGroupModule
       }
       catch (Spring.Dao.DataIntegrityViolationException ex)
       {
-         errorText = CommonText.GetCommonText(TextType.Delete_Here);
+         errorText = CommonText.GetCommonText(TextType.CanNotDelete);
          m_Log.Error(ex);
       }
       catch (Exception ex)
       {
          m_Log.Error(ex);
-         errorText = CommonText.GetCommonText(TextType.DBError);
+         errorText = CommonText.GetCommonText(TextType.MainError);
       }
 	  	return null;
    }
@@ -124,12 +124,12 @@ namespace Landavio.Store.Desktop.PluGroupModule
       {
          // Here an integrity violation is reported as the group still having dependent data,
          // unlike the save paths.
-         errorText = CommonText.GetCommonText(TextType.Delete_Here_Has_Child);
+         errorText = CommonText.GetCommonText(TextType.CanNotDelete);
          m_Log.Error(ex);
       }
       catch (Exception ex)
       {
-         errorText = CommonText.GetCommonText(TextType.DBError);
+         errorText = CommonText.GetCommonText(TextType.MainError);
          m_Log.Error(ex);
       }
    }
@@ -160,7 +160,7 @@ namespace Landavio.Store.Desktop.PluGroupModule
       catch (Exception ex)
       {
          m_Log.Error(ex);
-         errText = CommonText.GetCommonText(TextType.DBError);
+         errText = CommonText.GetCommonText(TextType.MainError);
          // On failure this returns null, not an empty list; callers bind that to the tree as no
          // data.
          return null;
@@ -183,7 +183,7 @@ namespace Landavio.Store.Desktop.PluGroupModule
       }
       catch (Exception ex)
       {
-         errorText = CommonText.GetCommonText(TextType.DBError);
+         errorText = CommonText.GetCommonText(TextType.MainError);
          m_Log.Error(ex);
       }
    }
@@ -232,7 +232,7 @@ namespace Landavio.Store.Desktop.PluGroupModule
 			// types are ignored.
 			string mytype = notification.Body.ToString();
 			//请求的是本模块的预览界面时，创建预览视图并发送
-			if (mytype == DataTypeEnum.PluGroup.ToString())
+			if (mytype == DataTypeEnum.ITEM_GROUP.ToString())
 			{
 				// Each preview request gets a new view instead of the module's main view.
 				ctlPluGroupView pluView = new ctlPluGroupView();

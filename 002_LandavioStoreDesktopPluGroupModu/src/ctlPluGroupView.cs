@@ -25,7 +25,7 @@ namespace Landavio.Store.Desktop.PluGroupModule
 		/// <returns></returns>
 		public override DataTypeEnum GetModuleType()
 		{
-			return DataTypeEnum.PluGroup;
+			return DataTypeEnum.ITEM_GROUP;
 		}
 
 		/// <summary>

@@ -4,7 +4,6 @@ namespace Landavio.Store.Desktop.CustomerModule
     using Landavio.Store.Desktop.Common;
     using Landavio.Store.Domain.Business;
     using Landavio.Store.Domain.Entity;
-    using Landavio.Store.Domain.Exchange;
     using Landavio.Store.Domain.Filter;
     using Landavio.Store.Foundation.Module;
     using Landavio.Store.Foundation.Observer;
@@ -128,12 +127,12 @@ namespace Landavio.Store.Desktop.CustomerModule
             }
             catch (DataIntegrityViolationException ex)
             {
-                errorText = CommonText.GetCommonText(TextType.CANNOT_SAVE_MESSAGE);
+                errorText = CommonText.GetCommonText(TextType.DataIntegrityViolation);
                 m_Log.Error(ex);
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.CommonError);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
             return null;
@@ -157,13 +156,13 @@ namespace Landavio.Store.Desktop.CustomerModule
             }
             catch (DataIntegrityViolationException ex)
             {
-                errorText = CommonText.GetCommonText(TextType.CANNOT_SAVE_MESSAGE);
+                errorText = CommonText.GetCommonText(TextType.DataIntegrityViolation);
                 m_Log.Error(ex);
             }
             catch (Exception ex)
             {
                 m_Log.Error(ex);
-                errorText = CommonText.GetCommonText(TextType.CommonError);
+                errorText = CommonText.GetCommonText(TextType.MainError);
             }
             return null;
         }
@@ -182,12 +181,12 @@ namespace Landavio.Store.Desktop.CustomerModule
             }
             catch (DataIntegrityViolationException ex)
             {
-                errorText = CommonText.GetCommonText(TextType.CANNOT_DEL_MESSAGE);
+                errorText = CommonText.GetCommonText(TextType.CanNotDelete);
                 m_Log.Error(ex);
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.CommonError);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
 
@@ -217,7 +216,7 @@ namespace Landavio.Store.Desktop.CustomerModule
             catch (Exception ex)
             {
                 m_Log.Error(ex);
-                errText = CommonText.GetCommonText(TextType.CommonError);
+                errText = CommonText.GetCommonText(TextType.MainError);
                 return null;
             }
 
@@ -237,7 +236,7 @@ namespace Landavio.Store.Desktop.CustomerModule
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.CommonError);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
         }

@@ -2,13 +2,9 @@ namespace Landavio.Store.Desktop.CustomerModule
 {
     using Landavio.Store.Common;
     using Landavio.Store.Desktop.Common;
-    using Landavio.Store.Desktop.Common.Util;
     using Landavio.Store.Desktop.CommonControl;
     using Landavio.Store.Domain.Business;
-    using Landavio.Store.Domain.Business.DataFieldMap;
     using Landavio.Store.Domain.Entity;
-    using Landavio.Store.Domain.Exchange;
-    using Landavio.Store.Domain.Exchange.Cell.CustomerImport;
     using Landavio.Store.Domain.Filter;
     using Landavio.Store.Service;
     using DevExpress.XtraTreeList;

@@ -135,7 +135,7 @@ namespace Landavio.Store.Desktop.ImportLogModule {
                 return importLog;
             } catch (Exception ex) {
                 m_Log.Error(ex);
-                errText = CommonText.GetCommonText(TextType.ImportLog);
+                errText = CommonText.GetCommonText(TextType.MainError);
                 return null;
             }
         }

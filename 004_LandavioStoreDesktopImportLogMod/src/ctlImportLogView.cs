@@ -25,7 +25,7 @@ namespace Landavio.Store.Desktop.ImportLogModule {
         public override DataTypeEnum GetModuleType() {
             //根据需要返回模块的数据类型，参看DataTypeEnum类，和错误消息表中Code值的对应
             //比如：返回数据类型是Profile 即 return DataTypeEnum.Profile
-            return DataTypeEnum.ImportLog;
+            return DataTypeEnum.IMPORTLOG;
 
         }
 

@@ -120,12 +120,12 @@ namespace Landavio.Store.Desktop.PublicTraceInfoModule
             }
             catch (Spring.Dao.DataIntegrityViolationException ex)
             {
-                errorText = CommonText.GetCommonText(TextType.Opration_AFKDM);
+                errorText = CommonText.GetCommonText(TextType.DataIntegrityViolation);
                 m_Log.Error(ex);
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.Opration_Exception);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
             // Every failure returns null, and errorText holds the user message.
@@ -170,13 +170,13 @@ namespace Landavio.Store.Desktop.PublicTraceInfoModule
             }
             catch (Spring.Dao.DataIntegrityViolationException ex)
             {
-                errorText = CommonText.GetCommonText(TextType.Opration_AFKDM);
+                errorText = CommonText.GetCommonText(TextType.DataIntegrityViolation);
                 m_Log.Error(ex);
             }
             catch (Exception ex)
             {
                 m_Log.Error(ex);
-                errorText = CommonText.GetCommonText(TextType.Opration_Exception);
+                errorText = CommonText.GetCommonText(TextType.MainError);
             }
             return null;
         }
@@ -196,12 +196,12 @@ namespace Landavio.Store.Desktop.PublicTraceInfoModule
             }
             catch (Spring.Dao.DataIntegrityViolationException ex)
             {
-                errorText = CommonText.GetCommonText(TextType.Opration_Unamble_DELETE_FOR_USER);
+                errorText = CommonText.GetCommonText(TextType.CanNotDelete);
                 m_Log.Error(ex);
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.Opration_Exception);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
         }
@@ -237,7 +237,7 @@ namespace Landavio.Store.Desktop.PublicTraceInfoModule
             catch (Exception ex)
             {
                 m_Log.Error(ex);
-                errText = CommonText.GetCommonText(TextType.Opration_Exception);
+                errText = CommonText.GetCommonText(TextType.MainError);
                 // Null on failure, with errText set.
                 return null;
             }
@@ -258,7 +258,7 @@ namespace Landavio.Store.Desktop.PublicTraceInfoModule
             catch (Exception ex)
             {
                
-                errorText = CommonText.GetCommonText(TextType.Opration_Exception);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
         }

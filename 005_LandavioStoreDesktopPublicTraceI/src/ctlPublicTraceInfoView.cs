@@ -22,7 +22,7 @@ namespace Landavio.Store.Desktop.PublicTraceInfoModule
     {
         public override DataTypeEnum GetModuleType()
         {
-            return DataTypeEnum.PublicTrace;
+            return DataTypeEnum.PUBLIC_TRACEABILITY;
         }
 
         public override object GetObjectType()

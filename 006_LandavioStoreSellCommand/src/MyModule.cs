@@ -1,7 +1,6 @@
 using Landavio.Store.Domain.Entity;
 using Landavio.Store.Foundation.Module;
 using log4net;
-using Landavio.Store.Foundation.Db;
 using Landavio.Store.Service;
 using Landavio.Store.Foundation.Observer;
 using System.Collections.Generic;

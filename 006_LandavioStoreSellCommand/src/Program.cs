@@ -72,7 +72,7 @@ namespace Landavio.Store.SellCommand
                     {
                         return;
                     }
-                    LandavioAppFacade facade = LandavioAppFacade.Instance;
+                    LandavioAppFacade facade = (LandavioAppFacade)LandavioAppFacade.Instance;
                     facade.TryRetrieveModule("ShellCommand");
                     facade.TryRetrieveModule("NmsServerModule");
                     if (!IsLoginIn(p1_pwd, p2_pwd))
@@ -144,7 +144,7 @@ namespace Landavio.Store.SellCommand
         /// </summary>
         private static void ExecTask(string user, string pwd, string taskNo)
         {
-            LandavioAppFacade facade = LandavioAppFacade.Instance;
+            LandavioAppFacade facade = (LandavioAppFacade)LandavioAppFacade.Instance;
             facade.TryRetrieveModule("ShellCommand");
             facade.TryRetrieveModule("NmsServerModule");
 

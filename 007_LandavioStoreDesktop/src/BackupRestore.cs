@@ -1,7 +1,6 @@
 using System;
 using System.Data.Common;
 using log4net;
-using Landavio.Store.Domain.DomainObject;
 using System.Configuration;
 using Landavio.Store.Common;
 

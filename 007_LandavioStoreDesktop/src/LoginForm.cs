@@ -14,6 +14,7 @@ using System.Threading;
 using System.Globalization;
 using System.Drawing;
 using System.Runtime.InteropServices;
+using Landavio.Store.Repail;
 
 namespace Landavio.Store.Desktop
 {
@@ -125,7 +126,7 @@ namespace Landavio.Store.Desktop
             btnLogin.Text = LanguageTranslate.GetText("ui_login_login");
             btnCancel.Text = LanguageTranslate.GetText("ui_common_quit");
             btnCheckPorts.Text = LanguageTranslate.GetText("ui_common_diagnosis"); 
-            myButton1.Text = CommonText.GetCommonText(TextType.ExitButtonText);
+            myButton1.Text = CommonText.GetCommonText(TextType.Cancel);
             btnRepail.Text = LanguageTranslate.GetText("ui_login_repair");
         }
 
@@ -166,7 +167,7 @@ namespace Landavio.Store.Desktop
             string result =IniOperator.GetPrivateProfileString1("RestoreResult", "result");
             if (result == "false")
             {//恢复失败
-                if (XtraMessageBox.Show(LanguageTranslate.GetText("message_error_restore_fail_resume"), CommonText.GetCommonText(TextType.PromptCaption),
+                if (XtraMessageBox.Show(LanguageTranslate.GetText("message_error_restore_fail_resume"), CommonText.GetCommonText(TextType.Question),
                         MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {     
                     OpenFileDialog openFileDialog1 = new OpenFileDialog();

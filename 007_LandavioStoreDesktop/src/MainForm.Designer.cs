@@ -14,10 +14,8 @@ using DevExpress.XtraBars.Ribbon.ViewInfo;
 using System.Threading;
 
 using Landavio.Store.Foundation;
-using Landavio.Store.Foundation.Command;
 using Landavio.Store.Foundation.Module;
 using Landavio.Store.Foundation.Observer;
-using Landavio.Store.Foundation.Resource;
 
 namespace Landavio.Store.Desktop
 {

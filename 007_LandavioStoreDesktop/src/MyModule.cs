@@ -20,6 +20,8 @@ using Landavio.Store.Desktop.CommonControl;
 using Spring.Dao;
 using Spring.Data;
 using PRIRONOR.Common.Data;
+using User = Landavio.Store.Domain.Entity.User;
+using Scale = Landavio.Store.Domain.Entity.Scale;
 using System.Data;
 
 namespace Landavio.Store.Desktop
@@ -600,7 +602,7 @@ namespace Landavio.Store.Desktop
         public List<ImportTransType> GetEnabledImportType()
         {
             string errorMsg = "";
-            return CommonControl.MyModule.Instance.LoadAllImportType(ref errorMsg);
+            return CommonControl.MyModule.Instance.LoadAllImportType(out errorMsg);
         }
 
         public List<ImportTransType> GetEnabledImportTypeUsb()
@@ -711,7 +713,7 @@ namespace Landavio.Store.Desktop
             catch (Exception exa)
             {
                 m_Log.Error(exa);
-                return DataFolderExistEnum.Exist_Error;
+                return DataFolderExistEnum.MAJOR_ERROR;
             }
         }
 
@@ -752,12 +754,12 @@ namespace Landavio.Store.Desktop
             }
             catch (DataIntegrityViolationException dive)
             {
-                errorText = CommonText.GetCommonText(TextType.text_21);
+                errorText = CommonText.GetCommonText(TextType.DataIntegrityViolation);
                 m_Log.Error(dive);
             }
             catch (Exception e)
             {
-                errorText = CommonText.GetCommonText(TextType.text_56);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(e);
             }
             // Reached only after an error. It returns the incoming Id, which is null or empty when
@@ -1041,12 +1043,12 @@ namespace Landavio.Store.Desktop
             }
             catch (DataIntegrityViolationException dive)
             {
-                errorText = CommonText.GetCommonText(TextType.text_21);
+                errorText = CommonText.GetCommonText(TextType.DataIntegrityViolation);
                 m_Log.Error(dive);
             }
             catch (Exception e)
             {
-                errorText = CommonText.GetCommonText(TextType.text_56);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(e);
             }
         }

@@ -100,18 +100,18 @@ namespace Landavio.Store.Desktop
             switch (IniSetting.GetCurrentLanguage())
             {
                 case LanguageEnum.English: { width = 700; break; }
-                case LanguageEnum.VITNAMESE: { width = 730; break; }
-                case LanguageEnum.PORTUGUESE: { width = 730; break; }
-                case LanguageEnum.FRENCH: { width = 720; break; }
-                case LanguageEnum.RUSSIAN: { width = 700; break; }
+                case LanguageEnum.Vietnamese: { width = 730; break; }
+                case LanguageEnum.Portuguese: { width = 730; break; }
+                case LanguageEnum.French: { width = 720; break; }
+                case LanguageEnum.Russian: { width = 700; break; }
                 case LanguageEnum.Malay: { width = 700; break; }
                 case LanguageEnum.Indonesian: { width = 700; break; }
-                case LanguageEnum.DutchName: { width = 700; break; }
-                case LanguageEnum.SPANISH: { width = 750; break; }
-                case LanguageEnum.POLSKI: { width = 750; break; }
-                case LanguageEnum.SLOVENIAN: { width = 750; break; }
-                case LanguageEnum.CZECH: { width = 750; break; }
-                case LanguageEnum.GERMAN: { width = 750; break; }
+                case LanguageEnum.Dutch: { width = 700; break; }
+                case LanguageEnum.Spanish: { width = 750; break; }
+                case LanguageEnum.Polski: { width = 750; break; }
+                case LanguageEnum.Slovenian: { width = 750; break; }
+                case LanguageEnum.Czech: { width = 750; break; }
+                case LanguageEnum.German: { width = 750; break; }
                 case LanguageEnum.Chinese: { break; }
             }
             return width;
@@ -406,7 +406,7 @@ namespace Landavio.Store.Desktop
         public static void ExportCustomer()
         {
             Landavio.Store.Desktop.CommonControl.ctlExportWizard ctlInstance = new Landavio.Store.Desktop.CommonControl.ctlExportWizard();
-            ctlInstance.SetExportType(ExportTransType.Customer);
+            ctlInstance.SetExportType(WizardType.Customer);
             XtraForm frm = CommonMethods.CreateForm(ctlInstance, LanguageTranslate.GetText("ui_menu_item_export_customer"));
             frm.Size = new System.Drawing.Size(700, 450);
             frm.MaximizeBox = false;
@@ -422,7 +422,7 @@ namespace Landavio.Store.Desktop
         public static void ExportUSB()
         {
             Landavio.Store.Desktop.CommonControl.ctlExportWizard ctlInstance = new Landavio.Store.Desktop.CommonControl.ctlExportWizard();
-            ctlInstance.SetExportType(ExportTransType.USB);
+            ctlInstance.SetExportType(WizardType.USB);
             XtraForm frm = CommonMethods.CreateForm(ctlInstance, LanguageTranslate.GetText("ui_menu_item_export_usb"));
             frm.Size = new System.Drawing.Size(600, 400);
             frm.MaximizeBox = false;
@@ -541,7 +541,7 @@ namespace Landavio.Store.Desktop
         public static void DeleteDB()
         {
             // Any answer other than Yes leaves the database untouched.
-            DialogResult dieresult = XtraMessageBox.Show(LanguageTranslate.GetText("message_confirm_delete_db_confirm"), CommonText.GetCommonText(TextType.Confirm), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            DialogResult dieresult = XtraMessageBox.Show(LanguageTranslate.GetText("message_confirm_delete_db_confirm"), CommonText.GetCommonText(TextType.Question), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (dieresult != DialogResult.Yes)
                 return;
 
@@ -559,7 +559,7 @@ namespace Landavio.Store.Desktop
             frmWaiting frm = new frmWaiting();
             frm.SetText(LanguageTranslate.GetText("message_info_delete_db_deleting"));
             // The delete is started before the waiting dialog is shown modally.
-            frm.DeleteDB();
+            frm.DeleteDB(installPath);
             frm.ShowDialog();
             frm.Dispose();
         }
@@ -572,7 +572,7 @@ namespace Landavio.Store.Desktop
             Landavio.Store.Desktop.CommonControl.ctlImportWizard ctlInstance = new Landavio.Store.Desktop.CommonControl.ctlImportWizard();
             List<ImportTransType> list = MyModule.Instance.GetEnabledImportType();
             ctlInstance.LoadDataConfig(list);
-            ctlInstance.SetImportType(ImportTransType.Customer);
+            ctlInstance.SetImportType(WizardType.Customer);
             XtraForm frm = CommonMethods.CreateForm(ctlInstance, LanguageTranslate.GetText("ui_menu_item_import_customer"));
             frm.Size = new System.Drawing.Size(600, 600);
             frm.MaximizeBox = false;
@@ -590,7 +590,7 @@ namespace Landavio.Store.Desktop
             Landavio.Store.Desktop.CommonControl.ctlImportWizard ctlInstance = new Landavio.Store.Desktop.CommonControl.ctlImportWizard();
             List<ImportTransType> list = MyModule.Instance.GetEnabledImportTypeUsb();
             ctlInstance.LoadDataConfig(list);
-            ctlInstance.SetImportType(ImportTransType.USB);
+            ctlInstance.SetImportType(WizardType.USB);
             XtraForm frm = CommonMethods.CreateForm(ctlInstance, LanguageTranslate.GetText("ui_menu_item_import_usb"));
             frm.Size = new System.Drawing.Size(600, 400);
             frm.MaximizeBox = false;
@@ -626,7 +626,7 @@ namespace Landavio.Store.Desktop
             Landavio.Store.Desktop.CommonControl.ctlImportWizard ctlInstance = new Landavio.Store.Desktop.CommonControl.ctlImportWizard();
             List<ImportTransType> list = MyModule.Instance.GetEnabledImportType();
             ctlInstance.LoadDataConfig(list);
-            ctlInstance.SetImportType(ImportTransType.Customer);
+            ctlInstance.SetImportType(WizardType.Customer);
             // A null record comes from the menu actions for a fresh quick import. A non-null
             // record replays a recent import.
             ctlInstance.AutoNext(data);
@@ -648,7 +648,7 @@ namespace Landavio.Store.Desktop
             Landavio.Store.Desktop.CommonControl.ctlImportWizard ctlInstance = new Landavio.Store.Desktop.CommonControl.ctlImportWizard();
             List<ImportTransType> list = MyModule.Instance.GetEnabledImportTypeUsb();
             ctlInstance.LoadDataConfig(list);
-            ctlInstance.SetImportType(ImportTransType.USB);
+            ctlInstance.SetImportType(WizardType.USB);
             ctlInstance.AutoNext(data);
             XtraForm frm = CommonMethods.CreateForm(ctlInstance, LanguageTranslate.GetText("ui_import_quick_usb"));
             frm.Size = new System.Drawing.Size(600, 400);
@@ -667,7 +667,7 @@ namespace Landavio.Store.Desktop
         {
             // Records whose IsFromArchone equals the USB import type replay as a USB import. All
             // others replay as a customer import.
-            if (data.IsFromArchone == (short)ImportTransType.USB)
+            if (data.IsFromArchone == (short)WizardType.USB)
             {
                 QuickImportUSB1(data);
             }
@@ -718,7 +718,7 @@ namespace Landavio.Store.Desktop
                 {
                     if (isNeedNote) return;
 
-                    XtraMessageBox.Show(LanguageTranslate.GetText("ui_update_current_new"), CommonText.GetCommonText(TextType.Prompt), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    XtraMessageBox.Show(LanguageTranslate.GetText("ui_update_current_new"), CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
                 ctlUpgrade ctlInstance = new ctlUpgrade(isNeedNote);
@@ -838,6 +838,16 @@ namespace Landavio.Store.Desktop
             {
                 return false;
             }
+        }
+
+        /// <summary>
+        /// What the import and export wizards (SetImportType, SetExportType) move: a customer data file (0) or a USB
+        /// key (1, also ImportRecent.IsFromArchone).
+        /// </summary>
+        private static class WizardType
+        {
+            public const int Customer = 0;
+            public const int USB = 1;
         }
     }
 }

@@ -35,8 +35,8 @@ namespace Landavio.Store.Desktop
             lblNewPassword.Text = LanguageTranslate.GetText("ui_evaluation_usability");
             lblConfirePassword.Text = LanguageTranslate.GetText("ui_evaluation_performance");
             labelControl1.Text = CommonText.GetCommonText(TextType.TxtUserexplanation);
-            btnCancel.Text = CommonText.GetCommonText(TextType.TxtCancelText);
-            btnOK.Text = CommonText.GetCommonText(TextType.TxtOkText);
+            btnCancel.Text = CommonText.GetCommonText(TextType.Cancel);
+            btnOK.Text = CommonText.GetCommonText(TextType.Ok);
             btnCancel.Click += btnCancel_Click;
             btnOK.Click += btnOK_Click;
             // Scores start at 0, so they stay empty when no evaluation exists yet for this
@@ -93,21 +93,21 @@ namespace Landavio.Store.Desktop
                 if (ctlScore1.Score <= 0)
                 {
                     XtraMessageBox.Show(LanguageTranslate.GetText("message_error_evaluation_functionality_empty"),
-                                        CommonText.GetCommonText(TextType.WtTitleText),
+                                        CommonText.GetCommonText(TextType.Note),
                                         MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
                 else if (ctlScore2.Score <= 0)
                 {
                     XtraMessageBox.Show(LanguageTranslate.GetText("message_error_evaluation_usability_empty"),
-                                    CommonText.GetCommonText(TextType.WtTitleText),
+                                    CommonText.GetCommonText(TextType.Note),
                                     MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
                 else if (ctlScore3.Score <= 0)
                 {
                     XtraMessageBox.Show(LanguageTranslate.GetText("message_error_evaluation_performance_empty"),
-                                    CommonText.GetCommonText(TextType.WtTitleText),
+                                    CommonText.GetCommonText(TextType.Note),
                                     MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
@@ -118,7 +118,7 @@ namespace Landavio.Store.Desktop
             // user can retry.
             if (!string.IsNullOrEmpty(strMsg))
             {
-                XtraMessageBox.Show(strMsg, CommonText.GetCommonText(TextType.WtTitleText),
+                XtraMessageBox.Show(strMsg, CommonText.GetCommonText(TextType.Note),
                                     MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }

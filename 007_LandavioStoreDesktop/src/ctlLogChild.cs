@@ -116,7 +116,7 @@ namespace Landavio.Store.Desktop
             }
 
             short dealerNum = 0;
-            string taskName = m_isRemote ? DataTypeEnum.TASK_REMOTE_CONFIGCHANGE.ToString() : DataTypeEnum.TASK_TRANSACTION_CONFIGCHANGE.ToString();
+            string taskName = m_isRemote ? DataTypeEnum.REMOTE_DATA_CONFIG.ToString() : DataTypeEnum.TRANSACTION_LOG_CONFIG.ToString();
             string ip = GetLocalIP();
             string value;
             if (m_isRemote)
@@ -133,7 +133,7 @@ namespace Landavio.Store.Desktop
             {
                 ip = value;
             }
-            taskSend.DoSend(scales, taskName, ip, dealerNum, CommonText.GetCommonText(TextType.DATATABLE), 1, false, LanguageTranslate.GetText("ui_common_send"));
+            taskSend.DoSend(scales, taskName, ip, dealerNum, CommonText.GetCommonText(TextType.Send), 1, false, LanguageTranslate.GetText("ui_common_send"));
         }
 
         public void UpdateOnoff()

@@ -78,7 +78,7 @@ namespace Landavio.Store.Desktop {
             //默认加载系统配置
             LoadControl(1);
 
-            btnOK.Text = CommonText.GetCommonText(TextType.OK);
+            btnOK.Text = CommonText.GetCommonText(TextType.Ok);
             btnCancel.Text = CommonText.GetCommonText(TextType.Cancel);
 
             //树状的选择样式变更
@@ -468,7 +468,7 @@ namespace Landavio.Store.Desktop {
                 ctlSystemConfig2.saveData();
             }
             // The restart prompt only appears after every opened group has saved.
-            XtraMessageBox.Show(LanguageTranslate.GetText("message_settings_restart"), CommonText.GetCommonText(TextType.Hint), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            XtraMessageBox.Show(LanguageTranslate.GetText("message_settings_restart"), CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             
             if (this.FindForm() != null) {
                 this.FindForm().Close();

@@ -69,7 +69,7 @@ namespace Landavio.Store.Desktop.TareModule
             if (notification.Name == REQUEST_PREVIEW_UI)
             {
                 string dataType = notification.Body.ToString();
-                if (dataType == (DataTypeEnum.Tare).ToString())
+                if (dataType == (DataTypeEnum.TARE).ToString())
                 {
                     ctlTareView previewUI = new ctlTareView();
                     previewUI.SetPreView();
@@ -141,12 +141,12 @@ namespace Landavio.Store.Desktop.TareModule
             }
             catch (DataIntegrityViolationException dive)
             {
-                errorText = CommonText.GetCommonText(TextType.message_error_reference);
+                errorText = CommonText.GetCommonText(TextType.CanNotDelete);
                 m_Log.Error(dive);
             }
             catch (Exception exc)
             {
-                errorText = CommonText.GetCommonText(TextType.message_error_database_exc);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(exc);
             }
 
@@ -173,14 +173,14 @@ namespace Landavio.Store.Desktop.TareModule
             }
             catch (DataIntegrityViolationException dive)
             {
-                errorText = CommonText.GetCommonText(TextType.message_error_reference);
+                errorText = CommonText.GetCommonText(TextType.CanNotDelete);
                 m_Log.Error(dive);
             }
             catch (Exception exc)
             {
                 m_Log.Error(exc);
 
-                errorText = CommonText.GetCommonText(TextType.message_error_database_exc);
+                errorText = CommonText.GetCommonText(TextType.MainError);
             }
             return null;
         }
@@ -198,12 +198,12 @@ namespace Landavio.Store.Desktop.TareModule
             }
             catch (DataIntegrityViolationException dierr)
             {
-                errorText = CommonText.GetCommonText(TextType.message_error_theinfomation_isused);
+                errorText = CommonText.GetCommonText(TextType.CanNotDelete);
                 m_Log.Error(dierr);
             }
             catch (Exception exc)
             {
-                errorText = CommonText.GetCommonText(TextType.message_error_database_exc);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(exc);
             }
         }
@@ -221,7 +221,7 @@ namespace Landavio.Store.Desktop.TareModule
             }
             catch (Exception exc)
             {
-                errorText = CommonText.GetCommonText(TextType.message_error_database_exc);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(exc);
             }
         }
@@ -253,7 +253,7 @@ namespace Landavio.Store.Desktop.TareModule
             catch (Exception exc)
             {
                 m_Log.Error(exc);
-                errText = CommonText.GetCommonText(TextType.message_error_database_exc);
+                errText = CommonText.GetCommonText(TextType.MainError);
             }
 
             return null;

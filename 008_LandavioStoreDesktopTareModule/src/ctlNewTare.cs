@@ -33,7 +33,7 @@ namespace Landavio.Store.Desktop.TareModule
         /// </summary>
         public void GetDataFields()
         {
-            List<DataFields> m_DataFields = MyModule.Instance.LoadDataFieldsByModule(DataTypeEnum.Tare);
+            List<DataFields> m_DataFields = MyModule.Instance.LoadDataFieldsByModule(DataTypeEnum.TARE);
             if (m_DataFields == null || m_DataFields.Count <= 0)
             {
                 return;

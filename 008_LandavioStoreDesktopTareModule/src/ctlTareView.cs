@@ -23,7 +23,7 @@ namespace Landavio.Store.Desktop.TareModule
 
         public override DataTypeEnum GetModuleType()
         {
-            return DataTypeEnum.Tare;
+            return DataTypeEnum.TARE;
         }
 
         public override object GetObjectType()

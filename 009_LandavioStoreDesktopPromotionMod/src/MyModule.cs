@@ -115,13 +115,13 @@ namespace Landavio.Store.Desktop.PromotionModule
             }
             catch (Spring.Dao.DataIntegrityViolationException ex)
             {
-                errorText = CommonText.GetCommonText(TextType.SaveDataFail);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
 
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.SaveDataError);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
             // Null together with a non-empty errorText signals failure to the caller.
@@ -147,13 +147,13 @@ namespace Landavio.Store.Desktop.PromotionModule
             }
             catch (Spring.Dao.DataIntegrityViolationException ex)
             {
-                errorText = CommonText.GetCommonText(TextType.SaveDataFail);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
             catch (Exception ex)
             {
                 m_Log.Error(ex);
-                errorText = CommonText.GetCommonText(TextType.SaveDataError);
+                errorText = CommonText.GetCommonText(TextType.MainError);
             }
             // Null signals failure; errorText then holds the message shown to the user.
             return null;
@@ -176,12 +176,12 @@ namespace Landavio.Store.Desktop.PromotionModule
             }
             catch (Spring.Dao.DataIntegrityViolationException ex)
             {
-                errorText = CommonText.GetCommonText(TextType.DeleteDataFail);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.SaveDataError);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
         }
@@ -211,7 +211,7 @@ namespace Landavio.Store.Desktop.PromotionModule
             catch (Exception ex)
             {
                 m_Log.Error(ex);
-                errText = CommonText.GetCommonText(TextType.SaveDataError);
+                errText = CommonText.GetCommonText(TextType.MainError);
                 // On failure the caller gets null and errText, not an empty list.
                 return null;
             }
@@ -227,7 +227,7 @@ namespace Landavio.Store.Desktop.PromotionModule
             catch (Exception ex)
             {
                 m_Log.Error(ex);
-                errText = CommonText.GetCommonText(TextType.SaveDataError);
+                errText = CommonText.GetCommonText(TextType.MainError);
                 return null;
             }
         }
@@ -246,7 +246,7 @@ namespace Landavio.Store.Desktop.PromotionModule
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.SaveDataError);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
         }

@@ -12,7 +12,7 @@ namespace Landavio.Store.Desktop.PromotionModule
         public static string GetConditionValue(decimal d,string type)
         {
            int digist = 0;
-           if (type == PromotionConditionValueTypeEnum.Amount.ToString())
+           if (type == PromotionConditionValueTypeEnum.SalesTotal.ToString())
            {
                // Amount conditions always show 3 decimals, e.g. 12.5 gives "12.500".
                digist = 3;
@@ -30,7 +30,7 @@ namespace Landavio.Store.Desktop.PromotionModule
         public static string GetTargetValue(decimal d, string type)
         {
             int digist = 0;
-            if (type == PromotionTargetValueTypeEnum.Discount.ToString())
+            if (type == PromotionTargetValueTypeEnum.AbsoluteDiscount.ToString())
             {
                 digist = IniSetting.PriceDigist;
             }

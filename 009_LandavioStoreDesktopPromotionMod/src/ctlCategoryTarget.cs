@@ -112,14 +112,14 @@ namespace Landavio.Store.Desktop.PromotionModule
             }
             this.txtCategoryNo.Text = data.TargetNo.ToString();
             var str = PromotionHelper.GetTargetValue(data.TargetValue, data.TargetValueType);
-            if (data.TargetValueType == PromotionTargetValueTypeEnum.DiscountAbsoluteTotalPrice.ToString())
+            if (data.TargetValueType == PromotionTargetValueTypeEnum.AbsoluteDiscount.ToString())
             {
                 // The mode is switched before the text is set because the CheckedChanged handlers
                 // clear the other field's text.
                 rbtnDiscountAbsoluteTotalPrice.Checked = true;
                 txtDiscountAbsoluteTotalPrice.Text = str;
             }
-            else if (data.TargetValueType == PromotionTargetValueTypeEnum.DiscountPercentageTotalPrice.ToString())
+            else if (data.TargetValueType == PromotionTargetValueTypeEnum.PercentDiscount.ToString())
             {
                 radioButton2.Checked = true;
                 txtDiscountPercentageTotalPrice.Text = str;
@@ -141,14 +141,14 @@ namespace Landavio.Store.Desktop.PromotionModule
             {
                 decimal value = 0;
                 decimal.TryParse(txtDiscountAbsoluteTotalPrice.Text, out value);
-                target.TargetValueType = PromotionTargetValueTypeEnum.DiscountAbsoluteTotalPrice.ToString();
+                target.TargetValueType = PromotionTargetValueTypeEnum.AbsoluteDiscount.ToString();
                 target.TargetValue = value;
             }
             else if (radioButton2.Checked)
             {
                 decimal value = 0;
                 decimal.TryParse(txtDiscountPercentageTotalPrice.Text, out value);
-                target.TargetValueType = PromotionTargetValueTypeEnum.DiscountPercentageTotalPrice.ToString();
+                target.TargetValueType = PromotionTargetValueTypeEnum.PercentDiscount.ToString();
                 target.TargetValue = value;
             }
             return target;

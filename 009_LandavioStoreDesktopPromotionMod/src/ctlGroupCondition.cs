@@ -125,7 +125,7 @@ namespace Landavio.Store.Desktop.PromotionModule
         public PromotionCondition GetValue()
         {
             PromotionCondition _in = new PromotionCondition();
-            _in.ConditionType = PromotionConditionTargetTypeEnum.CONDITIONGROUP.ToString();
+            _in.ConditionType = PromotionConditionTargetTypeEnum.Group.ToString();
             int GroupNo = 0;
             int.TryParse(this.txtGroupNo.Text, out GroupNo);
             _in.ConditionNo = GroupNo;
@@ -135,26 +135,26 @@ namespace Landavio.Store.Desktop.PromotionModule
             {
                 decimal weight = 0;
                 decimal.TryParse(txtWeight.Text, out weight);
-                _in.ConditionValueType = PromotionConditionValueTypeEnum.WEIGHT.ToString();
+                _in.ConditionValueType = PromotionConditionValueTypeEnum.Weight.ToString();
                 // Every option stores GREATER, meaning the purchase must exceed the value.
                 // FillData only recognises conditions with this operand.
-                _in.ConditionValueOperand = PromotionConditionValueOperandEnum.GREATER.ToString();
+                _in.ConditionValueOperand = PromotionConditionValueOperandEnum.Min.ToString();
                 _in.ConditionValue = weight;
             }
             else if (this.rbtnCount.Checked)
             {
                 int count = 0;
                 int.TryParse(this.txtCount.Text, out count);
-                _in.ConditionValueType = PromotionConditionValueTypeEnum.QUANTITY.ToString();
-                _in.ConditionValueOperand = PromotionConditionValueOperandEnum.GREATER.ToString();
+                _in.ConditionValueType = PromotionConditionValueTypeEnum.Count.ToString();
+                _in.ConditionValueOperand = PromotionConditionValueOperandEnum.Min.ToString();
                 _in.ConditionValue = count;
             }
             else if(this.rbtnTotPrice.Checked)
             {
                 decimal totPrice = 0;
                 decimal.TryParse(this.txtTotPrice.Text, out totPrice);
-                _in.ConditionValueType = PromotionConditionValueTypeEnum.TOTALPRICE.ToString();
-                _in.ConditionValueOperand = PromotionConditionValueOperandEnum.GREATER.ToString();
+                _in.ConditionValueType = PromotionConditionValueTypeEnum.Price.ToString();
+                _in.ConditionValueOperand = PromotionConditionValueOperandEnum.Min.ToString();
                 _in.ConditionValue = totPrice;
             }
             return _in;
@@ -168,20 +168,20 @@ namespace Landavio.Store.Desktop.PromotionModule
             this.txtGroupNo.Text = data.ConditionNo.ToString();
             // Format the stored value for its type before it goes into the text box.
             string condtionValue =  PromotionHelper.GetConditionValue(data.ConditionValue, data.ConditionValueType);
-            if (data.ConditionValueType == PromotionConditionValueTypeEnum.WEIGHT.ToString()
-                && data.ConditionValueOperand == PromotionConditionValueOperandEnum.GREATER.ToString()) {
+            if (data.ConditionValueType == PromotionConditionValueTypeEnum.Weight.ToString()
+                && data.ConditionValueOperand == PromotionConditionValueOperandEnum.Min.ToString()) {
                     // Set Checked before Text. Checking fires the handlers, which clear the box of
                     // whichever radio gets unchecked and enable this one.
                     this.rbtnWeight.Checked = true;
                     this.txtWeight.Text = condtionValue;
-            }else if(data.ConditionValueType == PromotionConditionValueTypeEnum.QUANTITY.ToString()
-                && data.ConditionValueOperand == PromotionConditionValueOperandEnum.GREATER.ToString())
+            }else if(data.ConditionValueType == PromotionConditionValueTypeEnum.Count.ToString()
+                && data.ConditionValueOperand == PromotionConditionValueOperandEnum.Min.ToString())
             {
                 this.rbtnCount.Checked = true;
                 this.txtCount.Text = condtionValue;
             }
-            else if (data.ConditionValueType == PromotionConditionValueTypeEnum.TOTALPRICE.ToString()
-                && data.ConditionValueOperand == PromotionConditionValueOperandEnum.GREATER.ToString())
+            else if (data.ConditionValueType == PromotionConditionValueTypeEnum.Price.ToString()
+                && data.ConditionValueOperand == PromotionConditionValueOperandEnum.Min.ToString())
             {
                 this.rbtnTotPrice.Checked = true;
                 this.txtTotPrice.Text = condtionValue;

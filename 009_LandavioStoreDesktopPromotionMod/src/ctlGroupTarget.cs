@@ -110,12 +110,12 @@ namespace Landavio.Store.Desktop.PromotionModule
             string value = PromotionHelper.GetTargetValue(data.TargetValue, data.TargetValueType);
             // Setting Checked here fires the CheckedChanged handlers, which clear the other field,
             // so the value must be written after the radio button is set.
-            if (data.TargetValueType == PromotionTargetValueTypeEnum.Absolute.ToString())
+            if (data.TargetValueType == PromotionTargetValueTypeEnum.AbsoluteDiscount.ToString())
             {
                 rbtnDiscountAbsoluteTotalPrice.Checked = true;
                 txtDiscountAbsoluteTotalPrice.Text = value;
             }
-            else if (data.TargetValueType == PromotionTargetValueTypeEnum.Percent.ToString())
+            else if (data.TargetValueType == PromotionTargetValueTypeEnum.PercentDiscount.ToString())
             {
                 radioButton2.Checked = true;
                 txtDiscountPercentageTotalPrice.Text = value;
@@ -137,14 +137,14 @@ namespace Landavio.Store.Desktop.PromotionModule
             {
                 decimal value = 0;
                 decimal.TryParse(txtDiscountAbsoluteTotalPrice.Text, out value);
-                pr.TargetValueType = PromotionTargetValueTypeEnum.Absolute.ToString();
+                pr.TargetValueType = PromotionTargetValueTypeEnum.AbsoluteDiscount.ToString();
                 pr.TargetValue = value;
             }
             else if (radioButton2.Checked)
             {
                 decimal value = 0;
                 decimal.TryParse(txtDiscountPercentageTotalPrice.Text, out value);
-                pr.TargetValueType = PromotionTargetValueTypeEnum.Percent.ToString();
+                pr.TargetValueType = PromotionTargetValueTypeEnum.PercentDiscount.ToString();
                 pr.TargetValue = value;
             }
 

@@ -390,7 +390,7 @@ namespace Landavio.Store.Desktop.PromotionModule {
             PromotionType tmpPromotionDetailType3 = this.treeList1.Selection[0].GetValue(0) as PromotionType;
 
             if (tmpPromotionDetailType3 == null) {
-                XtraMessageBox.Show(LanguageTranslate.GetText("message_error_promotion_type"), CommonText.GetCommonText(TextType.Prompt), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                XtraMessageBox.Show(LanguageTranslate.GetText("message_error_promotion_type"), CommonText.GetCommonText(TextType.Note), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                 return;
             }
             if (tmpPromotionDetailType3.Name == "DateTime") {
@@ -494,7 +494,7 @@ namespace Landavio.Store.Desktop.PromotionModule {
                 return false;
 
             if (treeList1.Nodes.Count <= 0) {
-                XtraMessageBox.Show(LanguageTranslate.GetText("message_error_promotion_details"), CommonText.GetCommonText(TextType.Prompt), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                XtraMessageBox.Show(LanguageTranslate.GetText("message_error_promotion_details"), CommonText.GetCommonText(TextType.Note), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                 return false;
             }
 
@@ -503,7 +503,7 @@ namespace Landavio.Store.Desktop.PromotionModule {
             for (int i = 0; i < treeList1.Nodes.Count; i++) {
                 if (string.IsNullOrEmpty(treeList1.Nodes[i].GetDisplayText(1))) {
                     // The row number in the message is one-based. The first row shows as 1.
-                    XtraMessageBox.Show(LanguageTranslate.GetText("message_error_import_template_basic_rule_empty") + (i + 1) + "", CommonText.GetCommonText(TextType.Prompt), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                    XtraMessageBox.Show(LanguageTranslate.GetText("message_error_import_template_basic_rule_empty") + (i + 1) + "", CommonText.GetCommonText(TextType.Note), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                     return false;
                 }
 
@@ -517,12 +517,12 @@ namespace Landavio.Store.Desktop.PromotionModule {
             }
 
             if (!hasTime) {
-                XtraMessageBox.Show(LanguageTranslate.GetText("message_error_promotion_null_date_time"), CommonText.GetCommonText(TextType.Prompt), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                XtraMessageBox.Show(LanguageTranslate.GetText("message_error_promotion_null_date_time"), CommonText.GetCommonText(TextType.Note), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                 return false;
             }
 
             if (!hasTarget) {
-                XtraMessageBox.Show(LanguageTranslate.GetText("message_error_promotion_null_target"), CommonText.GetCommonText(TextType.Prompt), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                XtraMessageBox.Show(LanguageTranslate.GetText("message_error_promotion_null_target"), CommonText.GetCommonText(TextType.Note), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                 return false;
             }
 
@@ -532,14 +532,14 @@ namespace Landavio.Store.Desktop.PromotionModule {
             // is not raised and the form stays open.
             MyModule.Instance.InsertOrUpdate(data, out strResult);
             if (!string.IsNullOrEmpty(strResult)) {
-                XtraMessageBox.Show(strResult, CommonText.GetCommonText(TextType.Prompt), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                XtraMessageBox.Show(strResult, CommonText.GetCommonText(TextType.Note), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                 return false;
             }
 
             if (SaveDataEvent != null) {
                 SaveDataEvent(data);
             }
-            MyModule.Instance.SendNotification("SHOW_TIP", CommonText.GetCommonText(TextType.SAVE_SUCCESS));
+            MyModule.Instance.SendNotification("SHOW_TIP", CommonText.GetCommonText(TextType.SaveSuccess));
             return true;
         }
 

@@ -98,7 +98,7 @@ namespace Landavio.Store.Desktop.PromotionModule
         {
             // Only the PluNo and DeptNo fields are configured. If either is absent from the list,
             // that box keeps its designer defaults.
-            List<DataFields> lstData = MyModule.Instance.LoadDataFieldsByModule(DataTypeEnum.Plu.ToString());
+            List<DataFields> lstData = MyModule.Instance.LoadDataFieldsByModule(DataTypeEnum.PLU.ToString());
             if (lstData != null && lstData.Count > 0)
             {
                 foreach (var item in lstData)
@@ -154,7 +154,7 @@ namespace Landavio.Store.Desktop.PromotionModule
         public PromotionCondition GetValue()
         {
             PromotionCondition model = new PromotionCondition();
-            model.ConditionType = PromotionConditionTargetTypeEnum.SALE_PLU.ToString();
+            model.ConditionType = PromotionConditionTargetTypeEnum.PLU.ToString();
             // A failed parse leaves 0. An empty or hidden department box therefore yields DeptNo
             // 0, and bad item text yields ConditionNo 0.
             int intPluNo = 0;
@@ -171,7 +171,7 @@ namespace Landavio.Store.Desktop.PromotionModule
                 decimal dec = 0;
                 decimal.TryParse(txtWeight.Text, out dec);
                 model.ConditionValueType = PromotionConditionValueTypeEnum.Weight.ToString();
-                model.ConditionValueOperand = PromotionConditionValueOperandEnum.GreaterThanEqualTo.ToString();
+                model.ConditionValueOperand = PromotionConditionValueOperandEnum.Min.ToString();
                 model.ConditionValue = dec;
             }
             else if (rbtnCount.Checked)
@@ -181,15 +181,15 @@ namespace Landavio.Store.Desktop.PromotionModule
                 int count = 0;
                 int.TryParse(txtCount.Text, out count);
                 model.ConditionValueType = PromotionConditionValueTypeEnum.Count.ToString();
-                model.ConditionValueOperand = PromotionConditionValueOperandEnum.GreaterThanEqualTo.ToString();
+                model.ConditionValueOperand = PromotionConditionValueOperandEnum.Min.ToString();
                 model.ConditionValue = count;
             }
             else if (rbtnTotPrice.Checked)
             {
                 decimal dec = 0;
                 decimal.TryParse(txtTotPrice.Text, out dec);
-                model.ConditionValueType = PromotionConditionValueTypeEnum.TotPrice.ToString();
-                model.ConditionValueOperand = PromotionConditionValueOperandEnum.GreaterThanEqualTo.ToString();
+                model.ConditionValueType = PromotionConditionValueTypeEnum.Price.ToString();
+                model.ConditionValueOperand = PromotionConditionValueOperandEnum.Min.ToString();
                 model.ConditionValue = dec;
             }
 
@@ -213,21 +213,21 @@ namespace Landavio.Store.Desktop.PromotionModule
             // after the text is written. If no type/operand pair matches, the radio selection and
             // value boxes are left as they were.
             if (data.ConditionValueType == PromotionConditionValueTypeEnum.Weight.ToString()
-                && data.ConditionValueOperand == PromotionConditionValueOperandEnum.GreaterThanEqualTo.ToString())
+                && data.ConditionValueOperand == PromotionConditionValueOperandEnum.Min.ToString())
             {
                 rbtnWeight.Checked = true;
                 txtWeight.Text = value;
                 return;
             }
             if (data.ConditionValueType == PromotionConditionValueTypeEnum.Count.ToString()
-                && data.ConditionValueOperand == PromotionConditionValueOperandEnum.GreaterThanEqualTo.ToString())
+                && data.ConditionValueOperand == PromotionConditionValueOperandEnum.Min.ToString())
             {
                 rbtnCount.Checked = true;
                 txtCount.Text = value;
                 return;
             }
-            if (data.ConditionValueType == PromotionConditionValueTypeEnum.TotPrice.ToString()
-                && data.ConditionValueOperand == PromotionConditionValueOperandEnum.GreaterThanEqualTo.ToString())
+            if (data.ConditionValueType == PromotionConditionValueTypeEnum.Price.ToString()
+                && data.ConditionValueOperand == PromotionConditionValueOperandEnum.Min.ToString())
             {
                 rbtnTotPrice.Checked = true;
                 txtTotPrice.Text = value;

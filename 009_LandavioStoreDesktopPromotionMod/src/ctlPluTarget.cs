@@ -137,12 +137,12 @@ namespace Landavio.Store.Desktop.PromotionModule
 
             // A TargetValueType matching neither enum name leaves both radio buttons and boxes
             // unchanged.
-            if (data.TargetValueType == PromotionTargetValueTypeEnum.Discount.ToString())
+            if (data.TargetValueType == PromotionTargetValueTypeEnum.AbsoluteDiscount.ToString())
             {
                rbtnDiscountAbsoluteTotalPrice.Checked= true;
                txtDiscountAbsoluteTotalPrice.Text = tg;
             }
-            else if (data.TargetValueType == PromotionTargetValueTypeEnum.Percentage.ToString())
+            else if (data.TargetValueType == PromotionTargetValueTypeEnum.PercentDiscount.ToString())
             {
                 radioButton2.Checked = true;
                 txtDiscountPercentageTotalPrice.Text = tg;
@@ -164,13 +164,13 @@ namespace Landavio.Store.Desktop.PromotionModule
             int.TryParse(txtDeptNo.Text, out deptNo);
             target.DeptNo = deptNo;
             // This panel always produces an Item target regardless of what was loaded.
-            target.TargetType = PromotionConditionTargetTypeEnum.Item.ToString();
+            target.TargetType = PromotionConditionTargetTypeEnum.PLU.ToString();
 
             if (rbtnDiscountAbsoluteTotalPrice.Checked)
             {
                 decimal absoluteMoney = 0;
                 decimal.TryParse(txtDiscountAbsoluteTotalPrice.Text, out absoluteMoney);
-                target.TargetValueType = PromotionTargetValueTypeEnum.Discount.ToString();
+                target.TargetValueType = PromotionTargetValueTypeEnum.AbsoluteDiscount.ToString();
                 target.TargetValue = absoluteMoney;
             }
             else
@@ -181,7 +181,7 @@ namespace Landavio.Store.Desktop.PromotionModule
                 {
                     decimal percentageMoney = 0;
                     decimal.TryParse(txtDiscountPercentageTotalPrice.Text, out percentageMoney);
-                    target.TargetValueType = PromotionTargetValueTypeEnum.Percentage.ToString();
+                    target.TargetValueType = PromotionTargetValueTypeEnum.PercentDiscount.ToString();
                     target.TargetValue = percentageMoney;
                 }
             }

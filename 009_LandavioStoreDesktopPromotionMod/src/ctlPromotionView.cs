@@ -42,7 +42,7 @@ namespace Landavio.Store.Desktop.PromotionModule
         /// <returns></returns>
         public override DataTypeEnum GetModuleType()
         {
-            return DataTypeEnum.Promotion;
+            return DataTypeEnum.PROMOTION;
         }
         /// <summary>
         /// 四个功能时候会用到（数据访问的对象）
@@ -185,7 +185,7 @@ namespace Landavio.Store.Desktop.PromotionModule
                 ctl.FolderNo = Folder.FolderNo;
             }
             ctl.SaveDataEvent += ctl_SaveDataEvent;
-            Form frm = CommonMethods.CreateForm(ctl, CommonText.GetCommonText(TextType.NewPromotion));
+            Form frm = CommonMethods.CreateForm(ctl, CommonText.GetCommonText(TextType.New));
             frm.MinimizeBox = false;
             frm.MaximizeBox = false;
             frm.FormBorderStyle = FormBorderStyle.FixedDialog;

@@ -32,15 +32,15 @@ namespace Landavio.Store.Desktop.PromotionModule
             PromotionCondition data = new PromotionCondition();
             // Only the subtotal choice fills in the operand and value. Otherwise the condition
             // carries just its type.
-            data.ConditionType = PromotionConditionTargetTypeEnum.Amount.ToString();
+            data.ConditionType = PromotionConditionTargetTypeEnum.SalesTotal.ToString();
 
             if (rbtnSalesTotal.Checked)
             {
                 decimal salesTotal = 0;
                 // Text that will not parse gives 0 instead of failing.
                 decimal.TryParse(txtSalesTotal.Text, out salesTotal);
-                data.ConditionValueType = PromotionConditionValueTypeEnum.Amount.ToString();
-                data.ConditionValueOperand = PromotionConditionValueOperandEnum.Greater.ToString();
+                data.ConditionValueType = PromotionConditionValueTypeEnum.SalesTotal.ToString();
+                data.ConditionValueOperand = PromotionConditionValueOperandEnum.Min.ToString();
                 data.ConditionValue = salesTotal;
             }
 
@@ -53,8 +53,8 @@ namespace Landavio.Store.Desktop.PromotionModule
 
             // Only an amount-greater condition is restored. Any other condition leaves the
             // controls at their defaults.
-            if ( data.ConditionValueType == PromotionConditionValueTypeEnum.Amount.ToString()
-                && data.ConditionValueOperand == PromotionConditionValueOperandEnum.Greater.ToString())
+            if ( data.ConditionValueType == PromotionConditionValueTypeEnum.SalesTotal.ToString()
+                && data.ConditionValueOperand == PromotionConditionValueOperandEnum.Min.ToString())
             {
                 rbtnSalesTotal.Checked = true;
                 txtSalesTotal.Text = value;

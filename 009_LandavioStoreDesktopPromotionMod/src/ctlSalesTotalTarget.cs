@@ -99,14 +99,14 @@ namespace Landavio.Store.Desktop.PromotionModule
 
             string valueStr = PromotionHelper.GetTargetValue(data.TargetValue, data.TargetValueType);
 
-            if (data.TargetValueType == PromotionTargetValueTypeEnum.Amount.ToString())
+            if (data.TargetValueType == PromotionTargetValueTypeEnum.AbsoluteDiscount.ToString())
             {
                 // Checking the button first enables its box and clears the other one through the
                 // handlers. The text is assigned afterwards.
                 rbtnDiscountAbsoluteUnitPrice.Checked = true;
                 txtDiscountAbsoluteUnitPrice.Text = valueStr;
             }
-            else if (data.TargetValueType == PromotionTargetValueTypeEnum.Percent.ToString())
+            else if (data.TargetValueType == PromotionTargetValueTypeEnum.PercentDiscount.ToString())
             {
                 rbtnDiscountPercentageUnitPrice.Checked = true;
                 txtDiscountPercentageUnitPrice.Text = valueStr;
@@ -120,7 +120,7 @@ namespace Landavio.Store.Desktop.PromotionModule
         public PromotionTarget GetValue()
         {
             PromotionTarget value = new PromotionTarget();
-            value.TargetType = PromotionConditionTargetTypeEnum.TotalAmount.ToString();
+            value.TargetType = PromotionConditionTargetTypeEnum.SalesTotal.ToString();
 
             if (rbtnDiscountAbsoluteUnitPrice.Checked)
             {
@@ -128,7 +128,7 @@ namespace Landavio.Store.Desktop.PromotionModule
                 // decimal.TryParse sets absoluteValue to 0 when parsing fails.
                 decimal.TryParse(txtDiscountAbsoluteUnitPrice.Text, out absoluteValue);
 
-                value.TargetValueType = PromotionTargetValueTypeEnum.Amount.ToString();
+                value.TargetValueType = PromotionTargetValueTypeEnum.AbsoluteDiscount.ToString();
                 value.TargetValue = absoluteValue;
             }
             else if (rbtnDiscountPercentageUnitPrice.Checked)
@@ -136,7 +136,7 @@ namespace Landavio.Store.Desktop.PromotionModule
                 decimal percentValue = 0M;
                 decimal.TryParse(txtDiscountPercentageUnitPrice.Text, out percentValue);
 
-                value.TargetValueType = PromotionTargetValueTypeEnum.Percent.ToString();
+                value.TargetValueType = PromotionTargetValueTypeEnum.PercentDiscount.ToString();
                 value.TargetValue = percentValue;
             }
 

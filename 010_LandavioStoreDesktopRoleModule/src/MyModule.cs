@@ -113,12 +113,12 @@ namespace Landavio.Store.Desktop.RoleModule
             }
             catch (Spring.Dao.DataIntegrityViolationException ex)
             {
-                errorText = CommonText.GetCommonText(TextType.TEXT_REFRENCE_OTHER);
+                errorText = CommonText.GetCommonText(TextType.CanNotDelete);
                 m_Log.Error(ex);
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.TEXT_SYS_ERROR);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
 
@@ -144,13 +144,13 @@ namespace Landavio.Store.Desktop.RoleModule
             }
             catch (Spring.Dao.DataIntegrityViolationException ex)
             {
-                errorText = CommonText.GetCommonText(TextType.TEXT_REFRENCE_OTHER);
+                errorText = CommonText.GetCommonText(TextType.CanNotDelete);
                 m_Log.Error(ex);
             }
             catch (Exception ex)
             {
                 m_Log.Error(ex);
-                errorText = CommonText.GetCommonText(TextType.TEXT_SYS_ERROR);
+                errorText = CommonText.GetCommonText(TextType.MainError);
             }
 
             return null;
@@ -170,12 +170,12 @@ namespace Landavio.Store.Desktop.RoleModule
             }
             catch (Spring.Dao.DataIntegrityViolationException ex)
             {
-                errorText = CommonText.GetCommonText(TextType.TEXT_REFRENCE_SELF);
+                errorText = CommonText.GetCommonText(TextType.CanNotDelete);
                 m_Log.Error(ex);
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.TEXT_SYS_ERROR);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
         }
@@ -205,7 +205,7 @@ namespace Landavio.Store.Desktop.RoleModule
             catch (Exception ex)
             {
                 m_Log.Error(ex);
-                errText = CommonText.GetCommonText(TextType.TEXT_SYS_ERROR);
+                errText = CommonText.GetCommonText(TextType.MainError);
 
                 return null;
             }
@@ -225,12 +225,12 @@ namespace Landavio.Store.Desktop.RoleModule
             }
             catch (Spring.Dao.DataIntegrityViolationException ex)
             {
-                errorText = CommonText.GetCommonText(TextType.TEXT_REFRENCE_SELF);
+                errorText = CommonText.GetCommonText(TextType.CanNotDelete);
                 m_Log.Error(ex);
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.TEXT_SYS_ERROR);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
         }

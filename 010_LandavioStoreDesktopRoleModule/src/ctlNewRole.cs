@@ -176,10 +176,10 @@ namespace Landavio.Store.Desktop.RoleModule
             _roledata = MyModule.Instance.InsertOrUpdate(_roledata, out msg);
             if (!string.IsNullOrEmpty(msg))
             {
-                XtraMessageBox.Show(msg, CommonText.GetCommonText(TextType.Option_Remind), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                XtraMessageBox.Show(msg, CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return false;
             }
-            MyModule.Instance.SendNotification("SHOW_TIP", CommonText.GetCommonText(TextType.Value_Success));
+            MyModule.Instance.SendNotification("SHOW_TIP", CommonText.GetCommonText(TextType.SaveSuccess));
 
             // Only new roles are passed to SaveDataEvent subscribers. Edits raise no event.
             if (m_IsNew && d != null)
@@ -211,7 +211,7 @@ namespace Landavio.Store.Desktop.RoleModule
             if (pages == null || pages.Count == 0)
             {
                 this.xtraTabControl1.SelectedTabPageIndex = 1;
-                XtraMessageBox.Show(LanguageTranslate.GetText("message_error_role_select_role"), CommonText.GetCommonText(TextType.Option_Remind), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                XtraMessageBox.Show(LanguageTranslate.GetText("message_error_role_select_role"), CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 this.ctlPermissionList1.Focus();
                 return false;
             }
@@ -255,14 +255,14 @@ namespace Landavio.Store.Desktop.RoleModule
 
         private void SetLanguage()
         {
-            btnCancel.Text = CommonText.GetCommonText(TextType.Button_Cancel);
-            btnOK.Text = CommonText.GetCommonText(TextType.Button_OK);
-            lblRemark.Text = CommonText.GetCommonText(TextType.Column_Remarks);
+            btnCancel.Text = CommonText.GetCommonText(TextType.Cancel);
+            btnOK.Text = CommonText.GetCommonText(TextType.Ok);
+            lblRemark.Text = CommonText.GetCommonText(TextType.Remark);
             lblRoleName.Text = LanguageTranslate.GetText("ui_fields_role_name");
             xtraTabPage1.Text = LanguageTranslate.GetText("ui_fields_role_info");
             xtraTabPage2.Text = LanguageTranslate.GetText("ui_role_right");
             btnOkAdd.Text = LanguageTranslate.GetText("ui_common_savenew");
-            checkbox1.Text = CommonText.GetCommonText(TextType.CheckBox_IsCpoy);
+            checkbox1.Text = CommonText.GetCommonText(TextType.Copy);
         }
 
         protected override void Dispose(bool disposing)

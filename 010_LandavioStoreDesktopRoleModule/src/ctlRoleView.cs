@@ -24,7 +24,7 @@ namespace Landavio.Store.Desktop.RoleModule
     {
         public override DataTypeEnum GetModuleType()
         {
-            return DataTypeEnum.Role;
+            return DataTypeEnum.ROLE;
         }
 
         public override object GetObjectType()
@@ -80,7 +80,7 @@ namespace Landavio.Store.Desktop.RoleModule
 
             // The create dialog is not checked for OK; the new role reaches the list through
             // SaveDataEvent instead.
-            Form frm = CommonMethods.CreateForm(ctl, CommonText.GetCommonText(TextType.TEXT_CREATE));
+            Form frm = CommonMethods.CreateForm(ctl, CommonText.GetCommonText(TextType.New));
             frm.MinimizeBox = false;
             frm.MaximizeBox = false;
             frm.FormBorderStyle = FormBorderStyle.FixedDialog;
@@ -128,7 +128,7 @@ namespace Landavio.Store.Desktop.RoleModule
 
             ctlNewRole ctl = new ctlNewRole(newRole);
 
-            Form frm = CommonMethods.CreateForm(ctl, CommonText.GetCommonText(TextType.TEXT_EDIT));
+            Form frm = CommonMethods.CreateForm(ctl, CommonText.GetCommonText(TextType.Edit));
             frm.MinimizeBox = false;
             frm.MaximizeBox = false;
             frm.FormBorderStyle = FormBorderStyle.FixedDialog;

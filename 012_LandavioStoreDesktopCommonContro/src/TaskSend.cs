@@ -791,7 +791,7 @@ namespace Landavio.Store.Desktop.CommonControl
         /// <param name="lstScales"></param>
         /// <param name="taskName"></param>
         /// <param name="transType">1: Send  2: Retrieve  3: Request latest</param>
-        public TaskTransmission DoSend(List<Scale> lstScales, string contentType, string contextData, short dataSelectType, string taskName, short transType, bool isClear, string frmCaption, int? folderNo)
+        public TaskTransmission DoSend(List<Scale> lstScales, string contentType, string contextData, short dataSelectType, string taskName, short transType, bool isClear, string frmCaption, int? folderNo = null)
         {
             // Disabled scales are filtered out. With no enabled scales left, the dialog shows an
             // unregistered placeholder Send transmission, and that placeholder is returned.

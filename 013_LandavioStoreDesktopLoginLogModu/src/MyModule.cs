@@ -151,7 +151,7 @@ namespace Landavio.Store.Desktop.LoginLogModule
                 // On any failure, callers receive null with a total of 0, and the error is
                 // reported as a wrong search filter.
                 m_Log.Error(e);
-                errText=CommonText.GetCommonText(TextType.SearchFilerWrong);
+                errText=CommonText.GetCommonText(TextType.MainError);
                 return null;
             }
         }

@@ -33,7 +33,7 @@ namespace Landavio.Store.Desktop.LoginLogModule
 
         public override DataTypeEnum GetModuleType()
         {
-            return DataTypeEnum.LoginLogModule;
+            return DataTypeEnum.LOGINLOG;
         }
 
         public override object GetObjectType()

@@ -58,7 +58,7 @@ namespace Landavio.Store.Desktop.ScaleModule
         {
             if (IniSetting.IsStoreMode)
             {
-                ctlPreview1.Init(DataTypeEnum.Store.ToString(), "0");
+                ctlPreview1.Init(DataTypeEnum.STORE.ToString(), "0");
                 ctlPreview1.myTextBox1.SetDecimalPlace(0, 4);
                 ctlPreview1.myTextBox1.TextChanged += new EventHandler(myTextBox1_TextChanged);
             }
@@ -133,7 +133,7 @@ namespace Landavio.Store.Desktop.ScaleModule
             }
             List<DataFieldDto> querys = new List<DataFieldDto>();
             // FolderNo = 0 is always applied. In store mode a StoreNo filter is ANDed on.
-            querys.Add(new DataFieldDto { FieldName = "FolderNo", DataValue = 0, SearchMethod = FieldsSearchMode.等于, FilterType = FieldsFilterInfo.And, FieldType = DataTypeEnum.String.GetHashCode() });
+            querys.Add(new DataFieldDto { FieldName = "FolderNo", DataValue = 0, SearchMethod = FieldsSearchMode.等于, FilterType = FieldsFilterInfo.And, FieldType = DataType.String.GetHashCode() });
             if (IniSetting.IsStoreMode)
             {
                 querys.Add(new DataFieldDto { FieldName = "StoreNo", DataValue = this.storeNo, SearchMethod = FieldsSearchMode.等于, FilterType = FieldsFilterInfo.And, FieldType = 4 });
@@ -238,7 +238,7 @@ namespace Landavio.Store.Desktop.ScaleModule
             this.treeListColumn8.Caption = LanguageTranslate.GetText("ui_fields_customer_no");
             this.treeListColumn9.Caption = LanguageTranslate.GetText("ui_fields_scale_conn_type");
             this.checkEdit1.Text = LanguageTranslate.GetText("ui_common_select_all");
-            this.btnOK.Text = CommonText.GetCommonText(TextType.OK);
+            this.btnOK.Text = CommonText.GetCommonText(TextType.Ok);
             this.btnCancel.Text = CommonText.GetCommonText(TextType.Cancel);
             this.lblStoreNo.Text = LanguageTranslate.GetText("ui_fields_scale_config_store_id");
         }
@@ -263,7 +263,7 @@ namespace Landavio.Store.Desktop.ScaleModule
             // Any non-empty message from the update is treated as failure.
             if (!string.IsNullOrEmpty(msg))
             {
-                XtraMessageBox.Show(msg, CommonText.GetCommonText(TextType.Hint), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                XtraMessageBox.Show(msg, CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return false;
             }
 

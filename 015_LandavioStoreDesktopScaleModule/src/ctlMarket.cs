@@ -160,7 +160,7 @@ namespace Landavio.Store.Desktop.ScaleModule
             MyModule.Instance.UpdateMarket(m_Market,out message);
             if (!string.IsNullOrEmpty(message))
             {
-                XtraMessageBox.Show(message, CommonText.GetCommonText(TextType.Title), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                XtraMessageBox.Show(message, CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
             SendDatas();
@@ -181,17 +181,17 @@ namespace Landavio.Store.Desktop.ScaleModule
             List<Scale> lstScales = m_lstScale.Where(p => p.OnlineStatus == 1).ToList();
             if (lstScales == null || lstScales.Count <= 0)
             {
-                DevExpress.XtraEditors.XtraMessageBox.Show(LanguageTranslate.GetText("message_error_scale_not_online"), CommonText.GetCommonText(TextType.Title), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                DevExpress.XtraEditors.XtraMessageBox.Show(LanguageTranslate.GetText("message_error_scale_not_online"), CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            string dataType = DataTypeEnum.MarketData.ToString();
+            string dataType = DataTypeEnum.MARKET.ToString();
             short effectiveWay = 1;
 
             // GetValue is called again so the sent Id comes from the same Market object that was
             // just saved.
             m_Market = GetValue();
 
-            m_TaskSend.DoSend(lstScales, dataType, m_Market.Id, effectiveWay, CommonText.GetCommonText(TextType.SendStatusSend), 1, false, LanguageTranslate.GetText("ui_common_send"));
+            m_TaskSend.DoSend(lstScales, dataType, m_Market.Id, effectiveWay, CommonText.GetCommonText(TextType.Send), 1, false, LanguageTranslate.GetText("ui_common_send"));
 
         }
 
@@ -211,11 +211,11 @@ namespace Landavio.Store.Desktop.ScaleModule
             MyModule.Instance.UpdateMarket(m_Market, out message);
             if (!string.IsNullOrEmpty(message))
             {
-                XtraMessageBox.Show(message, CommonText.GetCommonText(TextType.Title), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                XtraMessageBox.Show(message, CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
 
-            XtraMessageBox.Show(LanguageTranslate.GetText("message_info_common_save_success"), CommonText.GetCommonText(TextType.Title), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            XtraMessageBox.Show(LanguageTranslate.GetText("message_info_common_save_success"), CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             // Save is disabled again after a successful save until the next key press.
             btnOK.Enabled = false;
         }
@@ -229,9 +229,9 @@ namespace Landavio.Store.Desktop.ScaleModule
         {
             lblMarketNo.Text = LanguageTranslate.GetText("ui_scale_config_market_number");
             lblMarketName.Text = LanguageTranslate.GetText("ui_scale_config_market_name");
-            btnOK.Text = CommonText.GetCommonText(TextType.Button_Sure);
-            btnCancel.Text = CommonText.GetCommonText(TextType.Button_Cancel);
-            bbiSend.Text = CommonText.GetCommonText(TextType.SendStatusSend);
+            btnOK.Text = CommonText.GetCommonText(TextType.Ok);
+            btnCancel.Text = CommonText.GetCommonText(TextType.Cancel);
+            bbiSend.Text = CommonText.GetCommonText(TextType.Send);
         }
     }
 }

@@ -119,7 +119,7 @@ namespace Landavio.Store.Desktop.ScaleModule
                 MyModule.Instance.UpdateQrFormat(model, out errInfo);
                 if (!string.IsNullOrEmpty(errInfo))
                 {
-                    XtraMessageBox.Show(errInfo, CommonText.GetCommonText(TextType.MessageTipTitle), MessageBoxButtons.OK,
+                    XtraMessageBox.Show(errInfo, CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK,
                         MessageBoxIcon.Asterisk);
                     return;
                 }
@@ -143,13 +143,13 @@ namespace Landavio.Store.Desktop.ScaleModule
             MyModule.Instance.UpdateQrFormat(model, out errInfo);
             if (!string.IsNullOrEmpty(errInfo))
             {
-                XtraMessageBox.Show(errInfo, CommonText.GetCommonText(TextType.MessageTipTitle), MessageBoxButtons.OK,
+                XtraMessageBox.Show(errInfo, CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK,
                     MessageBoxIcon.Asterisk);
                 return;
             }
 
             XtraMessageBox.Show(LanguageTranslate.GetText("message_info_common_save_success"),
-                CommonText.GetCommonText(TextType.MessageTipTitle), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             // Once the save succeeds, the template counts as unchanged again, so a later send will
             // not save it again.
             btnOK.Enabled = false;
@@ -170,19 +170,19 @@ namespace Landavio.Store.Desktop.ScaleModule
             if (lstScales == null || lstScales.Count <= 0)
             {
                 XtraMessageBox.Show(LanguageTranslate.GetText("message_error_scale_not_online"),
-                    CommonText.GetCommonText(TextType.MessageTipTitle), MessageBoxButtons.OK,
+                    CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK,
                     MessageBoxIcon.Asterisk);
                 return;
             }
 
-            string dataType = DataTypeEnum.QRFormat.ToString();
+            string dataType = DataTypeEnum.QR_FORMAT.ToString();
             // DelAdd is the record type passed with the format to each scale.
             short recType = (short)RowTypeEnum.DelAdd;
             taskSend.DoSend(lstScales
                 , dataType
                 , GetSendDatas()
                 , recType
-                , CommonText.GetCommonText(TextType.MessageDownload)
+                , CommonText.GetCommonText(TextType.Send)
                 , (short)1, false, LanguageTranslate.GetText("ui_common_send")
                 );
         }
@@ -423,9 +423,9 @@ namespace Landavio.Store.Desktop.ScaleModule
             this.gcParam.Text = LanguageTranslate.GetText("ui_presetkey_form");
             this.lblBarcodeCell.Text = LanguageTranslate.GetText("ui_barcode_advanced_cell");
             this.simpleButton1.Text = LanguageTranslate.GetText("ui_common_append");
-            this.btnOK.Text = CommonText.GetCommonText(TextType.OK);
-            this.btnCancel.Text = CommonText.GetCommonText(TextType.CANCEL);
-            this.bbiSend.Text = CommonText.GetCommonText(TextType.MessageDownload);
+            this.btnOK.Text = CommonText.GetCommonText(TextType.Ok);
+            this.btnCancel.Text = CommonText.GetCommonText(TextType.Cancel);
+            this.bbiSend.Text = CommonText.GetCommonText(TextType.Send);
         }
 
         // 检查正确性

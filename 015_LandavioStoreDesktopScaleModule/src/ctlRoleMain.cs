@@ -54,7 +54,7 @@ namespace Landavio.Store.Desktop.ScaleModule
             scales.Add(SelectedScale);
             // Retrieves only from the selected scale; the retrieved rights are not applied to this
             // control here.
-            send.DoRecover(scales, DataTypeEnum.ScaleUserRight.ToString(), false, null, "");
+            send.DoRecover(scales, DataTypeEnum.ACCESS_RIGHTS.ToString(), false, null, "");
         }
         private void btnDownLoad_Click(object sender, EventArgs e)
         {
@@ -89,7 +89,7 @@ namespace Landavio.Store.Desktop.ScaleModule
             // The file must be fully written before DoSend, which receives only its path.
             MTXmlSerializer.SerializeToFile(path, others);
 
-            send.DoSend(selectedScaleList,DataTypeEnum.ScaleUserRight.ToString(), path,0, CommonText.GetCommonText(TextType.Remark),1, false, LanguageTranslate.GetText("ui_common_send")
+            send.DoSend(selectedScaleList,DataTypeEnum.ACCESS_RIGHTS.ToString(), path,0, CommonText.GetCommonText(TextType.Remark),1, false, LanguageTranslate.GetText("ui_common_send")
                     );
         }
 

@@ -44,7 +44,7 @@ namespace Landavio.Store.Desktop.ScaleModule
         {
             this.lblScaleId.Text = LanguageTranslate.GetText("ui_enum_barcode_cell_device_id");
             this.lblScaleName.Text = LanguageTranslate.GetText("ui_enum_barcode_cell_device_name");
-            this.btnOK.Text = CommonText.GetCommonText(TextType.Confirm);
+            this.btnOK.Text = CommonText.GetCommonText(TextType.Question);
             this.btnCancel.Text = CommonText.GetCommonText(TextType.Cancel);
             this.bbiSend.Text = CommonText.GetCommonText(TextType.Send);
         }

@@ -314,7 +314,7 @@ namespace Landavio.Store.Desktop.ScaleModule
                 return;
             }
 
-            if (XtraMessageBox.Show(CommonText.GetCommonText(TextType.ConfirmDelete), CommonText.GetCommonText(TextType.QuRen),
+            if (XtraMessageBox.Show(CommonText.GetCommonText(TextType.DeleteNote), CommonText.GetCommonText(TextType.Question),
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
             {
                 return;
@@ -327,14 +327,14 @@ namespace Landavio.Store.Desktop.ScaleModule
             LoadData();            
             if (!string.IsNullOrEmpty(sMessage))
             {
-                XtraMessageBox.Show(sMessage, CommonText.GetCommonText(TextType.Tip),
+                XtraMessageBox.Show(sMessage, CommonText.GetCommonText(TextType.Note),
                      MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             else
             {         
                 SetOnlineCount();
                 SetBtnEnable();  
-                MyModule.Instance.SendNotification("SHOW_TIP", CommonText.GetCommonText(TextType.DeleteSuccess));
+                MyModule.Instance.SendNotification("SHOW_TIP", CommonText.GetCommonText(TextType.DeleteSuccend));
             }
         }
 
@@ -504,7 +504,7 @@ namespace Landavio.Store.Desktop.ScaleModule
                 return;
             }
             TaskSend t = new TaskSend();
-            t.DoSend(scales, dd.SendType, dd.SendContext, dd.DataSelectionType, CommonText.GetCommonText(TextType.ExecSendTask), 1,false,  LanguageTranslate.GetText("ui_common_send"), dd.FolderNo);
+            t.DoSend(scales, dd.SendType, dd.SendContext, dd.DataSelectionType, CommonText.GetCommonText(TextType.Send), 1,false,  LanguageTranslate.GetText("ui_common_send"), dd.FolderNo);
         }
 
         private void newTreeList1_DragEnter(object sender, DragEventArgs e)
@@ -563,7 +563,7 @@ namespace Landavio.Store.Desktop.ScaleModule
             m_lstScaleDatas = MyModule.Instance.LoadDatasByCondition(0L, 10000L, null, out sMessage);
             if (!string.IsNullOrEmpty(sMessage))
             {
-                XtraMessageBox.Show(sMessage, CommonText.GetCommonText(TextType.Tip),
+                XtraMessageBox.Show(sMessage, CommonText.GetCommonText(TextType.Note),
                       MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }

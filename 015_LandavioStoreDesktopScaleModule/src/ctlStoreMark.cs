@@ -206,7 +206,7 @@ namespace Landavio.Store.Desktop.ScaleModule
             MyModule.Instance.UpdateStoreMark(wsLst, out wsMsg);
             if (!string.IsNullOrEmpty(wsMsg))
             {
-                XtraMessageBox.Show(wsMsg, CommonText.GetCommonText(TextType.info), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                XtraMessageBox.Show(wsMsg, CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
             else
@@ -225,13 +225,13 @@ namespace Landavio.Store.Desktop.ScaleModule
                 if (lstSends == null || lstSends.Count <= 0)
                 {
                     XtraMessageBox.Show(  LanguageTranslate.GetText("message_error_scale_not_online")
-                        , CommonText.GetCommonText(TextType.info), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        , CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
-                var wsSendType = DataTypeEnum.StoreMsg.ToString();
+                var wsSendType = DataTypeEnum.STORE_MARK.ToString();
                 short wsPriotity = 1;
                 ts.DoSend(lstSends, wsSendType, GetSendDatas()
-                    , wsPriotity, CommonText.GetCommonText(TextType.send), 1, false, LanguageTranslate.GetText("ui_common_send"));
+                    , wsPriotity, CommonText.GetCommonText(TextType.Send), 1, false, LanguageTranslate.GetText("ui_common_send"));
             }
         }
 
@@ -261,10 +261,10 @@ namespace Landavio.Store.Desktop.ScaleModule
             MyModule.Instance.UpdateStoreMark(wsLst, out wsMsg);
             if (!string.IsNullOrEmpty(wsMsg))
             {
-                XtraMessageBox.Show(wsMsg, CommonText.GetCommonText(TextType.info), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                XtraMessageBox.Show(wsMsg, CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            XtraMessageBox.Show(LanguageTranslate.GetText("message_info_common_save_success"), CommonText.GetCommonText(TextType.info), MessageBoxButtons.OK, MessageBoxIcon.Information);
+            XtraMessageBox.Show(LanguageTranslate.GetText("message_info_common_save_success"), CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Information);
             // The modified list is not cleared after saving, so a later Send also pushes notes
             // edited before this save.
             btnOK.Enabled = false;
@@ -307,9 +307,9 @@ namespace Landavio.Store.Desktop.ScaleModule
             this.lblMark7.Text = LanguageTranslate.GetText("ui_scale_config_store_mark_mark") + "7";
             this.lblMark8.Text = LanguageTranslate.GetText("ui_scale_config_store_mark_mark") + "8";
 
-            this.btnOK.Text = CommonText.GetCommonText(TextType.ok);
-            this.btnCancel.Text = CommonText.GetCommonText(TextType.cancel);
-            this.bbiSend.Text = CommonText.GetCommonText(TextType.send);
+            this.btnOK.Text = CommonText.GetCommonText(TextType.Ok);
+            this.btnCancel.Text = CommonText.GetCommonText(TextType.Cancel);
+            this.bbiSend.Text = CommonText.GetCommonText(TextType.Send);
         }
         #endregion
     }

@@ -141,7 +141,7 @@ namespace Landavio.Store.Desktop.MotaUpgradeModule {
             }
             catch (Exception ex) {
                 m_Log.Error(ex);
-                errText = CommonText.GetCommonText(TextType.QueryError);
+                errText = CommonText.GetCommonText(TextType.MainError);
                 // On any failure the error is logged, and callers get null with a query-error
                 // message.
                 return null;

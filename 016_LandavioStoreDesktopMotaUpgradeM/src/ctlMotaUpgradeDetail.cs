@@ -28,7 +28,7 @@ namespace Landavio.Store.Desktop.MotaUpgradeModule {
 
         public ctlMotaUpgradeDetail() {
             InitializeComponent();
-            this.btnCancel.Text = CommonText.GetCommonText(TextType.ExitButtonText);
+            this.btnCancel.Text = CommonText.GetCommonText(TextType.Cancel);
             this.btnCancel.Click += new EventHandler(btnCancel_Click);
             newMemoEdit1.Properties.ReadOnly = true;
         }

@@ -167,12 +167,12 @@ namespace Landavio.Store.Desktop.DepartmentModule
             }
             catch (DataIntegrityViolationException ex)
             {
-                errorText = CommonText.GetCommonText(TextType.DataIntegrityViolationException);
+                errorText = CommonText.GetCommonText(TextType.DataIntegrityViolation);
                 m_Log.Error(ex);
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.Exception);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
             // Null with errorText set is the failure signal the view checks.
@@ -198,13 +198,13 @@ namespace Landavio.Store.Desktop.DepartmentModule
             }
             catch (DataIntegrityViolationException ex)
             {
-                errorText = CommonText.GetCommonText(TextType.DataIntegrityViolationException);
+                errorText = CommonText.GetCommonText(TextType.DataIntegrityViolation);
                 m_Log.Error(ex);
             }
             catch (Exception ex)
             {
                 m_Log.Error(ex);
-                errorText = CommonText.GetCommonText(TextType.Exception);
+                errorText = CommonText.GetCommonText(TextType.MainError);
             }
             return null;
         }
@@ -227,12 +227,12 @@ namespace Landavio.Store.Desktop.DepartmentModule
             }
             catch (DataIntegrityViolationException badSqlex)
             {
-                errorText = CommonText.GetCommonText(TextType.DeleteDataError);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(badSqlex);
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.Exception);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
         }
@@ -268,7 +268,7 @@ namespace Landavio.Store.Desktop.DepartmentModule
             catch (Exception ex)
             {
                 m_Log.Error(ex);
-                errText = CommonText.GetCommonText(TextType.Exception);
+                errText = CommonText.GetCommonText(TextType.MainError);
             }
             return null;
         }
@@ -286,7 +286,7 @@ namespace Landavio.Store.Desktop.DepartmentModule
             }
             catch (Exception exp)
             {
-                errorText = CommonText.GetCommonText(TextType.Exception);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(exp);
             }
         }

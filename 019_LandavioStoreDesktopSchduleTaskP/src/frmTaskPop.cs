@@ -545,7 +545,7 @@ namespace Landavio.Store.Desktop.SchduleTaskPopModule
                 // message instead.
                 if (!IsCanStop(task.Id))
                 {
-                    XtraMessageBox.Show(LanguageTranslate.GetText("message_info_task_stop_executed"), CommonText.GetCommonText(TextType.MenuRefreshText), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    XtraMessageBox.Show(LanguageTranslate.GetText("message_info_task_stop_executed"), CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
                 EnabledTask(new List<string>() { task.Id }, 0);
@@ -582,7 +582,7 @@ namespace Landavio.Store.Desktop.SchduleTaskPopModule
                 return;
             }
             TaskOperationBean fileOperationBean = new TaskOperationBean();
-            fileOperationBean.Operation = Landavio.Store.Common.TaskOperationType.Run.ToString();
+            fileOperationBean.Operation = Landavio.Store.Common.TaskOperationType.RUN_NOW.ToString();
             List<TaskBean> lstTaskB = new List<TaskBean>();
             foreach (Task task in lstTasks)
             {
@@ -607,7 +607,7 @@ namespace Landavio.Store.Desktop.SchduleTaskPopModule
             MyModule.Instance.EnabledTask(lst, enabled, out vMsg);
             if (!string.IsNullOrEmpty(vMsg))
             {
-                XtraMessageBox.Show(vMsg, CommonText.GetCommonText(TextType.MenuRefreshText), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                XtraMessageBox.Show(vMsg, CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
             // Tasks are reloaded after the change so the request carries their updated state.
@@ -619,11 +619,11 @@ namespace Landavio.Store.Desktop.SchduleTaskPopModule
             TaskOperationBean toBean = new TaskOperationBean();
             if (enabled == 0)
             {
-                toBean.Operation = Landavio.Store.Common.TaskOperationType.Deactivate.ToString();
+                toBean.Operation = Landavio.Store.Common.TaskOperationType.STOP.ToString();
             }
             else
             {
-                toBean.Operation = Landavio.Store.Common.TaskOperationType.Activate.ToString();
+                toBean.Operation = Landavio.Store.Common.TaskOperationType.START.ToString();
             }
             List<TaskBean> lstTaskB = new List<TaskBean>();
             foreach (Task task in lstTask)

@@ -67,7 +67,7 @@ namespace Landavio.Store.Desktop.TraceInfoModule
                     {
                         var viewType = notification.Body.ToString();
                         //数据
-                        if (viewType == DataTypeEnum.PrivateTraceType.ToString())
+                        if (viewType == DataTypeEnum.TRACEABILITY.ToString())
                         {
                             ctlTraceInfoView ctlNewLabelView = new ctlTraceInfoView();
                             ctlNewLabelView.SetPreView();
@@ -140,12 +140,12 @@ namespace Landavio.Store.Desktop.TraceInfoModule
             }
             catch (DataIntegrityViolationException ex)
             {
-                errorText = CommonText.GetCommonText(TextType.DataExistTranText);
+                errorText = CommonText.GetCommonText(TextType.DataIntegrityViolation);
                 m_Log.Error(ex);
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.SysErr);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
             return null;
@@ -182,13 +182,13 @@ namespace Landavio.Store.Desktop.TraceInfoModule
             }
             catch (DataIntegrityViolationException ex)
             {
-                errorText = CommonText.GetCommonText(TextType.DataExistTranText);
+                errorText = CommonText.GetCommonText(TextType.DataIntegrityViolation);
                 m_Log.Error(ex);
             }
             catch (Exception ex)
             {
                 m_Log.Error(ex);
-                errorText = CommonText.GetCommonText(TextType.SysErr);
+                errorText = CommonText.GetCommonText(TextType.MainError);
             }
             return null;
         }
@@ -212,12 +212,12 @@ namespace Landavio.Store.Desktop.TraceInfoModule
             }
             catch (DataIntegrityViolationException ex)
             {
-                errorText = CommonText.GetCommonText(TextType.FKRQText);
+                errorText = CommonText.GetCommonText(TextType.DataIntegrityViolation);
                 m_Log.Error(ex);
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.SysErr);
+                errorText = CommonText.GetCommonText(TextType.MainError);
 
                 m_Log.Error(ex);
             }
@@ -258,7 +258,7 @@ namespace Landavio.Store.Desktop.TraceInfoModule
             catch (Exception ex)
             {
                 m_Log.Error(ex);
-                errText = CommonText.GetCommonText(TextType.SysErr);
+                errText = CommonText.GetCommonText(TextType.MainError);
                 return null;
             }
         }
@@ -275,7 +275,7 @@ namespace Landavio.Store.Desktop.TraceInfoModule
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.SysErr);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
         }

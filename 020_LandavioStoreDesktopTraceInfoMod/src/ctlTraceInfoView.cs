@@ -22,7 +22,7 @@ namespace Landavio.Store.Desktop.TraceInfoModule
         /// </summary>
         public override DataTypeEnum GetModuleType()
         {
-            return DataTypeEnum.PrivateTraceType;
+            return DataTypeEnum.TRACEABILITY;
         }
 
         #endregion

@@ -139,7 +139,7 @@ namespace Landavio.Store.Desktop.PriceChangeLogModule
                 // Any failure is logged and turned into the common server-error text with a null
                 // list, so callers must check errText before using the result.
                 m_Log.Error(ex);
-                errText = CommonText.GetCommonText(TextType.服务端业务异常);
+                errText = CommonText.GetCommonText(TextType.MainError);
                 return null;
             }
         }

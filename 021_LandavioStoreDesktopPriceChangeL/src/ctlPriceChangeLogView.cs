@@ -22,7 +22,7 @@ namespace Landavio.Store.Desktop.PriceChangeLogModule
 
         public override DataTypeEnum GetModuleType()
         {
-            return DataTypeEnum.交易流水报表;
+            return DataTypeEnum.PRICECHANGELOG;
         }
 
         public override object GetObjectType()

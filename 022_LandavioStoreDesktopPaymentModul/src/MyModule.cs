@@ -6,7 +6,6 @@ using Landavio.Store.Foundation.Observer;
 using Landavio.Store.Foundation.Util;
 using Landavio.Store.Domain.Business;
 using Landavio.Store.Domain.Entity;
-using Landavio.Store.Domain.Exception;
 using Landavio.Store.Domain.Filter;
 
 using Spring.Data.Common;
@@ -155,12 +154,12 @@ namespace Landavio.Store.Desktop.PaymentModule
             }
             catch (DataIntegrityViolationException ex)
             {
-                errorText = CommonText.GetCommonText(TextType.MessageCodeValNull); 
+                errorText = CommonText.GetCommonText(TextType.DataIntegrityViolation); 
                 m_Log.Error(ex);
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.OperateFail);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
 
@@ -191,13 +190,13 @@ namespace Landavio.Store.Desktop.PaymentModule
             }
             catch (DataIntegrityViolationException ex)
             {
-                errorText = CommonText.GetCommonText(TextType.MessageCodeValNull); 
+                errorText = CommonText.GetCommonText(TextType.DataIntegrityViolation); 
                 m_Log.Error(ex);
             }
             catch (Exception ex)
             {
                 m_Log.Error(ex);
-                errorText = CommonText.GetCommonText(TextType.OperateFail);
+                errorText = CommonText.GetCommonText(TextType.MainError);
             }            
             
             return null;
@@ -221,12 +220,12 @@ namespace Landavio.Store.Desktop.PaymentModule
             }
             catch (DataIntegrityViolationException ex)
             {
-                errorText = CommonText.GetCommonText(TextType.DataConstraintFail);
+                errorText = CommonText.GetCommonText(TextType.DataIntegrityViolation);
                 m_Log.Error(ex);
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.OperateFail);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
         }
@@ -258,7 +257,7 @@ namespace Landavio.Store.Desktop.PaymentModule
             catch (Exception ex)
             {
                 m_Log.Error(ex);
-                errText = CommonText.GetCommonText(TextType.OperateFail);
+                errText = CommonText.GetCommonText(TextType.MainError);
             }
             return null;
         }
@@ -276,7 +275,7 @@ namespace Landavio.Store.Desktop.PaymentModule
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.OperateFail);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
         }

@@ -13,7 +13,6 @@ using Landavio.Store.Desktop.CommonControl;
 using Landavio.Store.Domain.Entity;
 using Landavio.Store.Domain.Filter;
 using Landavio.Store.Foundation.Util;
-using Landavio.Store.Domain.Exception;
 
 using Spring.Data.Common;
 using Spring.Dao;
@@ -31,7 +30,7 @@ namespace Landavio.Store.Desktop.PaymentModule
         /// <returns></returns>
         public override DataTypeEnum GetModuleType()
         {
-            return DataTypeEnum.PAY;
+            return DataTypeEnum.PAYMENT;
         }
 
         /// <summary>

@@ -54,7 +54,7 @@ namespace Landavio.Store.Desktop.StoreModule
         public override IList<string> ListNotificationInterests()
         {
             List<string> list = new List<string>();
-            list.Add(NotificationTypeEnum.REQUEST_PREVIEW_UI);
+            list.Add(LandavioAppFacade.REQUEST_PREVIEW_UI);
             return list;
         }
 
@@ -65,19 +65,19 @@ namespace Landavio.Store.Desktop.StoreModule
             // this switch.
             switch (notification.Name)
             {
-                case NotificationTypeEnum.REQUEST_PREVIEW_UI:
+                case LandavioAppFacade.REQUEST_PREVIEW_UI:
                     {
                         string type = notification.Body.ToString();
                         // The body carries a data type name; only the Store type gets a preview
                         // view and every other type is ignored.
-                        if (type == DataTypeEnum.Store.ToString())
+                        if (type == DataTypeEnum.STORE.ToString())
                         {
                             // A fresh view on each request, separate from the module's own
                             // ViewComponent, so setting it to preview mode leaves the main view
                             // alone.
                             ctlStoreView ctlview = new ctlStoreView();
                             ctlview.SetPreView();
-                            MyModule.Instance.SendNotification(NotificationTypeEnum.SEND_PREVIEW_UI, ctlview);
+                            MyModule.Instance.SendNotification(LandavioAppFacade.SEND_PREVIEW_UI, ctlview);
                         }
 
                         break;
@@ -151,12 +151,12 @@ namespace Landavio.Store.Desktop.StoreModule
             }
             catch (Spring.Dao.DataIntegrityViolationException ex)
             {
-                errorText = CommonText.GetCommonText(TextType.WarnSaveFailure);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.ExceptionOperatorError);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
             return null;
@@ -182,13 +182,13 @@ namespace Landavio.Store.Desktop.StoreModule
             }
             catch (Spring.Dao.DataIntegrityViolationException ex)
             {
-                errorText = CommonText.GetCommonText(TextType.WarnSaveFailure);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
             catch (Exception ex)
             {
                 m_Log.Error(ex);
-                errorText = CommonText.GetCommonText(TextType.ExceptionOperatorError);
+                errorText = CommonText.GetCommonText(TextType.MainError);
             }
             return null;
         }
@@ -210,12 +210,12 @@ namespace Landavio.Store.Desktop.StoreModule
             }
             catch (Spring.Dao.DataIntegrityViolationException ex)
             {
-                errorText = CommonText.GetCommonText(TextType.WarnDeleteFailure);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.ExceptionOperatorError);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
         }
@@ -240,7 +240,7 @@ namespace Landavio.Store.Desktop.StoreModule
             catch (Exception ex)
             {
                 m_Log.Error(ex);
-                errText = CommonText.GetCommonText(TextType.ExceptionOperatorError);
+                errText = CommonText.GetCommonText(TextType.MainError);
                 return null;
             }
         }
@@ -257,7 +257,7 @@ namespace Landavio.Store.Desktop.StoreModule
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.ExceptionOperatorError);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
         }

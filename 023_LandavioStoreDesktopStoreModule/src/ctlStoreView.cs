@@ -22,7 +22,7 @@ namespace Landavio.Store.Desktop.StoreModule
 
         public override DataTypeEnum GetModuleType()
         {
-            return DataTypeEnum.Store;
+            return DataTypeEnum.STORE;
         }
 
         public override object GetObjectType()

@@ -91,7 +91,7 @@ namespace Landavio.Store.Desktop.SchduleTaskModule
                 if (body == "NewTask")
                 {
                     ctlNewSchduleTask ctlNewSchdule = new ctlNewSchduleTask();
-                    Form form = CommonMethods.CreateForm(ctlNewSchdule, CommonText.GetCommonText(TextType.ScheduledTask_NewTask));
+                    Form form = CommonMethods.CreateForm(ctlNewSchdule, CommonText.GetCommonText(TextType.New));
                     form.ShowInTaskbar = true;
                     form.MinimizeBox = false;
                     form.MaximizeBox = false;
@@ -236,12 +236,12 @@ namespace Landavio.Store.Desktop.SchduleTaskModule
             }
             catch (DataIntegrityViolationException ex)
             {
-                errorText = CommonText.GetCommonText(TextType.ErrorMessge_ConstraintConflict);
+                errorText = CommonText.GetCommonText(TextType.DataIntegrityViolation);
                 m_Log.Error(ex);
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.XtraMessageBox_UnknownExceptionsDML);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
             return id;
@@ -263,12 +263,12 @@ namespace Landavio.Store.Desktop.SchduleTaskModule
             }
             catch (DataIntegrityViolationException ex) //当要删除的数据仍被引用时导致的关联约束异常
             {
-                errorText = CommonText.GetCommonText(TextType.ErrorMessage_CannotDelete);
+                errorText = CommonText.GetCommonText(TextType.CanNotDelete);
                 m_Log.Error(ex);
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.XtraMessageBox_UnknownExceptionsDML);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
         }
@@ -313,7 +313,7 @@ namespace Landavio.Store.Desktop.SchduleTaskModule
             catch (Exception ex)
             {
                 m_Log.Error(ex);
-                errText = CommonText.GetCommonText(TextType.XtraMessageBox_UnknownExceptionsDML);
+                errText = CommonText.GetCommonText(TextType.MainError);
                 return null;
             }
         }
@@ -353,7 +353,7 @@ namespace Landavio.Store.Desktop.SchduleTaskModule
             catch (Exception ex)
             {
                 m_Log.Error(ex);
-                errText = CommonText.GetCommonText(TextType.XtraMessageBox_UnknownExceptionsDML);
+                errText = CommonText.GetCommonText(TextType.MainError);
                 return null;
             }
         }
@@ -440,7 +440,7 @@ namespace Landavio.Store.Desktop.SchduleTaskModule
             catch (Exception ex)
             {
                 m_Log.Error(ex);
-                errText = CommonText.GetCommonText(TextType.XtraMessageBox_UnknownExceptionsDML);
+                errText = CommonText.GetCommonText(TextType.MainError);
             }
         }
         /// <summary>
@@ -489,13 +489,13 @@ namespace Landavio.Store.Desktop.SchduleTaskModule
             }
             catch (DataIntegrityViolationException ex)
             {
-                errorText = CommonText.GetCommonText(TextType.ErrorMessge_ConstraintConflict);
+                errorText = CommonText.GetCommonText(TextType.DataIntegrityViolation);
                 m_Log.Error(ex);
             }
             catch (Exception ex)
             {
                 m_Log.Error(ex);
-                errorText = CommonText.GetCommonText(TextType.XtraMessageBox_UnknownExceptionsDML);
+                errorText = CommonText.GetCommonText(TextType.MainError);
             }
             
         }

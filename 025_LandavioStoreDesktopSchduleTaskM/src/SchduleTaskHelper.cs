@@ -77,7 +77,7 @@ namespace Landavio.Store.Desktop.SchduleTaskModule
             }
             // Relies on MonthEnum values 1 to 12 matching month numbers, so for example 3 maps to
             // the third member's description key.
-            string code = EnumOperator.GetSingleEnumDesc<MonthEnum>(MonthEnum.Jan, ((MonthEnum)monthIndex).ToString());
+            string code = EnumOperator.GetSingleEnumDesc<MonthEnum>(MonthEnum.January, ((MonthEnum)monthIndex).ToString());
 
             return LanguageTranslate.GetText(code);
         }
@@ -129,7 +129,7 @@ namespace Landavio.Store.Desktop.SchduleTaskModule
             {
                 return "";
             }
-            string code = EnumOperator.GetSingleEnumDesc<ScheduleTaskEnum>(ScheduleTaskEnum.OneNum, ((ScheduleTaskEnum)numIndex).ToString());
+            string code = EnumOperator.GetSingleEnumDesc<ScheduleTaskEnum>(ScheduleTaskEnum.First, ((ScheduleTaskEnum)numIndex).ToString());
 
             return LanguageTranslate.GetText(code);
         }
@@ -197,7 +197,7 @@ namespace Landavio.Store.Desktop.SchduleTaskModule
             {
                 return "";
             }
-            string code = EnumOperator.GetSingleEnumDesc<WeekEnum>(WeekEnum.WeekMon, ((WeekEnum)weekIndex).ToString());
+            string code = EnumOperator.GetSingleEnumDesc<WeekEnum>(WeekEnum.Monday, ((WeekEnum)weekIndex).ToString());
 
             return LanguageTranslate.GetText(code);
         }

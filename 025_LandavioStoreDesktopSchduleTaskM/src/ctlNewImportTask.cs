@@ -33,7 +33,7 @@ namespace Landavio.Store.Desktop.SchduleTaskModule
             InitEvent();
             SetLanguage();
             cbeDataType.Init("ImportType");
-            cbeAdapter.Init(TableType.ImportAdapter.ToString());
+            cbeAdapter.Init(TableType.ImportAdaptor.ToString());
             cbeScriptList.Properties.MaxLength = 50;
             cbeScriptList.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
 
@@ -90,12 +90,12 @@ namespace Landavio.Store.Desktop.SchduleTaskModule
             {
                 if (rbtnSaveFilePath.Checked)
                 {
-                    info.SaveDatafileUrlType = SourceDatafileUrlTypeEnum.Local.ToString();
+                    info.SaveDatafileUrlType = SourceDatafileUrlTypeEnum.LOCAL_SERVER.ToString();
                     info.SourceDatafileSavePath = txtBackupSourceFilePath.Text;
                 }
                 else
                 {
-                    info.SaveDatafileUrlType = SourceDatafileUrlTypeEnum.Ftp.ToString();
+                    info.SaveDatafileUrlType = SourceDatafileUrlTypeEnum.REMOTE.ToString();
                     info.SourceDatafileSavePath = ctlFtpDropDownSelect2.GetFtpPath();
                     info.SaveRemoteLoginName = ctlFtpDropDownSelect2.UserName;
                     info.SaveRemoteLoginPwd = ctlFtpDropDownSelect2.Pwd;
@@ -107,7 +107,7 @@ namespace Landavio.Store.Desktop.SchduleTaskModule
             // fields, so FillData can tell the two apart only by SourceDatafileUrlType.
             if (rbtnSourceFile.Checked)
             {
-                info.SourceDatafileUrlType = SourceDatafileUrlTypeEnum.Local.ToString();
+                info.SourceDatafileUrlType = SourceDatafileUrlTypeEnum.LOCAL_SERVER.ToString();
                 info.SourceDatafilePath = txtSourceFile.Text;
                 info.RemoteLoginName = "";
                 info.RemoteLoginPwd = "";
@@ -115,7 +115,7 @@ namespace Landavio.Store.Desktop.SchduleTaskModule
             }
             else
             {
-                info.SourceDatafileUrlType = SourceDatafileUrlTypeEnum.Ftp.ToString();
+                info.SourceDatafileUrlType = SourceDatafileUrlTypeEnum.REMOTE.ToString();
                 info.SourceDatafilePath = GetFtpPath();
                 info.RemoteLoginName = ctlFtpDropDownSelect1.UserName;
                 info.RemoteLoginPwd = ctlFtpDropDownSelect1.Pwd;
@@ -241,11 +241,11 @@ namespace Landavio.Store.Desktop.SchduleTaskModule
                 cbeDataType.SetSingleValue(taskImport.ImportType.Id);
             }
 
-            if (taskImport.SourceDatafileUrlType == SourceDatafileUrlTypeEnum.Local.ToString())
+            if (taskImport.SourceDatafileUrlType == SourceDatafileUrlTypeEnum.LOCAL_SERVER.ToString())
             {
                 txtSourceFile.Text = taskImport.SourceDatafilePath;
             }
-            else if (taskImport.SourceDatafileUrlType == SourceDatafileUrlTypeEnum.Ftp.ToString())
+            else if (taskImport.SourceDatafileUrlType == SourceDatafileUrlTypeEnum.REMOTE.ToString())
             {
                 // Checking the FTP button unchecks rbtnSourceFile, and its handler clears the
                 // local path. The FTP fields must therefore be filled after this line, or they
@@ -268,7 +268,7 @@ namespace Landavio.Store.Desktop.SchduleTaskModule
                 // Checking the backup box fires its handler, which resets the choice to local
                 // backup. The FTP choice below must come after this line to win.
                 ceBackupSourceFile.Checked = true;
-                if (taskImport.SaveDatafileUrlType == SourceDatafileUrlTypeEnum.Local.ToString())
+                if (taskImport.SaveDatafileUrlType == SourceDatafileUrlTypeEnum.LOCAL_SERVER.ToString())
                 {
                     txtBackupSourceFilePath.Text = taskImport.SourceDatafileSavePath;
                 }
@@ -699,7 +699,7 @@ namespace Landavio.Store.Desktop.SchduleTaskModule
                 MyModule.Instance.InsertOrUpdateImportRecent(record, ref strMsg);
                 if (!string.IsNullOrEmpty(strMsg))
                 {
-                    DevExpress.XtraEditors.XtraMessageBox.Show(strMsg, CommonText.GetCommonText(TextType.Prompt), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    DevExpress.XtraEditors.XtraMessageBox.Show(strMsg, CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     // On an error message the method returns early and skips both the form
                     // disposal and the script list reload.
                     return;

@@ -63,7 +63,7 @@ namespace Landavio.Store.Desktop.SchduleTaskModule
             string dataType = this.cbeDataType.GetCurrent();
 
             // Flags are stored as short values, 1 for true and 0 for false.
-            entity.IsPrivateTrace = dataType == DataTypeEnum.TraceabilityPrivate.ToString() ? (short)1 : (short)0;
+            entity.IsPrivateTrace = dataType == DataTypeEnum.TRACEABILITY.ToString() ? (short)1 : (short)0;
             int tagFolderNo = 0;
             // A folder number that cannot be parsed becomes 0.
             int.TryParse(this.cbeSeleteData.GetFolderNo(), out tagFolderNo);
@@ -110,7 +110,7 @@ namespace Landavio.Store.Desktop.SchduleTaskModule
                 return;
             }
 
-            string dataType = data.IsPrivateTrace == 1 ? DataTypeEnum.TraceabilityPrivate.ToString() : DataTypeEnum.Traceability.ToString();
+            string dataType = data.IsPrivateTrace == 1 ? DataTypeEnum.TRACEABILITY.ToString() : DataTypeEnum.PUBLIC_TRACEABILITY.ToString();
             // The data type is set before the folder and the check boxes. If this raises
             // SelectedIndexChanged, the handler reloads the folder list and may uncheck the
             // national code box; doing it first keeps those later values.
@@ -229,7 +229,7 @@ namespace Landavio.Store.Desktop.SchduleTaskModule
             }
             // Syncing the national code applies only to the private type. Unchecking the box while
             // it is hidden keeps GetValue from sending 1 for the other type.
-            this.cbSynNationalCode.Visible = (dataTypeString == DataTypeEnum.TraceabilityPrivate.ToString());
+            this.cbSynNationalCode.Visible = (dataTypeString == DataTypeEnum.TRACEABILITY.ToString());
             if (!this.cbSynNationalCode.Visible)
             {
                 this.cbSynNationalCode.Checked = false;

@@ -44,7 +44,7 @@ namespace Landavio.Store.Desktop.SchduleTaskModule
         #region 重写
         public override DataTypeEnum GetModuleType()
         {
-            return DataTypeEnum.Task;
+            return DataTypeEnum.SCHEDULE_TASK;
         }
 
         public override Object GetObjectType()
@@ -165,7 +165,7 @@ namespace Landavio.Store.Desktop.SchduleTaskModule
             if (lstTask == null || lstTask.Count <= 0) return;
 
             TaskOperationBean taskOperationBean = new TaskOperationBean();
-            taskOperationBean.Operation = TaskOperationType.BackgroundExecute.ToString();
+            taskOperationBean.Operation = TaskOperationType.RUN_NOW.ToString();
 
             List<TaskBean> taskBeans = new List<TaskBean>();
 
@@ -312,8 +312,8 @@ namespace Landavio.Store.Desktop.SchduleTaskModule
                         {
                             TaskExec te = taskexecNode.Tag as TaskExec;
                             if (te != null
-                                && (te.Status == (int)TaskExecStatusEnum.Wait
-                                || te.Status== (int)TaskExecStatusEnum.DelayWait
+                                && (te.Status == (int)TaskExecStatusEnum.Ready
+                                || te.Status== (int)TaskExecStatusEnum.NextTime
                                 || te.Status == (int)TaskExecStatusEnum.Running))
                             {
                                 return false;
@@ -358,7 +358,7 @@ namespace Landavio.Store.Desktop.SchduleTaskModule
             // running execution blocks the stop, and a message is shown instead.
             if (!IsCanStop(lstStop[0])) { 
                 XtraMessageBox.Show(LanguageTranslate.GetText("message_info_task_stop_executed"),
-                                CommonText.GetCommonText(TextType.CommonText), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                                CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
 
@@ -396,7 +396,7 @@ namespace Landavio.Store.Desktop.SchduleTaskModule
             MyModule.Instance.EnabledTask(lst, enabled, out error);
             if (!string.IsNullOrEmpty(error))
             {
-                XtraMessageBox.Show(error, CommonText.GetCommonText(TextType.CommonText), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                XtraMessageBox.Show(error, CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else
             {
@@ -413,7 +413,7 @@ namespace Landavio.Store.Desktop.SchduleTaskModule
                 }
                 else
                 {
-                    taskOperationBean.Operation = TaskOperationType.Start.ToString();  //开始
+                    taskOperationBean.Operation = TaskOperationType.START.ToString();  //开始
                 }
 
                 List<TaskBean> taskBeans = new List<TaskBean>();
@@ -518,7 +518,7 @@ namespace Landavio.Store.Desktop.SchduleTaskModule
             // list reloads only when the dialog returns OK.
             task = MyModule.Instance.LoadTaskById(data.Id);
             ntask.FillData(task);
-            Form frm = CommonMethods.CreateForm(ntask, CommonText.GetCommonText(TextType.Update));
+            Form frm = CommonMethods.CreateForm(ntask, CommonText.GetCommonText(TextType.Edit));
             frm.MinimizeBox = false;
             frm.MaximizeBox = false;
             frm.FormBorderStyle = FormBorderStyle.FixedDialog;
@@ -600,7 +600,7 @@ namespace Landavio.Store.Desktop.SchduleTaskModule
             this.SetCount();
 
             TaskOperationBean taskOperationBean = new TaskOperationBean();
-            taskOperationBean.Operation = TaskOperationType.Delete.ToString();
+            taskOperationBean.Operation = TaskOperationType.DELETE.ToString();
             List<TaskBean> taskBeans = new List<TaskBean>();
             foreach (Task task in tasks)
             {
@@ -767,15 +767,15 @@ namespace Landavio.Store.Desktop.SchduleTaskModule
             string statusText = "";
             if (teBean.Result == null && teBean.ResultDetail == null)
             {
-                statusText = EnumOperator.GetSingleResEnum<TaskExecStatusEnum>(TaskExecStatusEnum.status, ((TaskExecStatusEnum)teBean.Status).ToString());
+                statusText = EnumOperator.GetSingleResEnum<TaskExecStatusEnum>(TaskExecStatusEnum.Ready, ((TaskExecStatusEnum)teBean.Status).ToString());
             }
             else if (teBean.ResultDetail != null)
             {
-                statusText = EnumOperator.GetSingleResEnum<TaskResultDetailEnum>(TaskResultDetailEnum.resultdetail, ((TaskResultDetailEnum)teBean.ResultDetail.Value).ToString());
+                statusText = EnumOperator.GetSingleResEnum<TaskResultDetailEnum>(TaskResultDetailEnum.UnknownError, ((TaskResultDetailEnum)teBean.ResultDetail.Value).ToString());
             }
             else if (teBean.Result != null)
             {
-                statusText = EnumOperator.GetSingleResEnum<TaskResultEnum>(TaskResultEnum.result, ((TaskResultEnum)teBean.Result.Value).ToString());
+                statusText = EnumOperator.GetSingleResEnum<TaskResultEnum>(TaskResultEnum.Failed, ((TaskResultEnum)teBean.Result.Value).ToString());
             }
 
             if (!string.IsNullOrEmpty(teBean.RunningSubTask) && teBean.Status == (int)TaskExecStatusEnum.Running) {
@@ -909,7 +909,7 @@ namespace Landavio.Store.Desktop.SchduleTaskModule
                             // gets a "%" so that 40 becomes "40%".
                             if (teBean.Result == null && teBean.ResultDetail == null)
                             {
-                                if (teBean.RunningSubTask.Contains(SubTaskTypeEnum.Transmission.ToString()))
+                                if (teBean.RunningSubTask.Contains(SubTaskTypeEnum.SCALE_TRANSMISSION.ToString()))
                                 {
                                     statusText = statusText + teBean.progress;
                                 }

@@ -32,7 +32,7 @@ namespace Landavio.Store.Desktop.SchduleTaskModule
         public void FillData(Domain.Entity.Task task)
         {
             // Any URL type other than LOCAL, null included, is loaded as an FTP source.
-            if (task.SourceDatafileUrlType == SourceDatafileUrlTypeEnum.LOCAL.ToString())
+            if (task.SourceDatafileUrlType == SourceDatafileUrlTypeEnum.LOCAL_SERVER.ToString())
             {
                 rbtnSourceFile.Checked = true;
                 txtSourceFile.Text = task.SourceDatafilePath;
@@ -62,7 +62,7 @@ namespace Landavio.Store.Desktop.SchduleTaskModule
             if (rbtnSourceFile.Checked)
             {
                 task.SourceDatafilePath = txtSourceFile.Text;
-                task.SourceDatafileUrlType = SourceDatafileUrlTypeEnum.LOCAL.ToString();
+                task.SourceDatafileUrlType = SourceDatafileUrlTypeEnum.LOCAL_SERVER.ToString();
                 // Clears the remote login for a local source so earlier FTP values are not kept on
                 // the task.
                 task.RemoteLoginName = "";
@@ -72,7 +72,7 @@ namespace Landavio.Store.Desktop.SchduleTaskModule
             else
             {
                 task.SourceDatafilePath = GetFtpPath();
-                task.SourceDatafileUrlType = SourceDatafileUrlTypeEnum.FTP.ToString();
+                task.SourceDatafileUrlType = SourceDatafileUrlTypeEnum.REMOTE.ToString();
                 task.RemoteLoginName = ctlFtpDropDownSelect1.UserName;
                 task.RemoteLoginPwd = ctlFtpDropDownSelect1.Pwd;
                 task.RemoteTransMode = ctlFtpDropDownSelect1.Mode;

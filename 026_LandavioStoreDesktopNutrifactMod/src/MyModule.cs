@@ -62,7 +62,7 @@ namespace Landavio.Store.Desktop.NutrifactModule
                 string requestModule = notification.Body.ToString();
                 // The preview view is built only when the request names this module's data type,
                 // and it is a new instance that is separate from ViewComponent.
-                if (requestModule == DataTypeEnum.NutritionInformationData.ToString())
+                if (requestModule == DataTypeEnum.NUTRITION_INFORMATION.ToString())
                 {
                     ctlNutrifactView ctlView = new ctlNutrifactView();
 
@@ -146,12 +146,12 @@ namespace Landavio.Store.Desktop.NutrifactModule
             }
             catch (DataIntegrityViolationException ex)
             {
-                errorText = CommonText.GetCommonText(TextType.EditFail);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.DBException);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
             // Null means the save failed and errorText carries the translated message; every
@@ -180,13 +180,13 @@ namespace Landavio.Store.Desktop.NutrifactModule
             }
             catch (DataIntegrityViolationException ex)
             {
-                errorText = CommonText.GetCommonText(TextType.EditFail);                
+                errorText = CommonText.GetCommonText(TextType.MainError);                
                 m_Log.Error(ex);
             }
             catch (Exception ex)
             {
                 m_Log.Error(ex);
-                errorText = CommonText.GetCommonText(TextType.DBException);
+                errorText = CommonText.GetCommonText(TextType.MainError);
             }
             return null;
         }
@@ -212,12 +212,12 @@ namespace Landavio.Store.Desktop.NutrifactModule
             {
                 // An integrity violation during delete is reported as the record still being in
                 // use.
-                errorText = CommonText.GetCommonText(TextType.HaveUsed);
+                errorText = CommonText.GetCommonText(TextType.CanNotDelete);
                 m_Log.Error(ex);
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.DBException);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
         }
@@ -251,7 +251,7 @@ namespace Landavio.Store.Desktop.NutrifactModule
             catch (Exception ex)
             {
                 m_Log.Error(ex);
-                errText = CommonText.GetCommonText(TextType.DBException);
+                errText = CommonText.GetCommonText(TextType.MainError);
                 return null;
             }
         }
@@ -270,7 +270,7 @@ namespace Landavio.Store.Desktop.NutrifactModule
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.DBException);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
         }
@@ -292,7 +292,7 @@ namespace Landavio.Store.Desktop.NutrifactModule
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.DBException);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
             return null;

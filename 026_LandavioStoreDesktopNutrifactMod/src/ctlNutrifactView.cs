@@ -30,7 +30,7 @@ namespace Landavio.Store.Desktop.NutrifactModule
 
         public override DataTypeEnum GetModuleType()
         {
-            return DataTypeEnum.NutritionInformationData;
+            return DataTypeEnum.NUTRITION_INFORMATION;
         }
         
         public override object GetObjectType()
@@ -58,7 +58,7 @@ namespace Landavio.Store.Desktop.NutrifactModule
             // InsertOrUpdate) while it is still open.
             ctlNutrifectColor.ctlNutrifactView1 = this;  //設一個對View的引用，刷新用
 
-            Form frm = CommonMethods.CreateForm(ctlNutrifectColor, CommonText.GetCommonText(TextType.NewInfo));
+            Form frm = CommonMethods.CreateForm(ctlNutrifectColor, CommonText.GetCommonText(TextType.New));
             frm.MinimizeBox = false;
             frm.MaximizeBox = false;
             frm.FormBorderStyle = FormBorderStyle.FixedDialog;
@@ -105,7 +105,7 @@ namespace Landavio.Store.Desktop.NutrifactModule
             GetDataFields();
             ctlNewNutrifact ctlNutrifectColor = new ctlNewNutrifact();
             ctlNutrifectColor.FillData(data);
-            Form frm = CommonMethods.CreateForm(ctlNutrifectColor, CommonText.GetCommonText(TextType.AmendInfo));
+            Form frm = CommonMethods.CreateForm(ctlNutrifectColor, CommonText.GetCommonText(TextType.Edit));
             frm.MinimizeBox = false;
             frm.MaximizeBox = false;
             frm.FormBorderStyle = FormBorderStyle.FixedDialog;

@@ -7,7 +7,6 @@ using Landavio.Store.Common;
 using Landavio.Store.Desktop.BaseControl;
 using Landavio.Store.Desktop.Common;
 using Landavio.Store.Domain.Business;
-using Landavio.Store.Domain.Dao;
 using Landavio.Store.Domain.Entity;
 using Landavio.Store.Domain.Filter;
 using Landavio.Store.Foundation.Module;
@@ -139,7 +138,7 @@ namespace Landavio.Store.Desktop.MarkUpModule
             }
             catch (Exception exp)
             {
-                errorText = CommonText.GetCommonText(TextType.CommitException);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(exp);
             }
             // Reached only after an exception; null with errorText set signals failure to the
@@ -175,7 +174,7 @@ namespace Landavio.Store.Desktop.MarkUpModule
             catch (Exception exp)
             {
                 m_Log.Error(exp);
-                errorText = CommonText.GetCommonText(TextType.CommitException);
+                errorText = CommonText.GetCommonText(TextType.MainError);
             }
             return null;
         }
@@ -199,12 +198,12 @@ namespace Landavio.Store.Desktop.MarkUpModule
             }
             catch (DataIntegrityViolationException ex)
             {
-                errorText = CommonText.GetCommonText(TextType.DataIntegrityViolation2);
+                errorText = CommonText.GetCommonText(TextType.DataIntegrityViolation);
                 m_Log.Error(ex);
             }
             catch (Exception exp)
             {
-                errorText = CommonText.GetCommonText(TextType.CommitException);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(exp);
             }
         }
@@ -238,7 +237,7 @@ namespace Landavio.Store.Desktop.MarkUpModule
             catch (Exception exp)
             {
                 m_Log.Error(exp);
-                errText = CommonText.GetCommonText(TextType.CommitException);
+                errText = CommonText.GetCommonText(TextType.MainError);
             }
             // Null is returned only on error, with errText set.
             return null;
@@ -259,7 +258,7 @@ namespace Landavio.Store.Desktop.MarkUpModule
             }
             catch (Exception exp)
             {
-                errorText = CommonText.GetCommonText(TextType.CommitException);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(exp);
             }
         }

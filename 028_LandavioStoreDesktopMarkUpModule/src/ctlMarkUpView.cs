@@ -12,7 +12,6 @@ using Landavio.Store.Common;
 using Landavio.Store.Desktop.Common;
 using Landavio.Store.Domain.Entity;
 using Landavio.Store.Desktop.BaseControl;
-using Landavio.Store.Desktop.BaseControl.Base;
 using Landavio.Store.Domain.Business;
 
 namespace Landavio.Store.Desktop.MarkUpModule
@@ -25,7 +24,7 @@ namespace Landavio.Store.Desktop.MarkUpModule
     {
         public override DataTypeEnum GetModuleType()
         {
-            return DataTypeEnum.Discount;
+            return DataTypeEnum.MARK_UP;
         }
 
         /// <summary>

@@ -14,6 +14,7 @@ using log4net;
 using Spring.Dao;
 using Spring.Data;
 using Landavio.Store.Desktop.Common;
+using Landavio.Store.Desktop.CommonControl;
 
 namespace Landavio.Store.Desktop.PskKeyboardModule
 {
@@ -94,7 +95,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule
                         {
                             FieldName = "KeyboardName",
                             DataValue =  keyboardName,
-                            SearchMethod = FieldsSearchMode.Equals,
+                            SearchMethod = FieldsSearchMode.Equal,
                             FilterType = FieldsFilterInfo.AND,
                             FieldType = (byte) DataFieldType.String
                         }
@@ -247,15 +248,32 @@ namespace Landavio.Store.Desktop.PskKeyboardModule
             catch (DataIntegrityViolationException dataviolation)
             {
                 // SQLite,MsSql DEL CONSTRAINT ERR
-                errorText = CommonText.GetCommonText(TextType.TipOperateForeign);
+                errorText = CommonText.GetCommonText(TextType.CanNotDelete);
                 m_Log.Error(dataviolation);
             }
             catch (Exception ee)
             {
-                errorText = CommonText.GetCommonText(TextType.MsgText_9);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ee);
             }
 
+            return null;
+        }
+
+        /// <summary>
+        /// 按ID加载小键盘(含页和按键)
+        /// </summary>
+        public PskKeyboard LoadPskKeyboardByID(string id, ref string errorText)
+        {
+            try
+            {
+                return PskKeyboardService.Find(id);
+            }
+            catch (Exception ee)
+            {
+                errorText = CommonText.GetCommonText(TextType.MainError);
+                m_Log.Error(ee);
+            }
             return null;
         }
 
@@ -299,12 +317,12 @@ namespace Landavio.Store.Desktop.PskKeyboardModule
             catch (DataIntegrityViolationException dataviolation)
             {
                 // SQLite,MsSql DEL CONSTRAINT ERR
-                errorText = CommonText.GetCommonText(TextType.TipOperateForeign);
+                errorText = CommonText.GetCommonText(TextType.CanNotDelete);
                 m_Log.Error(dataviolation);
             }
             catch (Exception ee)
             {
-                errorText = CommonText.GetCommonText(TextType.MsgText_9);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ee);
             }
 
@@ -326,12 +344,12 @@ namespace Landavio.Store.Desktop.PskKeyboardModule
             catch (DataIntegrityViolationException dataviolation)
             {
                 // SQLite,MsSql DEL CONSTRAINT ERR
-                errorText = CommonText.GetCommonText(TextType.TipFaildOnDeleteByLink);
+                errorText = CommonText.GetCommonText(TextType.CanNotDelete);
                 m_Log.Error(dataviolation);
             }
             catch (Exception ee)
             {
-                errorText = CommonText.GetCommonText(TextType.MsgText_9);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ee);
             }
         }
@@ -362,12 +380,12 @@ namespace Landavio.Store.Desktop.PskKeyboardModule
             catch (DataIntegrityViolationException dataviolation)
             {
                 // SQLite,MsSql DEL CONSTRAINT ERR
-                errorText = CommonText.GetCommonText(TextType.TipOperateForeign);
+                errorText = CommonText.GetCommonText(TextType.CanNotDelete);
                 m_Log.Error(dataviolation);
             }
             catch (Exception ee)
             {
-                errorText = CommonText.GetCommonText(TextType.MsgText_9);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ee);
             }
             return pskPageNew;
@@ -401,12 +419,12 @@ namespace Landavio.Store.Desktop.PskKeyboardModule
             catch (DataIntegrityViolationException dataviolation)
             {
                 // SQLite,MsSql DEL CONSTRAINT ERR
-                errorText = CommonText.GetCommonText(TextType.TipOperateForeign);
+                errorText = CommonText.GetCommonText(TextType.CanNotDelete);
                 m_Log.Error(dataviolation);
             }
             catch (Exception ee)
             {
-                errorText = CommonText.GetCommonText(TextType.MsgText_9);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ee);
             }
         }
@@ -435,13 +453,13 @@ namespace Landavio.Store.Desktop.PskKeyboardModule
             catch (DataIntegrityViolationException dataviolation)
             {
                 // SQLite,MsSql DEL CONSTRAINT ERR
-                errorText = CommonText.GetCommonText(TextType.TipOperateForeign);
+                errorText = CommonText.GetCommonText(TextType.CanNotDelete);
                 m_Log.Error(dataviolation);
             }
             catch (Exception ee)
             {
                 m_Log.Error(ee);
-                errorText = CommonText.GetCommonText(TextType.MsgText_9);
+                errorText = CommonText.GetCommonText(TextType.MainError);
             }
 
             return null;
@@ -462,12 +480,12 @@ namespace Landavio.Store.Desktop.PskKeyboardModule
             catch (DataIntegrityViolationException dataviolation)
             {
                 // SQLite,MsSql DEL CONSTRAINT ERR
-                errorText = CommonText.GetCommonText(TextType.TipFaildOnDeleteByLink);
+                errorText = CommonText.GetCommonText(TextType.CanNotDelete);
                 m_Log.Error(dataviolation);
             }
             catch (Exception ee)
             {
-                errorText = CommonText.GetCommonText(TextType.MsgText_9);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ee);
             }
         }
@@ -493,7 +511,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule
             catch (Exception ee)
             {
                 m_Log.Error(ee);
-                errText = CommonText.GetCommonText(TextType.MsgText_9);
+                errText = CommonText.GetCommonText(TextType.MainError);
                 return null;
             }
         }
@@ -520,7 +538,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule
                 {
                     FieldName = "IsEnabled",
                     DataValue = (short)1,
-                    SearchMethod = FieldsSearchMode.Equals,
+                    SearchMethod = FieldsSearchMode.Equal,
                     FilterType = FieldsFilterInfo.AND,
                     FieldType = (byte)DataFieldType.Int16
                 });
@@ -530,7 +548,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.MsgText_9);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
             return null;
@@ -579,7 +597,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule
             catch (Exception ee)
             {
                 m_Log.Error(ee);
-                errText = CommonText.GetCommonText(TextType.MsgText_9);
+                errText = CommonText.GetCommonText(TextType.MainError);
             }
             return null;
         }
@@ -629,7 +647,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule
             catch (Exception ee)
             {
                 m_Log.Error(ee);
-                errText = CommonText.GetCommonText(TextType.MsgText_9);
+                errText = CommonText.GetCommonText(TextType.MainError);
             }
             return null;
         }
@@ -714,7 +732,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule
                 {
                     FieldName = "Keyboard.Id",
                     DataValue = keyboardId,
-                    SearchMethod = FieldsSearchMode.Equals,
+                    SearchMethod = FieldsSearchMode.Equal,
                     FilterType = FieldsFilterInfo.AND,
                     FieldType = (byte)DataFieldType.String
                 });
@@ -723,7 +741,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule
                     FieldName = "Menu.IsFuncKey",
                     FieldType = (byte)DataFieldType.Int16,
                     DataValue = (short)1,
-                    SearchMethod = FieldsSearchMode.Equals,
+                    SearchMethod = FieldsSearchMode.Equal,
                     FilterType = FieldsFilterInfo.AND
                 });
                 filter.FieldList.Add(new DataFieldDto()
@@ -731,7 +749,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule
                     FieldName = "ConfigValue",
                     FieldType = (byte)DataFieldType.String,
                     DataValue = "Yes",
-                    SearchMethod = FieldsSearchMode.Equals,
+                    SearchMethod = FieldsSearchMode.Equal,
                     FilterType = FieldsFilterInfo.AND,
                 });
 
@@ -852,12 +870,12 @@ namespace Landavio.Store.Desktop.PskKeyboardModule
             catch (DataIntegrityViolationException dataviolation)
             {
                 // SQLite,MsSql DEL CONSTRAINT ERR
-                errorText = CommonText.GetCommonText(TextType.TipOperateForeign);
+                errorText = CommonText.GetCommonText(TextType.CanNotDelete);
                 m_Log.Error(dataviolation);
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.MsgText_9);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
             return null;
@@ -883,12 +901,12 @@ namespace Landavio.Store.Desktop.PskKeyboardModule
             catch (DataIntegrityViolationException dataviolation)
             {
                 // SQLite,MsSql DEL CONSTRAINT ERR
-                errorText = CommonText.GetCommonText(TextType.TipFaildOnDeleteByLink);
+                errorText = CommonText.GetCommonText(TextType.CanNotDelete);
                 m_Log.Error(dataviolation);
             }
             catch (Exception ee)
             {
-                errorText = CommonText.GetCommonText(TextType.MsgText_9);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ee);
             }
         }
@@ -916,12 +934,12 @@ namespace Landavio.Store.Desktop.PskKeyboardModule
             catch (DataIntegrityViolationException dataviolation)
             {
                 // SQLite,MsSql DEL CONSTRAINT ERR
-                errorText = CommonText.GetCommonText(TextType.TipFaildOnDeleteByLink);
+                errorText = CommonText.GetCommonText(TextType.CanNotDelete);
                 m_Log.Error(dataviolation);
             }
             catch (Exception ee)
             {
-                errorText = CommonText.GetCommonText(TextType.MsgText_9);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ee);
             }
         }
@@ -976,12 +994,12 @@ namespace Landavio.Store.Desktop.PskKeyboardModule
             catch (DataIntegrityViolationException dataviolation)
             {
                 // SQLite,MsSql DEL CONSTRAINT ERR
-                errorText = CommonText.GetCommonText(TextType.TipOperateForeign);
+                errorText = CommonText.GetCommonText(TextType.CanNotDelete);
                 m_Log.Error(dataviolation);
             }
             catch (Exception ee)
             {
-                errorText = CommonText.GetCommonText(TextType.MsgText_9);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ee);
             }
             // On failure an empty string is returned, and errorText says why.
@@ -1004,12 +1022,12 @@ namespace Landavio.Store.Desktop.PskKeyboardModule
             catch (DataIntegrityViolationException dataviolation)
             {
                 // SQLite,MsSql DEL CONSTRAINT ERR
-                errorText = CommonText.GetCommonText(TextType.TipOperateForeign);
+                errorText = CommonText.GetCommonText(TextType.CanNotDelete);
                 m_Log.Error(dataviolation);
             }
             catch (Exception ee)
             {
-                errorText = CommonText.GetCommonText(TextType.MsgText_9);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ee);
             }
         }
@@ -1045,12 +1063,12 @@ namespace Landavio.Store.Desktop.PskKeyboardModule
             catch (DataIntegrityViolationException dataviolation)
             {
                 // SQLite,MsSql DEL CONSTRAINT ERR
-                errorText = CommonText.GetCommonText(TextType.TipOperateForeign);
+                errorText = CommonText.GetCommonText(TextType.CanNotDelete);
                 m_Log.Error(dataviolation);
             }
             catch (Exception ee)
             {
-                errorText = CommonText.GetCommonText(TextType.MsgText_9);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ee);
             }
         }
@@ -1070,12 +1088,12 @@ namespace Landavio.Store.Desktop.PskKeyboardModule
             catch (DataIntegrityViolationException dataviolation)
             {
                 // SQLite,MsSql DEL CONSTRAINT ERR
-                errorText = CommonText.GetCommonText(TextType.TipFaildOnDeleteByLink);
+                errorText = CommonText.GetCommonText(TextType.CanNotDelete);
                 m_Log.Error(dataviolation);
             }
             catch (Exception ee)
             {
-                errorText = CommonText.GetCommonText(TextType.MsgText_9);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ee);
             }
         }
@@ -1113,12 +1131,12 @@ namespace Landavio.Store.Desktop.PskKeyboardModule
             catch (DataIntegrityViolationException dataviolation)
             {
                 // SQLite,MsSql DEL CONSTRAINT ERR
-                errorText = CommonText.GetCommonText(TextType.TipFaildOnDeleteByLink);
+                errorText = CommonText.GetCommonText(TextType.CanNotDelete);
                 m_Log.Error(dataviolation);
             }
             catch (Exception ee)
             {
-                errorText = CommonText.GetCommonText(TextType.MsgText_9);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ee);
             }
         }
@@ -1149,7 +1167,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule
             }
             catch (Exception exx)
             {
-                errorText = CommonText.GetCommonText(Desktop.Common.TextType.MsgText_9);
+                errorText = CommonText.GetCommonText(Desktop.Common.TextType.MainError);
                 m_Log.Error(exx);
             }
         }
@@ -1175,7 +1193,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule
                                         {
                                             FieldName = "DataType",
                                             DataValue = moduleName,
-                                            SearchMethod = FieldsSearchMode.Equals ,
+                                            SearchMethod = FieldsSearchMode.Equal ,
                                             FilterType = FieldsFilterInfo.AND,
                                             FieldType = (byte)DataFieldType.String
                                         }
@@ -1212,7 +1230,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule
                                         {
                                             FieldName = "IsEnabled",
                                             DataValue = (short)1,
-                                            SearchMethod = FieldsSearchMode.Equals,
+                                            SearchMethod = FieldsSearchMode.Equal,
                                             FilterType = FieldsFilterInfo.AND,
                                             FieldType = (byte)DataFieldType.Int16
                                         }

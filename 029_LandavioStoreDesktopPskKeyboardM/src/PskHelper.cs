@@ -147,7 +147,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule
         /// </summary>
         /// <param name="image"></param>
         /// <returns></returns>
-        public static byte[] ImageToBytes(Image image, bool IsImageDisposed, bool isFreshBase)
+        public static byte[] ImageToBytes(Image image, bool IsImageDisposed, bool isFreshBase = false)
         {
             if (image == null)
             { return null; }
@@ -561,7 +561,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule
         public static List<PageTypeData> GetFbpPageTypeData()
         {
             List<string> values = Enum.GetNames(typeof(FbpPskPageTypeEnum)).ToList();
-            List<string> descs = EnumOperator.GetEnumDesc(FbpPskPageTypeEnum.PageSmall);
+            List<string> descs = EnumOperator.GetEnumDesc(FbpPskPageTypeEnum.Plu_BaseMode);
 
             List<PageTypeData> result = new List<PageTypeData>();
             for (int i = 0; i < values.Count; i++)
@@ -618,7 +618,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule
             if (kttype == "0027" || kttype == "0034")//正式183项目(防雨罩//(基本)预设)
             {
                 List<KeyValuePair<string, string>> LstPara = new List<KeyValuePair<string, string>>();
-                LstPara.Add(new KeyValuePair<string, string>(DataTypeEnum.Preset.ToString(), psk.Id));
+                LstPara.Add(new KeyValuePair<string, string>(DataTypeEnum.PRESETKEY.ToString(), psk.Id));
                 LstPara.Add(new KeyValuePair<string, string>(DataTypeEnum.Preset_Keys.ToString(), psk.Id));
                 c.OneKeySend(lets, LanguageTranslate.GetText("ui_common_send"), 1, isAutoMatch, LanguageTranslate.GetText("ui_common_send"), LstPara);
             }
@@ -626,7 +626,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule
                 || kttype == "0044")//有内容的FBP
             {
                 List<KeyValuePair<string, string>> LstPara = new List<KeyValuePair<string, string>>();
-                LstPara.Add(new KeyValuePair<string, string>(DataTypeEnum.Preset.ToString(), psk.Id));
+                LstPara.Add(new KeyValuePair<string, string>(DataTypeEnum.PRESETKEY.ToString(), psk.Id));
                 LstPara.Add(new KeyValuePair<string, string>(DataTypeEnum.FBP.ToString(), psk.Id));
                 LstPara.Add(new KeyValuePair<string, string>(DataTypeEnum.Preset_Keys.ToString(), psk.Id));
                 c.OneKeySend(lets, LanguageTranslate.GetText("ui_common_send"), 1, isAutoMatch, LanguageTranslate.GetText("ui_common_send"), LstPara);
@@ -640,7 +640,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule
             else
             {
                 //解决方案(Bug:如果这里先发送预设建和新鲜度两种数据，其中一种无权限,则就不能成功发送另外一种数据)
-                c.DoSend(lets, dataType, psk.Id, firstSend, CommonText.GetCommonText(TextType.IsSend), (short)EditStatus.ReadOnly, isAutoMatch, LanguageTranslate.GetText("ui_common_send"));
+                c.DoSend(lets, dataType, psk.Id, firstSend, CommonText.GetCommonText(TextType.Send), (short)EditStatus.ReadOnly, isAutoMatch, LanguageTranslate.GetText("ui_common_send"));
             }
         }
 
@@ -710,7 +710,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule
             else if (data.KeyboardType.Id == "0038" || data.KeyboardType.Id == "0041" || data.KeyboardType.Id == "0043"
                 || data.KeyboardType.Id == "0044" || data.KeyboardType.Id == "0040" || data.KeyboardType.Id == "0042")
             {
-                ctlNewFbp c = new ctlNewFbp();
+                ctlNewFbpPsk c = new ctlNewFbpPsk();
                 c.IsCanSend = IsCanSend;
                 XtraForm xtForm = CommonMethods.CreateForm(c, LanguageTranslate.GetText("ui_presetkey_edit_presetkey") + " - " + data.KeyboardName);
                 xtForm.Size = new Size(1000, 800);

@@ -33,7 +33,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule
         {
             InitializeComponent();
             #region
-            btnOK.Text = CommonText.GetCommonText(TextType.OK);
+            btnOK.Text = CommonText.GetCommonText(TextType.Ok);
             btnCancel.Text = CommonText.GetCommonText(TextType.Cancel);
             newMemoEdit1.Properties.MaxLength = 50;
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);

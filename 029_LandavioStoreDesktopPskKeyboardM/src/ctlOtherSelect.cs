@@ -53,13 +53,13 @@ namespace Landavio.Store.Desktop.PskKeyboardModule
             {
 
                 List<PskKeyTypeEnum> findType = new List<PskKeyTypeEnum>();
-                findType.Add( PskKeyTypeEnum.Fundition );
+                findType.Add( PskKeyTypeEnum.Function );
                 findType.Add( PskKeyTypeEnum.Vendor);
                 findType.Add(PskKeyTypeEnum.Quick);
                 findType.Add( PskKeyTypeEnum.Tare );
                 findType.Add(  PskKeyTypeEnum.Discount );
-                findType.Add(PskKeyTypeEnum.PayCateGory);
-                findType.Add(PskKeyTypeEnum.PLU_DEPARTMENT);
+                findType.Add(PskKeyTypeEnum.Payment);
+                findType.Add(PskKeyTypeEnum.Department);
                 findType.Add(PskKeyTypeEnum.SCALE_DEPARTMENTS);
                 FillFundition(MyModule.Instance.LoadAllKeyContent(findType,scaleType));
             }

@@ -53,8 +53,8 @@ namespace Landavio.Store.Desktop.PskKeyboardModule
             this.ceCategory.CheckedChanged += new EventHandler(this.ceCategory_CheckedChanged);
             this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
             this.btnOK.Click += new EventHandler(this.btnOK_Click);
-            this.btnOK.Text = CommonText.GetCommonText(TextType.确定);
-            this.btnCancel.Text = CommonText.GetCommonText(TextType.取消);
+            this.btnOK.Text = CommonText.GetCommonText(TextType.Ok);
+            this.btnCancel.Text = CommonText.GetCommonText(TextType.Cancel);
             this.ceDept.Properties.Caption = LanguageTranslate.GetText("ui_fields_plu_dept_no");
             this.ceGroup.Properties.Caption = LanguageTranslate.GetText("ui_fields_plu_group_no");
             this.ceCategory.Properties.Caption = LanguageTranslate.GetText("ui_fields_category_no");
@@ -218,7 +218,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule
 
         public void DataFieldsList()
         {
-            List<DataFields> globalArea = MyModule.Instance.LoadDataFieldsByModule(DataTypeEnum.Plu);
+            List<DataFields> globalArea = MyModule.Instance.LoadDataFieldsByModule(DataTypeEnum.PLU);
             if ((globalArea != null) && (globalArea.Count > 0))
             {
                 foreach (DataFields fields in globalArea)

@@ -14,7 +14,6 @@ using Landavio.Store.Desktop.CommonControl;
 using DevExpress.XtraTreeList.Nodes;
 using Landavio.Store.Domain.Business;
 using DevExpress.XtraReports.UI;
-using Landavio.Store.Common.Config;
 using DevExpress.XtraEditors;
 
 namespace Landavio.Store.Desktop.PskKeyboardModule
@@ -85,7 +84,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule
         /// </summary>
         private void Init()
         {
-            List<DataFields> lstDataFields = MyModule.Instance.LoadDataFieldsByModule(DataTypeEnum.Plu.ToString());
+            List<DataFields> lstDataFields = MyModule.Instance.LoadDataFieldsByModule(DataTypeEnum.PLU.ToString());
             if (lstDataFields != null && lstDataFields.Count > 0)
             {
                 foreach (DataFields data in lstDataFields)
@@ -437,7 +436,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule
             // Any non-empty message counts as a failure, and the dialog stays open.
             if (!string.IsNullOrEmpty(returnMsg))
             {
-                XtraMessageBox.Show(returnMsg, CommonText.GetCommonText(Common.TextType.TipCaption), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                XtraMessageBox.Show(returnMsg, CommonText.GetCommonText(Common.TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return false;
             }
             else
@@ -536,11 +535,11 @@ namespace Landavio.Store.Desktop.PskKeyboardModule
         private void SetLanguage()
         {
             this.treeListColumn2.Caption = CommonText.GetCommonText(TextType.Name);
-            this.treeListColumn3.Caption = CommonText.GetCommonText(TextType.No);
+            this.treeListColumn3.Caption = CommonText.GetCommonText(TextType.PluNo);
 
-            this.btnOK.Text = CommonText.GetCommonText(TextType.BtnOK);
-            this.btnCancel.Text = CommonText.GetCommonText(TextType.BtnCancel);
-            this.btnSearch.Text = CommonText.GetCommonText(TextType.BtnSearch);
+            this.btnOK.Text = CommonText.GetCommonText(TextType.Ok);
+            this.btnCancel.Text = CommonText.GetCommonText(TextType.Cancel);
+            this.btnSearch.Text = CommonText.GetCommonText(TextType.Search);
 
             this.xtraTabPage1.Text = LanguageTranslate.GetText("ui_presetkey_plu");
             this.xtraTabPage2.Text = LanguageTranslate.GetText("ui_presetkey_others");
@@ -551,7 +550,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule
             this.lblPluList.Text = LanguageTranslate.GetText("ui_presetkey_plu_list");
             this.lblPluNo.Text = LanguageTranslate.GetText("ui_fields_plu_no");
             this.lblPluName.Text = LanguageTranslate.GetText("ui_fields_plu_name_text_a");
-            this.checkEdit1.Text = CommonText.GetCommonText(TextType.All);
+            this.checkEdit1.Text = CommonText.GetCommonText(TextType.SelectAll);
 
             this.btnSend.Text = CommonText.GetCommonText(TextType.Send);
         }
@@ -652,7 +651,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule
             this.m_lstpludatas = MyModule.Instance.LoadPluDatasByCondition(0, 999999, m_lstDataFieldsDto, newTreeList1.SortColumnFieldName, newTreeList1.IsDescending, false, null, out this.m_totCount, out returnMsg);
             if (!string.IsNullOrEmpty(returnMsg))
             {
-                XtraMessageBox.Show(returnMsg, CommonText.GetCommonText(Common.TextType.TipCaption), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                XtraMessageBox.Show(returnMsg, CommonText.GetCommonText(Common.TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
         }

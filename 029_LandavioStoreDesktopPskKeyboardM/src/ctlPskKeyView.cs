@@ -27,7 +27,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule
 
         public override Landavio.Store.Common.DataTypeEnum GetModuleType()
         {
-            return Landavio.Store.Common.DataTypeEnum.PskKeyboard;
+            return Landavio.Store.Common.DataTypeEnum.PRESETKEY;
         }
 
         public override object GetObjectType()

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Landavio.Store.Domain.Entity;
-using Landavio.Store.Foundation.Common;
 using Landavio.Store.Common;
 using Landavio.Store.Domain.Business;
 

@@ -693,7 +693,7 @@ namespace Landavio.Store.Desktop.TransactionReportModule
             catch (Exception err)
             {
                 m_Log.Error(err);
-                errText = CommonText.GetCommonText(TextType.M_MESSAGE_INFO_UNKNOWN_ERROR);
+                errText = CommonText.GetCommonText(TextType.MainError);
             }
             return null;
         }
@@ -778,7 +778,7 @@ namespace Landavio.Store.Desktop.TransactionReportModule
             catch (Exception err)
             {
                 m_Log.Error(err);
-                errText = CommonText.GetCommonText(TextType.M_MESSAGE_INFO_UNKNOWN_ERROR);
+                errText = CommonText.GetCommonText(TextType.MainError);
             }
             return null;
         }
@@ -857,7 +857,7 @@ namespace Landavio.Store.Desktop.TransactionReportModule
             catch (Exception err)
             {
                 m_Log.Error(err);
-                errText = CommonText.GetCommonText(TextType.M_MESSAGE_INFO_UNKNOWN_ERROR);
+                errText = CommonText.GetCommonText(TextType.MainError);
             }
             return null;
         }
@@ -937,7 +937,7 @@ namespace Landavio.Store.Desktop.TransactionReportModule
             catch (Exception err)
             {
                 m_Log.Error(err);
-                errText = CommonText.GetCommonText(TextType.M_MESSAGE_INFO_UNKNOWN_ERROR);
+                errText = CommonText.GetCommonText(TextType.MainError);
             }
             return null;
         }
@@ -1051,7 +1051,7 @@ namespace Landavio.Store.Desktop.TransactionReportModule
             catch (Exception ex)
             {
                 m_Log.Error(ex);              
-                errorText = CommonText.GetCommonText(TextType.M_MESSAGE_INFO_UNKNOWN_ERROR);
+                errorText = CommonText.GetCommonText(TextType.MainError);
             }
         }
 
@@ -1103,7 +1103,7 @@ namespace Landavio.Store.Desktop.TransactionReportModule
             }
             catch (Exception err)
             {
-                errorText = CommonText.GetCommonText(TextType.M_MESSAGE_INFO_UNKNOWN_ERROR);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(err);
                 return null;
             }

@@ -115,15 +115,15 @@ namespace Landavio.Store.Desktop.TransactionReportModule
         /// </summary>
         public static string GetReportContextName(SalesReportTrendlineContentEnum context)
         {
-            if (context == SalesReportTrendlineContentEnum.SalesWorkload)
+            if (context == SalesReportTrendlineContentEnum.SalesTotal)
             {
                 return LanguageTranslate.GetText("ui_report_sales_total_report");
             }
-            if (context == SalesReportTrendlineContentEnum.VoidWorkload)
+            if (context == SalesReportTrendlineContentEnum.RefundTotal)
             {
                 return LanguageTranslate.GetText("ui_report_refund_total_report");
             }
-            if (context == SalesReportTrendlineContentEnum.TransactionWorkload)
+            if (context == SalesReportTrendlineContentEnum.TranscationAmount)
             {
                 return LanguageTranslate.GetText("ui_report_transaction_amount_report");
             }
@@ -132,15 +132,15 @@ namespace Landavio.Store.Desktop.TransactionReportModule
 
         public static string GetReportContextNameVendor(VendorReportTrendlineContentEnum context)
         {
-            if (context == VendorReportTrendlineContentEnum.VendorSalesWorkload)
+            if (context == VendorReportTrendlineContentEnum.SalesTotal)
             {
                 return LanguageTranslate.GetText("ui_report_vendor_config_sales_workload");
             }
-            if (context == VendorReportTrendlineContentEnum.VendorVoidWorkload)
+            if (context == VendorReportTrendlineContentEnum.VoidTotal)
             {
                 return LanguageTranslate.GetText("ui_report_vendor_config_void_workload");
             }
-            if (context == VendorReportTrendlineContentEnum.VendorTransactionWorkload)
+            if (context == VendorReportTrendlineContentEnum.TranscationAmount)
             {
                 return LanguageTranslate.GetText("ui_report_vendor_config_transaction_workload");
             }
@@ -149,51 +149,51 @@ namespace Landavio.Store.Desktop.TransactionReportModule
 
         public static string GetReportContextNamePlu(PluReportTrendlineContentEnum context)
         {
-            if (context == PluReportTrendlineContentEnum.SalesWorkload)
+            if (context == PluReportTrendlineContentEnum.SalesTotal)
             {
                 return LanguageTranslate.GetText("ui_report_plu_sales_workload");
             }
-            if (context == PluReportTrendlineContentEnum.SalesWeightWorkload)
+            if (context == PluReportTrendlineContentEnum.SalesWeightAmount)
             {
                 return LanguageTranslate.GetText("ui_report_plu_sales_weight_workload");
             }
-            if (context == PluReportTrendlineContentEnum.SalesQuantityWorkload)
+            if (context == PluReportTrendlineContentEnum.SalesQuantityAmount)
             {
                 return LanguageTranslate.GetText("ui_report_plu_sales_quantity_workload");
             }
-            if (context == PluReportTrendlineContentEnum.RefundWorkload)
+            if (context == PluReportTrendlineContentEnum.RefundTotal)
             {
                 return LanguageTranslate.GetText("ui_report_plu_refund_workload");
             }
-            if (context == PluReportTrendlineContentEnum.RefundWeightWorkload)
+            if (context == PluReportTrendlineContentEnum.RefundWeightAmount)
             {
                 return LanguageTranslate.GetText("ui_report_plu_refund_weight_workload");
             }
-            if (context == PluReportTrendlineContentEnum.RefundQuantityWorkload)
+            if (context == PluReportTrendlineContentEnum.RefundQuantityAmount)
             {
                 return LanguageTranslate.GetText("ui_report_plu_refund_quantity_workload");
             }
-            if (context == PluReportTrendlineContentEnum.VoidWorkload)
+            if (context == PluReportTrendlineContentEnum.VoidTotal)
             {
                 return LanguageTranslate.GetText("ui_report_plu_void_workload");
             }
-            if (context == PluReportTrendlineContentEnum.VoidWeightWorkload)
+            if (context == PluReportTrendlineContentEnum.VoidWeightAmount)
             {
                 return LanguageTranslate.GetText("ui_report_plu_void_weight_workload");
             }
-            if (context == PluReportTrendlineContentEnum.VoidQuantityWorkload)
+            if (context == PluReportTrendlineContentEnum.VoidQuantityAmount)
             {
                 return LanguageTranslate.GetText("ui_report_plu_void_quantity_workload");
             }
-            if (context == PluReportTrendlineContentEnum.WriteOffWorkload)
+            if (context == PluReportTrendlineContentEnum.WriteOffTotal)
             {
                 return LanguageTranslate.GetText("ui_report_plu_write_off_workload");
             }
-            if (context == PluReportTrendlineContentEnum.WriteOffWeightWorkload)
+            if (context == PluReportTrendlineContentEnum.WriteOffWeightAmount)
             {
                 return LanguageTranslate.GetText("ui_report_plu_write_off_weight_workload");
             }
-            if (context == PluReportTrendlineContentEnum.WriteOffQuantityWorkload)
+            if (context == PluReportTrendlineContentEnum.WriteOffQuantityAmount)
             {
                 return LanguageTranslate.GetText("ui_report_plu_write_off_quantity_workload");
             }
@@ -206,15 +206,15 @@ namespace Landavio.Store.Desktop.TransactionReportModule
         /// </summary>
         public static string GetReportContextNameVendorLine(VendorReportTrendlineContentEnum context)
         {
-            if (context == VendorReportTrendlineContentEnum.VendorSalesWorkload)
+            if (context == VendorReportTrendlineContentEnum.SalesTotal)
             {
                 return LanguageTranslate.GetText("ui_report_vendor_sales_tendency");
             }
-            if (context == VendorReportTrendlineContentEnum.VendorVoidWorkload)
+            if (context == VendorReportTrendlineContentEnum.VoidTotal)
             {
                 return LanguageTranslate.GetText("ui_report_vendor_void_tendency");
             }
-            if (context == VendorReportTrendlineContentEnum.VendorTransactionWorkload)
+            if (context == VendorReportTrendlineContentEnum.TranscationAmount)
             {
                 return LanguageTranslate.GetText("ui_report_vendor_transaction_tendency");
             }
@@ -223,51 +223,51 @@ namespace Landavio.Store.Desktop.TransactionReportModule
 
         public static string GetReportContextNamePluLine(PluReportTrendlineContentEnum context)
         {
-            if (context == PluReportTrendlineContentEnum.SalesWorkload)
+            if (context == PluReportTrendlineContentEnum.SalesTotal)
             {
                 return LanguageTranslate.GetText("ui_report_plu_sales_tendency");
             }
-            if (context == PluReportTrendlineContentEnum.SalesWeightWorkload)
+            if (context == PluReportTrendlineContentEnum.SalesWeightAmount)
             {
                 return LanguageTranslate.GetText("ui_report_plu_sales_weight_tendency");
             }
-            if (context == PluReportTrendlineContentEnum.SalesQuantityWorkload)
+            if (context == PluReportTrendlineContentEnum.SalesQuantityAmount)
             {
                 return LanguageTranslate.GetText("ui_report_plu_sales_quantity_tendency");
             }
-            if (context == PluReportTrendlineContentEnum.RefundWorkload)
+            if (context == PluReportTrendlineContentEnum.RefundTotal)
             {
                 return LanguageTranslate.GetText("ui_report_plu_refund_tendency");
             }
-            if (context == PluReportTrendlineContentEnum.RefundWeightWorkload)
+            if (context == PluReportTrendlineContentEnum.RefundWeightAmount)
             {
                 return LanguageTranslate.GetText("ui_report_plu_refund_weight_tendency");
             }
-            if (context == PluReportTrendlineContentEnum.RefundQuantityWorkload)
+            if (context == PluReportTrendlineContentEnum.RefundQuantityAmount)
             {
                 return LanguageTranslate.GetText("ui_report_plu_refund_quantity_tendency");
             }
-            if (context == PluReportTrendlineContentEnum.VoidWorkload)
+            if (context == PluReportTrendlineContentEnum.VoidTotal)
             {
                 return LanguageTranslate.GetText("ui_report_plu_void_tendency");
             }
-            if (context == PluReportTrendlineContentEnum.VoidWeightWorkload)
+            if (context == PluReportTrendlineContentEnum.VoidWeightAmount)
             {
                 return LanguageTranslate.GetText("ui_report_plu_void_weight_tendency");
             }
-            if (context == PluReportTrendlineContentEnum.VoidQuantityWorkload)
+            if (context == PluReportTrendlineContentEnum.VoidQuantityAmount)
             {
                 return LanguageTranslate.GetText("ui_report_plu_void_quantity_tendency");
             }
-            if (context == PluReportTrendlineContentEnum.WriteOffWorkload)
+            if (context == PluReportTrendlineContentEnum.WriteOffTotal)
             {
                 return LanguageTranslate.GetText("ui_report_plu_write_off_tendency");
             }
-            if (context == PluReportTrendlineContentEnum.WriteOffWeightWorkload)
+            if (context == PluReportTrendlineContentEnum.WriteOffWeightAmount)
             {
                 return LanguageTranslate.GetText("ui_report_plu_write_off_weight_tendency");
             }
-            if (context == PluReportTrendlineContentEnum.WriteOffQuantityWorkload)
+            if (context == PluReportTrendlineContentEnum.WriteOffQuantityAmount)
             {
                 return LanguageTranslate.GetText("ui_report_plu_write_off_quantity_tendency");
             }
@@ -295,7 +295,7 @@ namespace Landavio.Store.Desktop.TransactionReportModule
         /// </summary>
         public static decimal? GetDtoValue(SalesReportTrendlineContentEnum type, TrendlineReportDto dto)
         {
-            if (type == SalesReportTrendlineContentEnum.VoidWorkload)
+            if (type == SalesReportTrendlineContentEnum.RefundTotal)
             {
                 return -dto.DataValue;
             }
@@ -320,7 +320,7 @@ namespace Landavio.Store.Desktop.TransactionReportModule
         /// </summary>
         public static decimal? GetDtoValuePlu(PluReportTrendlineContentEnum type, TrendlineReportDto dto)
         {
-            if (type == PluReportTrendlineContentEnum.RefundWorkload)
+            if (type == PluReportTrendlineContentEnum.RefundTotal)
             {
                 return -dto.DataValue;
             }

@@ -15,7 +15,7 @@ namespace Landavio.Store.Desktop.TransactionReportModule
     {
         public override Landavio.Store.Common.DataTypeEnum GetModuleType()
         {
-            return DataTypeEnum.Report;
+            return DataTypeEnum.ABNORMAL_REPORT;
         }
 
         public override string GetMoudleUrl()

@@ -21,7 +21,7 @@ namespace Landavio.Store.Desktop.TransactionReportModule
     {
         public override DataTypeEnum GetModuleType()
         {
-            return DataTypeEnum.TransactionCashSettleLogModule;
+            return DataTypeEnum.CASH_REPORT;
         }
 
         public override string GetMoudleUrl()

@@ -53,7 +53,7 @@ namespace Landavio.Store.Desktop.TransactionReportModule
 
         public virtual Landavio.Store.Common.DataTypeEnum GetModuleType()
         {
-            return Landavio.Store.Common.DataTypeEnum.TransactionMismatchLog;
+            return Landavio.Store.Common.DataTypeEnum.MISMATCH_REPORT;
         }
 
         public string GetMoudleUrl()
@@ -474,11 +474,11 @@ namespace Landavio.Store.Desktop.TransactionReportModule
                 return;
             }
 
-            if (bbi.Name == MenuFunctionEnum.Filter.ToString())
+            if (bbi.Name == MenuFunctionEnum.FieldFilter.ToString())
             {
                 this.SetFilter();
             }
-            else if (bbi.Name == MenuFunctionEnum.Export.ToString())
+            else if (bbi.Name == MenuFunctionEnum.ExportToExcel.ToString())
             {
                 btnExport_Click(null, null);
             }
@@ -558,7 +558,7 @@ namespace Landavio.Store.Desktop.TransactionReportModule
                         return;
                     }
                     MyModule.m_Log.Error(ex);
-                    DevExpress.XtraEditors.XtraMessageBox.Show(LanguageTranslate.GetText("message_error_export_open_file_error"), CommonText.GetCommonText(TextType.TipTitle), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    DevExpress.XtraEditors.XtraMessageBox.Show(LanguageTranslate.GetText("message_error_export_open_file_error"), CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 #endregion
             }
@@ -657,7 +657,7 @@ namespace Landavio.Store.Desktop.TransactionReportModule
                 }
                 if (!string.IsNullOrEmpty(errText))
                 {
-                    DevExpress.XtraEditors.XtraMessageBox.Show(errText, CommonText.GetCommonText(TextType.TipTitle), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    DevExpress.XtraEditors.XtraMessageBox.Show(errText, CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
 
@@ -702,7 +702,7 @@ namespace Landavio.Store.Desktop.TransactionReportModule
                         lstDatas = GetPagedDatas(b, endIndex, true, out tot1, out errText);
                         if (!string.IsNullOrEmpty(errText))
                         {
-                            DevExpress.XtraEditors.XtraMessageBox.Show(errText, CommonText.GetCommonText(TextType.TipTitle), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                            DevExpress.XtraEditors.XtraMessageBox.Show(errText, CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             return;
                         }
                         if (!IsCanGoOn(lstDatas))
@@ -743,7 +743,7 @@ namespace Landavio.Store.Desktop.TransactionReportModule
                 e.Result = GetData(out errText);
                 if (!string.IsNullOrEmpty(errText))
                 {
-                    DevExpress.XtraEditors.XtraMessageBox.Show(errText, CommonText.GetCommonText(TextType.TipTitle), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    DevExpress.XtraEditors.XtraMessageBox.Show(errText, CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
         }

@@ -509,9 +509,9 @@ namespace Landavio.Store.Desktop.TransactionReportModule
             this.checkEdit1.Text = LanguageTranslate.GetText("ui_report_plu_config_workload_chart");
             this.checkEdit3.Text = LanguageTranslate.GetText("ui_report_plu_config_tendency");
             this.checkEdit7.Text = LanguageTranslate.GetText("ui_report_sales_config_count_type");
-            btnOK.Text = CommonText.GetCommonText(TextType.UI_Common_OK_ButtonText);
-            btnCancel.Text = CommonText.GetCommonText(TextType.UI_Common_Cancel_ButtonText);
-            checkBox1.Text = CommonText.GetCommonText(TextType.UI_Common_SelectAll_ButtonText);
+            btnOK.Text = CommonText.GetCommonText(TextType.Ok);
+            btnCancel.Text = CommonText.GetCommonText(TextType.Cancel);
+            checkBox1.Text = CommonText.GetCommonText(TextType.SelectAll);
         }
     }
 }

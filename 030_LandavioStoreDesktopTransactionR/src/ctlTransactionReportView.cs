@@ -25,7 +25,7 @@ namespace Landavio.Store.Desktop.TransactionReportModule
         /// <returns>模块类型</returns>
         public override DataTypeEnum GetModuleType()
         {
-            return DataTypeEnum.TransactionLog;
+            return DataTypeEnum.TRANSACTION_LOG;
         }
         public override string GetMoudleUrl()
         {

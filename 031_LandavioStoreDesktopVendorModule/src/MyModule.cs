@@ -106,13 +106,13 @@ namespace Landavio.Store.Desktop.VendorModule
             }
             catch (DataIntegrityViolationException dive)
             {
-                errorText = CommonText.GetCommonText(TextType.UcViolated);
+                errorText = CommonText.GetCommonText(TextType.DataIntegrityViolation);
                 m_Log.Error(dive);
                 return null;
             }
             catch (Exception e)
             {
-                errorText = CommonText.GetCommonText(TextType.SaveError);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(e);
                 return null;
             }
@@ -138,14 +138,14 @@ namespace Landavio.Store.Desktop.VendorModule
             }
             catch (DataIntegrityViolationException dive)
             {
-                errorText = CommonText.GetCommonText(TextType.UcViolated);
+                errorText = CommonText.GetCommonText(TextType.DataIntegrityViolation);
                 m_Log.Error(dive);
                 return null;
             }
             catch (Exception e)
             {
                 m_Log.Error(e);
-                errorText = CommonText.GetCommonText(TextType.SaveError);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 return null;
             }
         }
@@ -163,12 +163,12 @@ namespace Landavio.Store.Desktop.VendorModule
             }
             catch (DataIntegrityViolationException dive)
             {
-                errorText = CommonText.GetCommonText(TextType.UcReferenced);
+                errorText = CommonText.GetCommonText(TextType.CanNotDelete);
                 m_Log.Error(dive);
             }
             catch (Exception e)
             {
-                errorText = CommonText.GetCommonText(TextType.SaveError);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(e);
             }
         }
@@ -185,7 +185,7 @@ namespace Landavio.Store.Desktop.VendorModule
             }
             catch (Exception e)
             {
-                errorText = CommonText.GetCommonText(TextType.SaveError);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(e);
             }
         }
@@ -219,7 +219,7 @@ namespace Landavio.Store.Desktop.VendorModule
             catch (Exception e)
             {
                 m_Log.Error(e);
-                errText = CommonText.GetCommonText(TextType.SaveError);
+                errText = CommonText.GetCommonText(TextType.MainError);
                 return null;
             }
         }

@@ -4,7 +4,6 @@ using System.Text;
 using Landavio.Store.Desktop.CommonControl;
 using Landavio.Store.Domain.Entity;
 using DevExpress.XtraTreeList.Nodes;
-using Landavio.Store.Desktop.Function;
 using Landavio.Store.Domain.Business;
 using Landavio.Store.Common;
 
@@ -17,7 +16,7 @@ namespace Landavio.Store.Desktop.VendorModule
 
         public override Landavio.Store.Common.DataTypeEnum GetModuleType()
         {
-            return Common.DataTypeEnum.Vendor;
+            return DataTypeEnum.VENDOR;
         }
 
         public override object GetObjectType()

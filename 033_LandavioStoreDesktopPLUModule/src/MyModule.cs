@@ -322,7 +322,7 @@ namespace Landavio.Store.Desktop.PLUModule
             }
             catch (DataIntegrityViolationException ex)
             {
-                errorText = CommonText.GetCommonText(TextType.message_error_database_operator);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
             catch (Exception ex)
@@ -358,7 +358,7 @@ namespace Landavio.Store.Desktop.PLUModule
             }
             catch (DataIntegrityViolationException ex)
             {
-                errorText = CommonText.GetCommonText(TextType.message_error_database_operator);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
             catch (Exception ex)

@@ -441,7 +441,7 @@ namespace Landavio.Store.Desktop.PLUModule
                 }
                 else
                 {
-                    XtraMessageBox.Show(errText, CommonText.GetCommonText(TextType.Hint), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    XtraMessageBox.Show(errText, CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
 
                 m_frmMultiEditProgress.Close();
@@ -566,7 +566,7 @@ namespace Landavio.Store.Desktop.PLUModule
             {
                 if (!string.IsNullOrEmpty(errText))
                 {
-                    XtraMessageBox.Show(errText, CommonText.GetCommonText(TextType.Hint), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    XtraMessageBox.Show(errText, CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
 
                 m_frmMultiEditProgress.Close();

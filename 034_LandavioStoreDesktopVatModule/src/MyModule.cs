@@ -125,12 +125,12 @@ namespace Landavio.Store.Desktop.VatModule
             }
             catch (Spring.Dao.DataIntegrityViolationException ex)
             {
-                errorText = CommonText.GetCommonText(TextType.sentence_saveerror);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.message_datailnotexists);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
             // Every failure returns null with errorText set; callers check the text, not the
@@ -155,13 +155,13 @@ namespace Landavio.Store.Desktop.VatModule
             }
             catch (Spring.Dao.DataIntegrityViolationException ex)
             {
-                errorText = CommonText.GetCommonText(TextType.sentence_saveerror);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
             catch (Exception ex)
             {
                 m_Log.Error(ex);
-                errorText = CommonText.GetCommonText(TextType.message_datailnotexists);
+                errorText = CommonText.GetCommonText(TextType.MainError);
             }
             return null;
         }
@@ -178,12 +178,12 @@ namespace Landavio.Store.Desktop.VatModule
             }
             catch (Spring.Dao.DataIntegrityViolationException ex)
             {
-                errorText = CommonText.GetCommonText(TextType.sentence_deleteerror);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.message_datailnotexists);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
 
@@ -199,7 +199,7 @@ namespace Landavio.Store.Desktop.VatModule
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.message_datailnotexists);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
         }
@@ -231,7 +231,7 @@ namespace Landavio.Store.Desktop.VatModule
             catch (Exception ex)
             {
                 m_Log.Error(ex);
-                errText = CommonText.GetCommonText(TextType.message_datailnotexists);
+                errText = CommonText.GetCommonText(TextType.MainError);
                 // On failure null is returned along with the error text.
                 return null;
             }

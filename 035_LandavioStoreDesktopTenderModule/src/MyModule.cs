@@ -117,12 +117,12 @@ namespace Landavio.Store.Desktop.TenderModule
             }
             catch (DataIntegrityViolationException ex)
             {
-                errorText = Desktop.Common.CommonText.GetCommonText(TextType.DataOppositeError);
+                errorText = Desktop.Common.CommonText.GetCommonText(TextType.DataIntegrityViolation);
                 m_Log.Error(ex);
             }
             catch (Exception ex)
             {
-                errorText = Desktop.Common.CommonText.GetCommonText(TextType.OperaFail);
+                errorText = Desktop.Common.CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
 
@@ -146,13 +146,13 @@ namespace Landavio.Store.Desktop.TenderModule
             }
             catch (DataIntegrityViolationException ex)
             {
-                errorText = Desktop.Common.CommonText.GetCommonText(TextType.DataOppositeError);
+                errorText = Desktop.Common.CommonText.GetCommonText(TextType.DataIntegrityViolation);
                 m_Log.Error(ex);
             }
             catch (Exception ex)
             {
                 m_Log.Error(ex);
-                errorText = Desktop.Common.CommonText.GetCommonText(TextType.OperaFail);
+                errorText = Desktop.Common.CommonText.GetCommonText(TextType.MainError);
             }
 
             return null;
@@ -174,13 +174,13 @@ namespace Landavio.Store.Desktop.TenderModule
             }
             catch (DataIntegrityViolationException ex)
             {
-                errorText = Desktop.Common.CommonText.GetCommonText(TextType.DataReferenceError);
+                errorText = Desktop.Common.CommonText.GetCommonText(TextType.CanNotDelete);
                 m_Log.Error(ex);
 
             }
             catch (Exception ex)
             {
-                errorText = Desktop.Common.CommonText.GetCommonText(TextType.OperaFail);
+                errorText = Desktop.Common.CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
 
@@ -212,7 +212,7 @@ namespace Landavio.Store.Desktop.TenderModule
             catch (Exception ex)
             {
                 m_Log.Error(ex);
-                errText = Desktop.Common.CommonText.GetCommonText(TextType.OperaFail);
+                errText = Desktop.Common.CommonText.GetCommonText(TextType.MainError);
             }
 
             return null;
@@ -228,7 +228,7 @@ namespace Landavio.Store.Desktop.TenderModule
             }
             catch (Exception ex)
             {
-                errorText = Desktop.Common.CommonText.GetCommonText(TextType.OperaFail);
+                errorText = Desktop.Common.CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
 

@@ -26,7 +26,7 @@ namespace Landavio.Store.Desktop.TenderModule
 
         public override DataTypeEnum GetModuleType()
         {
-            return DataTypeEnum.Tender;
+            return DataTypeEnum.TENDER;
         }
 
         public override Object GetObjectType()

@@ -107,12 +107,12 @@ namespace Landavio.Store.Desktop.DiscountModule
             }
             catch (Spring.Dao.DataIntegrityViolationException ex)
             {
-                errorText = CommonText.GetCommonText(TextType.DataSaveErr);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.MessageSystemError);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
             return null;
@@ -135,13 +135,13 @@ namespace Landavio.Store.Desktop.DiscountModule
             }
             catch (Spring.Dao.DataIntegrityViolationException ex)
             {
-                errorText = CommonText.GetCommonText(TextType.DataSaveErr);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
             catch (Exception ex)
             {
                 m_Log.Error(ex);
-                errorText = CommonText.GetCommonText(TextType.MessageSystemError);
+                errorText = CommonText.GetCommonText(TextType.MainError);
             }
             return null;
         }
@@ -159,12 +159,12 @@ namespace Landavio.Store.Desktop.DiscountModule
             }
             catch (Spring.Dao.DataIntegrityViolationException ex)
             {
-                errorText = CommonText.GetCommonText(TextType.DataHasChildErr);
+                errorText = CommonText.GetCommonText(TextType.CanNotDelete);
                 m_Log.Error(ex);
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.MessageSystemError);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
         }
@@ -188,7 +188,7 @@ namespace Landavio.Store.Desktop.DiscountModule
             catch (Exception ex)
             {
                 m_Log.Error(ex);
-                errText = CommonText.GetCommonText(TextType.MessageSystemError);
+                errText = CommonText.GetCommonText(TextType.MainError);
                 return null;
             }
         }
@@ -201,7 +201,7 @@ namespace Landavio.Store.Desktop.DiscountModule
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.MessageSystemError);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
         }

@@ -112,11 +112,11 @@ namespace Landavio.Store.Desktop.UserModule {
                 m_Log.Error(exp);
             }
             catch (DataIntegrityViolationException exp) {
-                errorText = CommonText.GetCommonText(TextType.MessageErrorChildData);
+                errorText = CommonText.GetCommonText(TextType.CanNotDelete);
                 m_Log.Error(exp);
             }
             catch (Exception exp) {
-                errorText = CommonText.GetCommonText(TextType.MessageSQLFaild);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(exp);
             }
             return null;
@@ -137,11 +137,11 @@ namespace Landavio.Store.Desktop.UserModule {
                 m_Log.Error(exp);
             }
             catch (DataIntegrityViolationException exp) {
-                errorText = CommonText.GetCommonText(TextType.MessageErrorParentData);
+                errorText = CommonText.GetCommonText(TextType.DataIntegrityViolation);
                 m_Log.Error(exp);
             }
             catch (Exception exp) {
-                errorText = CommonText.GetCommonText(TextType.MessageSQLFaild);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(exp);
             }
         }
@@ -177,12 +177,12 @@ namespace Landavio.Store.Desktop.UserModule {
                 m_Log.Error(exp);
             }
             catch (DataIntegrityViolationException exp) {
-                errorText = CommonText.GetCommonText(TextType.MessageErrorChildData);
+                errorText = CommonText.GetCommonText(TextType.CanNotDelete);
                 m_Log.Error(exp);
             }
             catch (Exception exp) {
                 m_Log.Error(exp);
-                errorText = CommonText.GetCommonText(TextType.MessageSQLFaild);
+                errorText = CommonText.GetCommonText(TextType.MainError);
             }
             return null;
         }
@@ -202,11 +202,11 @@ namespace Landavio.Store.Desktop.UserModule {
                 m_Log.Error(exp);
             }
             catch (DataIntegrityViolationException exp) {
-                errorText = CommonText.GetCommonText(TextType.MessageErrorParentData);
+                errorText = CommonText.GetCommonText(TextType.DataIntegrityViolation);
                 m_Log.Error(exp);
             }
             catch (Exception exp) {
-                errorText = CommonText.GetCommonText(TextType.MessageSQLFaild);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(exp);
             }
         }
@@ -222,7 +222,7 @@ namespace Landavio.Store.Desktop.UserModule {
                 UserService.DeleteByFolder(folderNo);
             }
             catch (Exception exp) {
-                errorText = CommonText.GetCommonText(TextType.MessageSQLFaild);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(exp);
             }
         }
@@ -255,7 +255,7 @@ namespace Landavio.Store.Desktop.UserModule {
             catch (Exception exp) {
                 //Log
                 m_Log.Error(exp);
-                errText = CommonText.GetCommonText(TextType.MessageSQLFaild);
+                errText = CommonText.GetCommonText(TextType.MainError);
                 return null;
             }
         }
@@ -270,7 +270,7 @@ namespace Landavio.Store.Desktop.UserModule {
             }
             User iUser= LoadUserById(CurrentUser.Id);
             if (iUser == null) {
-                XtraMessageBox.Show(LanguageTranslate.GetText("message_error_user_not_exist"), CommonText.GetCommonText(TextType.MessageErrorTitle),MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                XtraMessageBox.Show(LanguageTranslate.GetText("message_error_user_not_exist"), CommonText.GetCommonText(TextType.Error),MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
             ctlNewUser userContorl=new ctlNewUser();

@@ -29,8 +29,8 @@ namespace Landavio.Store.Desktop.UserModule
             lblOldPassword.Text = LanguageTranslate.GetText("ui_user_current_password");
             lblNewPassword.Text = LanguageTranslate.GetText("ui_user_new_password");
             lblConfirePassword.Text = LanguageTranslate.GetText("ui_fields_user_password_confirm");
-            btnOK.Text = CommonText.GetCommonText(TextType.btn_Ok);
-            btnCancel.Text = CommonText.GetCommonText(TextType.btn_Cancel);
+            btnOK.Text = CommonText.GetCommonText(TextType.Ok);
+            btnCancel.Text = CommonText.GetCommonText(TextType.Cancel);
         }
         private void InitEvent()
         {
@@ -68,11 +68,11 @@ namespace Landavio.Store.Desktop.UserModule
 
             if (!string.IsNullOrEmpty(result))
             {
-                DevExpress.XtraEditors.XtraMessageBox.Show(result, CommonText.GetCommonText(TextType.msg_Alter), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                DevExpress.XtraEditors.XtraMessageBox.Show(result, CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             else
             {
-                DevExpress.XtraEditors.XtraMessageBox.Show(LanguageTranslate.GetText("message_info_user_re_login"), CommonText.GetCommonText(TextType.msg_Alter), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                DevExpress.XtraEditors.XtraMessageBox.Show(LanguageTranslate.GetText("message_info_user_re_login"), CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 System.Diagnostics.Process.GetCurrentProcess().Kill();
             }
         }

@@ -47,7 +47,7 @@ namespace Landavio.Store.Desktop.UserModule
         }
 
         void ResetPwdControl_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
-            DialogResult result=XtraMessageBox.Show(LanguageTranslate.GetText("message_confirm_user_reset"),CommonText.GetCommonText(TextType.Reset),MessageBoxButtons.YesNo,MessageBoxIcon.Question);
+            DialogResult result=XtraMessageBox.Show(LanguageTranslate.GetText("message_confirm_user_reset"),CommonText.GetCommonText(TextType.Question),MessageBoxButtons.YesNo,MessageBoxIcon.Question);
             if (result == System.Windows.Forms.DialogResult.Yes) {
                 
                 List<DataFieldDto> fieldsDto=new List<DataFieldDto>();

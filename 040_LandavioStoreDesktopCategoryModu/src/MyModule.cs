@@ -144,7 +144,7 @@ namespace Landavio.Store.Desktop.CategoryModule
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.DBFailed);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
 
@@ -177,7 +177,7 @@ namespace Landavio.Store.Desktop.CategoryModule
             catch (Exception ex)
             {
                 m_Log.Error(ex);
-                errorText = CommonText.GetCommonText(TextType.DBFailed);
+                errorText = CommonText.GetCommonText(TextType.MainError);
             }
 
             return null;
@@ -196,12 +196,12 @@ namespace Landavio.Store.Desktop.CategoryModule
             }
             catch (Spring.Dao.DataIntegrityViolationException dive)
             {
-                errorText = CommonText.GetCommonText(TextType.DataIntegrityReferenceViolation);
+                errorText = CommonText.GetCommonText(TextType.CanNotDelete);
                 m_Log.Error(dive);
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.DBFailed);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
         }
@@ -230,7 +230,7 @@ namespace Landavio.Store.Desktop.CategoryModule
             catch (Exception ex)
             {
                 m_Log.Error(ex);
-                errText = CommonText.GetCommonText(TextType.DBFailed);
+                errText = CommonText.GetCommonText(TextType.MainError);
                 return null;
             }
         }
@@ -248,7 +248,7 @@ namespace Landavio.Store.Desktop.CategoryModule
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.DBFailed);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             } 
         }

@@ -9,7 +9,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Spring.Data;
-using Landavio.Store.Service.Impl;
 using Landavio.Store.Common;
 using Landavio.Store.Desktop.Common;
 using Landavio.Store.Desktop.CommonControl;
@@ -223,13 +222,13 @@ namespace Landavio.Store.Desktop.ExtraTextModule
             }
             catch (Spring.Dao.DataIntegrityViolationException exIntegrityConstraintViolationException)
             {
-                errorText = CommonText.GetCommonText(TextType.BUSINESS_DATA_Invalid);
+                errorText = CommonText.GetCommonText(TextType.DataIntegrityViolation);
                 m_Log.Error(exIntegrityConstraintViolationException);
             }
             catch (Exception ex)
             {
                 m_Log.Error(ex);
-                errorText = CommonText.GetCommonText(TextType.Message_Exception_Unknow);
+                errorText = CommonText.GetCommonText(TextType.MainError);
             }
             return null;
         }
@@ -253,13 +252,13 @@ namespace Landavio.Store.Desktop.ExtraTextModule
             }
             catch (Spring.Dao.DataIntegrityViolationException exIntegrityConstraintViolationException)
             {
-                errorText = CommonText.GetCommonText(TextType.BUSINESS_DATA_Invalid);
+                errorText = CommonText.GetCommonText(TextType.DataIntegrityViolation);
                 m_Log.Error(exIntegrityConstraintViolationException);
             }
             catch (Exception ex)
             {
                 m_Log.Error(ex);
-                errorText = CommonText.GetCommonText(TextType.Message_Exception_Unknow);
+                errorText = CommonText.GetCommonText(TextType.MainError);
             }
             return null;
         }
@@ -277,7 +276,7 @@ namespace Landavio.Store.Desktop.ExtraTextModule
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.Message_Exception_Unknow);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
         }
@@ -320,7 +319,7 @@ namespace Landavio.Store.Desktop.ExtraTextModule
             catch (Exception ex)
             {
                 m_Log.Error(ex);
-                errText = CommonText.GetCommonText(TextType.Message_Exception_Unknow);
+                errText = CommonText.GetCommonText(TextType.MainError);
             }
             return null;
         }
@@ -337,7 +336,7 @@ namespace Landavio.Store.Desktop.ExtraTextModule
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.Message_Exception_Unknow);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
         }

@@ -39,7 +39,7 @@ namespace Landavio.Store.Desktop.ExtraTextModule
                 {
                     // The message is the translated skip text followed by the translated caption
                     // of the first unchosen line, so staff see which line to choose first.
-                    XtraMessageBox.Show(LanguageTranslate.GetText("message_error_et_skip") + LanguageTranslate.GetText(textB.Text), CommonText.GetCommonText(TextType.ToolTipText), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    XtraMessageBox.Show(LanguageTranslate.GetText("message_error_et_skip") + LanguageTranslate.GetText(textB.Text), CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     // The flag is cleared and the handler returns before DialogResult is set, so
                     // the dialog stays open for the staff member to fix the choice.
                     m_IsOk = false;
@@ -50,7 +50,7 @@ namespace Landavio.Store.Desktop.ExtraTextModule
             {
                 if (textD.Checked || textE.Checked || textF.Checked || textG.Checked || textH.Checked)
                 {
-                    XtraMessageBox.Show(LanguageTranslate.GetText("message_error_et_skip") + LanguageTranslate.GetText(textC.Text), CommonText.GetCommonText(TextType.ToolTipText), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    XtraMessageBox.Show(LanguageTranslate.GetText("message_error_et_skip") + LanguageTranslate.GetText(textC.Text), CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     m_IsOk = false;
                     return;
                 }
@@ -59,7 +59,7 @@ namespace Landavio.Store.Desktop.ExtraTextModule
             {
                 if (textE.Checked || textF.Checked || textG.Checked || textH.Checked)
                 {
-                    XtraMessageBox.Show(LanguageTranslate.GetText("message_error_et_skip") + LanguageTranslate.GetText(textD.Text), CommonText.GetCommonText(TextType.ToolTipText), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    XtraMessageBox.Show(LanguageTranslate.GetText("message_error_et_skip") + LanguageTranslate.GetText(textD.Text), CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     m_IsOk = false;
                     return;
                 }
@@ -68,7 +68,7 @@ namespace Landavio.Store.Desktop.ExtraTextModule
             {
                 if (textF.Checked || textG.Checked || textH.Checked)
                 {
-                    XtraMessageBox.Show(LanguageTranslate.GetText("message_error_et_skip") + LanguageTranslate.GetText(textE.Text), CommonText.GetCommonText(TextType.ToolTipText), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    XtraMessageBox.Show(LanguageTranslate.GetText("message_error_et_skip") + LanguageTranslate.GetText(textE.Text), CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     m_IsOk = false;
                     return;
                 }
@@ -77,7 +77,7 @@ namespace Landavio.Store.Desktop.ExtraTextModule
             {
                 if (textG.Checked || textH.Checked)
                 {
-                    XtraMessageBox.Show(LanguageTranslate.GetText("message_error_et_skip") + LanguageTranslate.GetText(textF.Text), CommonText.GetCommonText(TextType.ToolTipText), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    XtraMessageBox.Show(LanguageTranslate.GetText("message_error_et_skip") + LanguageTranslate.GetText(textF.Text), CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     m_IsOk = false;
                     return;
                 }
@@ -86,7 +86,7 @@ namespace Landavio.Store.Desktop.ExtraTextModule
             {
                 if (textH.Checked)
                 {
-                    XtraMessageBox.Show(LanguageTranslate.GetText("message_error_et_skip") + LanguageTranslate.GetText(textG.Text), CommonText.GetCommonText(TextType.ToolTipText), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    XtraMessageBox.Show(LanguageTranslate.GetText("message_error_et_skip") + LanguageTranslate.GetText(textG.Text), CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     m_IsOk = false;
                     return;
                 }

@@ -19,7 +19,7 @@ namespace Landavio.Store.Desktop.ExtraTextModule
     {
         public override Landavio.Store.Common.DataTypeEnum GetModuleType()
         {
-            return Landavio.Store.Common.DataTypeEnum.Plu;
+            return Landavio.Store.Common.DataTypeEnum.ET;
         }
         public override object GetObjectType()
         {

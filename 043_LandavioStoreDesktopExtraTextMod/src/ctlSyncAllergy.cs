@@ -63,7 +63,7 @@ namespace Landavio.Store.Desktop.ExtraTextModule
 
         private void SetResult(string result)
         {
-            DevExpress.XtraEditors.XtraMessageBox.Show(Landavio.Store.Common.LanguageTranslate.GetText("message_error_et_skip") + result, CommonText.GetCommonText(TextType.ParameterNotice), MessageBoxButtons.OK, MessageBoxIcon.Information);
+            DevExpress.XtraEditors.XtraMessageBox.Show(Landavio.Store.Common.LanguageTranslate.GetText("message_error_et_skip") + result, CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Information);
             this.FindForm().Close();
         }
 

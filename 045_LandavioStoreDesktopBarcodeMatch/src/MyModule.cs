@@ -12,7 +12,6 @@ using Spring.Dao;
 using Spring.Data;
 using Landavio.Store.Domain.Business;
 using Landavio.Store.Domain.Filter;
-using Landavio.Store.Domain.Dto;
 
 namespace Landavio.Store.Desktop.BarcodeMatchModule
 {
@@ -108,12 +107,12 @@ namespace Landavio.Store.Desktop.BarcodeMatchModule
             }
             catch (DataIntegrityViolationException ex)
             {
-                errorText = CommonText.GetCommonText(TextType.Dataaccesstines);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.Servererror);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
             return null;
@@ -134,13 +133,13 @@ namespace Landavio.Store.Desktop.BarcodeMatchModule
             }
             catch (DataIntegrityViolationException ex)
             {
-                errorText = CommonText.GetCommonText(TextType.Dataaccesstines);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
             catch (Exception ex)
             {
                 m_Log.Error(ex);
-                errorText = CommonText.GetCommonText(TextType.Servererror);
+                errorText = CommonText.GetCommonText(TextType.MainError);
             }
             return null;
         }
@@ -158,12 +157,12 @@ namespace Landavio.Store.Desktop.BarcodeMatchModule
             }
             catch (DataIntegrityViolationException ex)
             {
-                errorText = CommonText.GetCommonText(TextType.DeleteFailer);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.Servererror);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
         }
@@ -186,7 +185,7 @@ namespace Landavio.Store.Desktop.BarcodeMatchModule
             catch (Exception ex)
             {
                 m_Log.Error(ex);
-                errText = CommonText.GetCommonText(TextType.Servererror);
+                errText = CommonText.GetCommonText(TextType.MainError);
                 return null;
             }
         }
@@ -203,7 +202,7 @@ namespace Landavio.Store.Desktop.BarcodeMatchModule
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.Servererror);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
         }

@@ -10,7 +10,6 @@ using DevExpress.XtraEditors;
 using Landavio.Store.Domain.Entity;
 using Landavio.Store.Desktop.Common;
 using Landavio.Store.Common;
-using Landavio.Store.Domain.Dto;
 using Landavio.Store.Domain.Filter;
 using Landavio.Store.Domain.Business;
 
@@ -20,7 +19,7 @@ namespace Landavio.Store.Desktop.BarcodeMatchModule
     {
         public override DataTypeEnum GetModuleType()
         {
-            return DataTypeEnum.BarcodeMatch;
+            return DataTypeEnum.BARCODE_MATCH;
         }
 
         public override object GetObjectType()

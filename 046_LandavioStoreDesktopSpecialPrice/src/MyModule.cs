@@ -152,12 +152,12 @@ namespace Landavio.Store.Desktop.SpecialPriceModule
             }
             catch (DataIntegrityViolationException dex)
             {
-                errorText = CommonText.GetCommonText(TextType.OperationException);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(dex);
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.OperationFail);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
             return null;
@@ -190,13 +190,13 @@ namespace Landavio.Store.Desktop.SpecialPriceModule
             }
             catch (DataIntegrityViolationException dex)
             {
-                errorText = CommonText.GetCommonText(TextType.OperationException);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(dex);
             }
             catch (Exception ex)
             {
                 m_Log.Error(ex);
-                errorText = CommonText.GetCommonText(TextType.OperationFail);
+                errorText = CommonText.GetCommonText(TextType.MainError);
             }
             return null;
         }
@@ -219,12 +219,12 @@ namespace Landavio.Store.Desktop.SpecialPriceModule
             }
             catch (DataIntegrityViolationException dex)
             {
-                errorText = CommonText.GetCommonText(TextType.DeleteException);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(dex);
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.OperationFail);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
         }
@@ -247,7 +247,7 @@ namespace Landavio.Store.Desktop.SpecialPriceModule
             catch (Exception ex)
             {
                 m_Log.Error(ex);
-                errText = CommonText.GetCommonText(TextType.GetDatasFailed);
+                errText = CommonText.GetCommonText(TextType.MainError);
                 return null;
             }
         }
@@ -267,7 +267,7 @@ namespace Landavio.Store.Desktop.SpecialPriceModule
             catch (Exception e)
             {
                 m_Log.Error(e);
-                errText = CommonText.GetCommonText(TextType.GetDatasFailed);
+                errText = CommonText.GetCommonText(TextType.MainError);
                 return null;
             }
         }
@@ -332,7 +332,7 @@ namespace Landavio.Store.Desktop.SpecialPriceModule
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.OperationFail);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
         }
@@ -375,7 +375,7 @@ namespace Landavio.Store.Desktop.SpecialPriceModule
             catch (Exception ex)
             {
                 m_Log.Error(ex);
-                errText = CommonText.GetCommonText(TextType.GetDatasFailed);
+                errText = CommonText.GetCommonText(TextType.MainError);
             }
             return null;
         }
@@ -391,7 +391,7 @@ namespace Landavio.Store.Desktop.SpecialPriceModule
                     (new DataFieldDto()
                     {
                         FieldName = "IsEnabled",
-                        DataValue = (short)IsEnabledStatus.Enabled,
+                        DataValue = (short)IsEnabledEnum.IsEnabled,
                         SearchMethod = FieldsSearchMode.Equal,
                         FilterType = FieldsFilterInfo.CreatedSql,
                         FieldType = 0

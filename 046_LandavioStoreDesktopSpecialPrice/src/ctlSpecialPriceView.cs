@@ -186,7 +186,7 @@ namespace Landavio.Store.Desktop.SpecialPriceModule
                 ctl.FolderNo = Folder.FolderNo;
             }
             ctl.SaveDataEvent += new SaveDataDelegate(ctl_SaveDataEvent);
-            Form frm = CommonMethods.CreateForm(ctl, CommonText.GetCommonText(TextType.SpecialPriceAdd));
+            Form frm = CommonMethods.CreateForm(ctl, CommonText.GetCommonText(TextType.New));
             frm.MinimizeBox = false;
             frm.MaximizeBox = false;
             frm.FormBorderStyle = FormBorderStyle.FixedDialog;
@@ -245,7 +245,7 @@ namespace Landavio.Store.Desktop.SpecialPriceModule
                 ctl.FolderNo = Folder.FolderNo;
             }
             ctl.FillData(spTmp);
-            Form frm = CommonMethods.CreateForm(ctl, CommonText.GetCommonText(TextType.Update));
+            Form frm = CommonMethods.CreateForm(ctl, CommonText.GetCommonText(TextType.Edit));
             frm.MinimizeBox = false;
             frm.MaximizeBox = false;
             frm.FormBorderStyle = FormBorderStyle.FixedDialog;

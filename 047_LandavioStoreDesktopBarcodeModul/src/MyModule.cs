@@ -152,12 +152,12 @@ namespace Landavio.Store.Desktop.BarcodeModule
             }
             catch (DataIntegrityViolationException ex)
             {
-                errorText = CommonText.GetCommonText(TextType.CheckIntegrityViolationError);
+                errorText = CommonText.GetCommonText(TextType.DataIntegrityViolation);
                 m_Log.Error(ex);
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.OtherError);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
             return null;
@@ -182,13 +182,13 @@ namespace Landavio.Store.Desktop.BarcodeModule
             }
             catch (DataIntegrityViolationException ex)
             {
-                errorText = CommonText.GetCommonText(TextType.CheckIntegrityViolationError);
+                errorText = CommonText.GetCommonText(TextType.DataIntegrityViolation);
                 m_Log.Error(ex);
             }
             catch (Exception ex)
             {
                 m_Log.Error(ex);
-                errorText = CommonText.GetCommonText(TextType.OtherError);
+                errorText = CommonText.GetCommonText(TextType.MainError);
             }
             return null;
         }
@@ -207,12 +207,12 @@ namespace Landavio.Store.Desktop.BarcodeModule
             {
                 // An integrity violation on delete is reported as the records still being linked
                 // elsewhere.
-                errorText = CommonText.GetCommonText(TextType.CheckJoinError);
+                errorText = CommonText.GetCommonText(TextType.CanNotDelete);
                 m_Log.Error(ex);
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.OtherError);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
         }
@@ -239,7 +239,7 @@ namespace Landavio.Store.Desktop.BarcodeModule
             catch (Exception ex)
             {
                 m_Log.Error(ex);
-                errText = CommonText.GetCommonText(TextType.OtherError);
+                errText = CommonText.GetCommonText(TextType.MainError);
                 return null;
             }
         }
@@ -260,13 +260,13 @@ namespace Landavio.Store.Desktop.BarcodeModule
             }
             catch (DataIntegrityViolationException ex)
             {
-                errorText = CommonText.GetCommonText(TextType.CheckIntegrityViolationError);
+                errorText = CommonText.GetCommonText(TextType.DataIntegrityViolation);
                 m_Log.Error(ex);
             }
             catch (Exception ex)
             {
                 m_Log.Error(ex);
-                errorText = CommonText.GetCommonText(TextType.OtherError);
+                errorText = CommonText.GetCommonText(TextType.MainError);
             }
         }
         /// <summary>
@@ -281,7 +281,7 @@ namespace Landavio.Store.Desktop.BarcodeModule
             }
             catch (Exception ex)
             {
-                errorText = CommonText.GetCommonText(TextType.OtherError);
+                errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(ex);
             }
         }

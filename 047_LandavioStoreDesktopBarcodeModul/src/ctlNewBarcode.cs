@@ -62,9 +62,9 @@ namespace Landavio.Store.Desktop.BarcodeModule
         private void SetLanguage()
         {
             btnHelp.Text = LanguageTranslate.GetText("ui_common_help");
-            btnOK.Text = CommonText.GetCommonText(TextType.btnOK);
+            btnOK.Text = CommonText.GetCommonText(TextType.Ok);
             btnOkAdd.Text = LanguageTranslate.GetText("ui_common_savenew");
-            btnCancel.Text = CommonText.GetCommonText(TextType.btnCancel);
+            btnCancel.Text = CommonText.GetCommonText(TextType.Cancel);
             xtraTabPage1.Text = LanguageTranslate.GetText("ui_barcode_menu_classic");
             xtraTabPage2.Text = LanguageTranslate.GetText("ui_barcode_menu_advanced");
         }
@@ -805,7 +805,7 @@ namespace Landavio.Store.Desktop.BarcodeModule
                 {
                     ctlNewAdvanced1.m_barcode.Id = null;
                 }
-                XtraMessageBox.Show(msg, CommonText.GetCommonText(TextType.Hint), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                XtraMessageBox.Show(msg, CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
 
@@ -887,7 +887,7 @@ namespace Landavio.Store.Desktop.BarcodeModule
                 {
                     ctlNewAdvanced1.m_barcode.Id = null;
                 }
-                XtraMessageBox.Show(msg, CommonText.GetCommonText(TextType.Hint), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                XtraMessageBox.Show(msg, CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
             // Pushes the new record into the list view immediately, because the form stays open

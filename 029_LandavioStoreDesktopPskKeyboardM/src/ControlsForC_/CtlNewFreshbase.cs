@@ -184,7 +184,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForC_
                     && pageCur.Controls.Count>0)
                 {
                     DialogResult dr = XtraMessageBox.Show(LanguageTranslate.GetText("message_confirm_psk_keyboard_delete"),
-                        CommonText.GetCommonText(TextType.Confirm), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                        CommonText.GetCommonText(TextType.Question), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (dr != DialogResult.Yes)
                     {
                         return;

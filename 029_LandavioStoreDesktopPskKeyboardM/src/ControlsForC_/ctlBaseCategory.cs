@@ -11,7 +11,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList.Nodes;
 namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForC_
 {
-    public delegate void PageChaged(int pageNo, PskPage pskPage, bool isNew);
 
     public partial class ctlBaseCategory : DevExpress.XtraEditors.XtraUserControl
     {
@@ -46,7 +45,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForC_
             btnAddPage.Text = LanguageTranslate.GetText("ui_presetkey_new_page");
             btnDeletePage.Text = LanguageTranslate.GetText("ui_presetkey_delete_page");
             gcCategory.Text = LanguageTranslate.GetText("ui_category_name");
-            this.bbiUpdate.Caption = CommonText.GetCommonText(TextType.Update);
+            this.bbiUpdate.Caption = CommonText.GetCommonText(TextType.Edit);
             this.bbiDelete.Caption = CommonText.GetCommonText(TextType.Delete);
 
             this.btnMoveUp.Text = LanguageTranslate.GetText("ui_presetkey_category_move_up");
@@ -239,7 +238,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForC_
                 PskPage page = node.Tag as PskPage;
                 if (page == null) return;
                 ctlNewPsk.FillData(page.Clone() as PskPage);
-                XtraForm frm = CommonMethods.CreateForm(ctlNewPsk, CommonText.GetCommonText(TextType.Update));
+                XtraForm frm = CommonMethods.CreateForm(ctlNewPsk, CommonText.GetCommonText(TextType.Edit));
                 frm.Size = frmNewTypeSize1;
                 frm.MaximizeBox = false;
                 frm.MinimizeBox = false;
@@ -261,7 +260,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForC_
                 PskPage page = node.Tag as PskPage;
                 if (page == null) return;
                 ctlNewPsk.FillData(page.Clone() as PskPage);
-                XtraForm frm = CommonMethods.CreateForm(ctlNewPsk, CommonText.GetCommonText(TextType.Update));
+                XtraForm frm = CommonMethods.CreateForm(ctlNewPsk, CommonText.GetCommonText(TextType.Edit));
                 frm.Size = frmNewTypeSize;
                 frm.MaximizeBox = false;
                 frm.MinimizeBox = false;
@@ -322,7 +321,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForC_
                 btnAddPage.Enabled = true;
             }
 
-            if (m_PskKeyTypeEnum == PskKeyTypeEnum.Fun)
+            if (m_PskKeyTypeEnum == PskKeyTypeEnum.Function)
             {
                 if (treeListCategory.Nodes.Count == 1)
                 {
@@ -385,13 +384,13 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForC_
                     if (parentTagPage != null)
                     {
                         int pageIndex = PskHelper.GetPageIndex(treeListCategory.Selection[0].GetDisplayText(0));
-                        if (XtraMessageBox.Show(CommonText.GetCommonText(TextType.ConfirmToDelete), CommonText.GetCommonText(TextType.Ask), MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                        if (XtraMessageBox.Show(CommonText.GetCommonText(TextType.DeleteNote), CommonText.GetCommonText(TextType.Question), MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                             return;
                         string errMsg = "";
                         MyModule.Instance.DeletePage(parentTagPage.Id, pageIndex, out errMsg);
                         if (!String.IsNullOrEmpty(errMsg))
                         {
-                            XtraMessageBox.Show(errMsg, CommonText.GetCommonText(TextType.Prompt), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                            XtraMessageBox.Show(errMsg, CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             return;
                         }
                         // The service call has already succeeded here, so the in-memory LayerCount
@@ -514,7 +513,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForC_
 
             var tagPage = treeListCategory.Selection[0].Tag as PskPage;
             if (tagPage == null) return;
-            if (XtraMessageBox.Show(CommonText.GetCommonText(TextType.ConfirmToDelete), CommonText.GetCommonText(TextType.Ask), MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+            if (XtraMessageBox.Show(CommonText.GetCommonText(TextType.DeleteNote), CommonText.GetCommonText(TextType.Question), MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                 return;
             // Removes the category through the service first; the tree node is removed only when
             // no error message comes back.
@@ -524,7 +523,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForC_
             MyModule.Instance.DeletePskPage(listId, out errMsg);
             if (!String.IsNullOrEmpty(errMsg))
             {
-                XtraMessageBox.Show(errMsg, CommonText.GetCommonText(TextType.Prompt), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                XtraMessageBox.Show(errMsg, CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
             treeListCategory.BeginUpdate();
@@ -557,7 +556,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForC_
             if (!String.IsNullOrEmpty(errMsg))
             {
                 pskPage.LayerCount -= 1;
-                XtraMessageBox.Show(errMsg, CommonText.GetCommonText(TextType.Prompt), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                XtraMessageBox.Show(errMsg, CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
             // The new page number is one past the current child count. For example, a category

@@ -67,7 +67,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForC_
             btnDeleteGroup.Text = LanguageTranslate.GetText("ui_presetkey_delete_group");
 
             this.gcGroup.Text = LanguageTranslate.GetText("ui_group_name");
-            this.bbiUpdate.Caption = CommonText.GetCommonText(TextType.Modity);
+            this.bbiUpdate.Caption = CommonText.GetCommonText(TextType.Edit);
             this.bbiDelete.Caption = CommonText.GetCommonText(TextType.Delete);
         }
 
@@ -217,7 +217,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForC_
             string oldPageName = page.PageName;
             control.FillData(page.Clone() as PskPage);
 
-            XtraForm xtraForm = CommonMethods.CreateForm(control, CommonText.GetCommonText(TextType.Modity));
+            XtraForm xtraForm = CommonMethods.CreateForm(control, CommonText.GetCommonText(TextType.Edit));
             xtraForm.Size = this.frmNewTypeSize1;
             xtraForm.MaximizeBox = false;
             xtraForm.MinimizeBox = false;
@@ -317,8 +317,8 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForC_
             List<string> ids = this.GetAllSelectedGroup();
             if (ids.Count <= 0) return;
             //info012 确认要删除选中的条目吗？
-            if (XtraMessageBox.Show(CommonText.GetCommonText(TextType.DeleteNotice),
-                CommonText.GetCommonText(TextType.Notice), MessageBoxButtons.YesNo,
+            if (XtraMessageBox.Show(CommonText.GetCommonText(TextType.DeleteNote),
+                CommonText.GetCommonText(TextType.Question), MessageBoxButtons.YesNo,
                 MessageBoxIcon.Question) != DialogResult.Yes)
             {
                 return;
@@ -329,7 +329,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForC_
             MyModule.Instance.DeletePskPage(ids, out msg);
             if (!string.IsNullOrEmpty(msg))
             {
-                XtraMessageBox.Show(msg, CommonText.GetCommonText(TextType.MsgBoxTitle), MessageBoxButtons.OK,
+                XtraMessageBox.Show(msg, CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK,
                     MessageBoxIcon.Asterisk);
                 return;
             }

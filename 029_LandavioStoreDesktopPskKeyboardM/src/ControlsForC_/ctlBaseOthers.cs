@@ -96,7 +96,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForC_
                 // this point.
                 if (type == PskKeyTypeEnum.KeyPresetPlu)
                 {
-                    lstType.Add(PskKeyTypeEnum.KeyFast);
+                    lstType.Add(PskKeyTypeEnum.FastTender);
                     if (!lstType.Contains(PskKeyTypeEnum.KeyProductTare))
                     {
                         lstType.Add(PskKeyTypeEnum.KeyProductTare);
@@ -107,7 +107,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForC_
                     // A trans key loads only its own type.
                     if (type == PskKeyTypeEnum.TransKey)
                     { }
-                    else if (type == PskKeyTypeEnum.KeyPlu)
+                    else if (type == PskKeyTypeEnum.Plu)
                     {
                         if (!lstType.Contains(PskKeyTypeEnum.KeyProductTare))
                         {
@@ -119,18 +119,18 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForC_
                                 lstType.Add(PskKeyTypeEnum.KeyProductTare);
                             }
                         }
-                        if (!lstType.Contains(PskKeyTypeEnum.KeyDept))
+                        if (!lstType.Contains(PskKeyTypeEnum.Department))
                         {
                             if (scaleType == "0027" || scaleType == "0034")
                             {
-                                lstType.Add(PskKeyTypeEnum.KeyDept);
+                                lstType.Add(PskKeyTypeEnum.Department);
                             }
                         }
-                        if (!lstType.Contains(PskKeyTypeEnum.KeyTare))
+                        if (!lstType.Contains(PskKeyTypeEnum.Tare))
                         {
                             if (scaleType == "0027" || scaleType == "0034")
                             {
-                                lstType.Add(PskKeyTypeEnum.KeyTare);
+                                lstType.Add(PskKeyTypeEnum.Tare);
                             }
                         }
                         if (!lstType.Contains(PskKeyTypeEnum.KeyPriceMarkDownPercent))
@@ -171,12 +171,12 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForC_
             // any other type are dropped.
             foreach (var oData in lst)
             {
-                if (oData.KeyType == (int)PskKeyTypeEnum.KeyTare)
+                if (oData.KeyType == (int)PskKeyTypeEnum.Tare)
                 {
                     lstProductAdjust.Add(oData);
                     continue;
                 }
-                if (oData.KeyType == (int)PskKeyTypeEnum.KeyFast)
+                if (oData.KeyType == (int)PskKeyTypeEnum.FastTender)
                 {
                     lstPresetTare.Add(oData);
                     continue;
@@ -187,7 +187,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForC_
                     continue;
                 }
 
-                if (oData.KeyType == (int)PskKeyTypeEnum.KeyPlu)
+                if (oData.KeyType == (int)PskKeyTypeEnum.Plu)
                 {
                     lstFunction.Add(oData);
                     continue;
@@ -206,7 +206,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForC_
                 {
                     lstPresetKeyPriceMarkDownPercent.Add(oData); continue;
                 }
-                if (oData.KeyType == (int)PskKeyTypeEnum.KeyDept)
+                if (oData.KeyType == (int)PskKeyTypeEnum.Department)
                 {
                     lstDept.Add(oData); continue;
                 }
@@ -309,11 +309,11 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForC_
             // Tare values keep 3 decimals, while fast, discount and mark-up values keep 2. The
             // percent sign is added only when KeyUnit is the name of PresetKeyUnit.Percentage. An
             // unknown type returns an empty string.
-            if (data.KeyType == (int)PskKeyTypeEnum.KeyTare)
+            if (data.KeyType == (int)PskKeyTypeEnum.Tare)
             {
                 return LanguageTranslate.GetText("ui_datatype_tare") + CommonMethods.CleanZero(data.KeyValue, 3) + LanguageTranslate.GetText(data.KeyUnit);
             }
-            else if (data.KeyType == (int)PskKeyTypeEnum.KeyPlu)
+            else if (data.KeyType == (int)PskKeyTypeEnum.Plu)
             {
                 // The caption is used as a translation key here, while trans and preset PLU
                 // captions are shown as they are.
@@ -323,7 +323,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForC_
             {
                 return data.CaptionName;
             }
-            else if (data.KeyType == (int)PskKeyTypeEnum.KeyFast)
+            else if (data.KeyType == (int)PskKeyTypeEnum.FastTender)
             {
                 return LanguageTranslate.GetText("ui_menu_item_fast_tender") + CommonMethods.CleanZero(data.KeyValue, 2);
             }
@@ -339,7 +339,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForC_
             {
                 return data.CaptionName;
             }
-            else if (data.KeyType == (int)PskKeyTypeEnum.KeyDept)
+            else if (data.KeyType == (int)PskKeyTypeEnum.Department)
             {
                 return LanguageTranslate.GetText("ui_fields_plu_dept_no") + data.CaptionName;
             }
@@ -365,12 +365,12 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForC_
             // already names the type. The rounding and percent rules match GetShowTextTitle. A
             // tare value of 1.5 with a kg unit key, for example, shows the value followed by the
             // translated unit text.
-            if (data.KeyType == (int)PskKeyTypeEnum.KeyTare)
+            if (data.KeyType == (int)PskKeyTypeEnum.Tare)
             {
                 decimal value = CommonMethods.CleanZero(data.KeyValue, 3);
                 return value + LanguageTranslate.GetText(data.KeyUnit);
             }
-            else if (data.KeyType == (int)PskKeyTypeEnum.KeyPlu)
+            else if (data.KeyType == (int)PskKeyTypeEnum.Plu)
             {
                 return LanguageTranslate.GetText(data.CaptionName);
             }
@@ -378,7 +378,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForC_
             {
                 return data.CaptionName;
             }
-            else if (data.KeyType == (int)PskKeyTypeEnum.KeyFast)
+            else if (data.KeyType == (int)PskKeyTypeEnum.FastTender)
             {
                 decimal value = CommonMethods.CleanZero(data.KeyValue, 2);
                 return value.ToString();
@@ -397,7 +397,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForC_
             {
                 return data.CaptionName;
             }
-            else if (data.KeyType == (int)PskKeyTypeEnum.KeyDept)
+            else if (data.KeyType == (int)PskKeyTypeEnum.Department)
             {
                 // Department nodes show only the caption. The drag title adds the dept number
                 // label in front of it.

@@ -95,15 +95,15 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForC_
             lblTotCount.Text = LanguageTranslate.GetText("ui_common_total") + " " + 0;
             lblSelectedCount.Text = LanguageTranslate.GetText("ui_common_selected") + " " + 0;
 
-            treeListColumn2.Caption = CommonText.GetCommonText(TextType.Plu_No);
-            treeListColumn3.Caption = CommonText.GetCommonText(TextType.Plu_NameA);
-            btnSearch.Text = CommonText.GetCommonText(TextType.Button_Search);
+            treeListColumn2.Caption = CommonText.GetCommonText(TextType.PluNo);
+            treeListColumn3.Caption = CommonText.GetCommonText(TextType.PluName);
+            btnSearch.Text = CommonText.GetCommonText(TextType.Search);
             btnClear.Text = LanguageTranslate.GetText("ui_presetkey_clear");
             btnMore.Text = LanguageTranslate.GetText("ui_presetkey_more");
             lblPluList.Text = LanguageTranslate.GetText("ui_presetkey_plu_list");
             lblPluNo.Text = LanguageTranslate.GetText("ui_fields_plu_no");
             lblPluName.Text = LanguageTranslate.GetText("ui_fields_plu_name_text_a");
-            checkEdit1.Text = CommonText.GetCommonText(TextType.Button_AllSelect);
+            checkEdit1.Text = CommonText.GetCommonText(TextType.SelectAll);
             this.gcPlu.Text = LanguageTranslate.GetText("ui_presetkey_plu");
             this.ceImage.Text = LanguageTranslate.GetText("ui_presetkey_image");
             this.btnAutoImage.Text = LanguageTranslate.GetText("ui_presetkey_auto_pic");
@@ -413,6 +413,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForC_
                     }
                 }
             }
+            ctlFreshbasePskChild1.ctlPskKeySet1.AutoInPut(lstPsk);
         }
 
         //单击事件
@@ -556,7 +557,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForC_
             m_lstpludatas = MyModule.Instance.LoadPluDatasByCondition(0, 999999, m_lstDataFieldsDto,newTreeList1.SortColumnFieldName,newTreeList1.IsDescending,false,null, out m_totCount, out errorInfo);
             if (!string.IsNullOrEmpty(errorInfo))
             {
-                XtraMessageBox.Show(errorInfo, CommonText.GetCommonText(TextType.Dialog_HintMessage), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                XtraMessageBox.Show(errorInfo, CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 

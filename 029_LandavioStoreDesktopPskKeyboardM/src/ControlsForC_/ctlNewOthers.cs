@@ -24,8 +24,8 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForC_
             ctlOthersSelect1.Focus();
             btnOK.Click += new EventHandler(btnOK_Click);
             btnCancel.Click += new EventHandler(btnCancel_Click);
-            this.btnOK.Text = CommonText.GetCommonText(TextType.BtnOk);
-            this.btnCancel.Text = CommonText.GetCommonText(TextType.BtnCancel);
+            this.btnOK.Text = CommonText.GetCommonText(TextType.Ok);
+            this.btnCancel.Text = CommonText.GetCommonText(TextType.Cancel);
             this.lblVendorKeyNo.Text = LanguageTranslate.GetText("ui_fields_vendor_key");
             this.newMemoEdit1.SetMaxLength(100);
             this.txtVendorKeyNo.SetNumberText(vendorKeyNoMin, vendorKeyNoMax, 0);

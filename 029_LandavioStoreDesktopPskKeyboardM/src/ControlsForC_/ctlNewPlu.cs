@@ -131,7 +131,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForC_
 		{
 			this.labelControl1.Text = CommonText.GetCommonText(TextType.PluNo);
 			this.labelControl2.Text = CommonText.GetCommonText(TextType.PluName);
-			this.btnOK.Text = CommonText.GetCommonText(TextType.OK);
+			this.btnOK.Text = CommonText.GetCommonText(TextType.Ok);
 			this.btnCancel.Text = CommonText.GetCommonText(TextType.Cancel);
 			this.lblImage.Text = LanguageTranslate.GetText("ui_presetkey_image");
 		}

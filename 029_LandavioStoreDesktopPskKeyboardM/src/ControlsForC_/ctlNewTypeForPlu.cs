@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Linq;
 using Landavio.Store.Desktop.BaseControl;
 using Landavio.Store.Desktop.Common;
-using Landavio.Store.Service.Utility;
 using DevExpress.XtraEditors;
 using Landavio.Store.Common;
 using Landavio.Store.Domain.Entity;

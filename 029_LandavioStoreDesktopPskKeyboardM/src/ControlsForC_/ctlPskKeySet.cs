@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Landavio.Store.Desktop.Common;
-using Landavio.Store.Foundation.Config;
 using Landavio.Store.Domain.Entity;
 using Landavio.Store.Common;
 using System.Drawing;

@@ -21,7 +21,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForFbp
 {
     public partial class ctlFbpPluAdd : XtraUserControl
     {
-        public event AutoImgHandle AutoImgEvent;
+        public event ControlsForC_.AutoImgHandle AutoImgEvent;
         private string m_pageType = "";
         private string m_textBox = "";
         /// <summary>
@@ -87,7 +87,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForFbp
         {
             this.ctlFbpPskKeySet1 = ctl;
             //DataFields
-            var dataFields = MyModule.Instance.LoadDataFieldsByModule(Landavio.Store.Common.DataTypeEnum.Plu.ToString());
+            var dataFields = MyModule.Instance.LoadDataFieldsByModule(Landavio.Store.Common.DataTypeEnum.PLU.ToString());
             if (dataFields != null && dataFields.Count > 0)
             {
                 foreach (var item in dataFields)
@@ -137,9 +137,9 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForFbp
             lblPluList.Text = LanguageTranslate.GetText("ui_presetkey_plu_list");
             lblMore.Text = LanguageTranslate.GetText("ui_fields_plu_more_search");
             lblPluNrName.Text = LanguageTranslate.GetText("ui_fields_plu_search");
-            checkEdit1.Text = CommonText.GetCommonText(TextType.CheckAll);
+            checkEdit1.Text = CommonText.GetCommonText(TextType.SelectAll);
             ceImage.Text = LanguageTranslate.GetText("ui_presetkey_image_folder");
-            btnOK.Text = CommonText.GetCommonText(TextType.OK);
+            btnOK.Text = CommonText.GetCommonText(TextType.Ok);
             btnCancel.Text = CommonText.GetCommonText(TextType.Cancel);
         }
         private void btnCancel_CheckedChanged(object sender, EventArgs e)
@@ -537,7 +537,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForFbp
             this.m_lstpludatas = MyModule.Instance.LoadPluDatasBySQLCondition(0, 999999, this.m_lstDataFieldsDto, newTreeList1.SortColumnFieldName, newTreeList1.IsDescending, true, m_pluNos, out m_totCount, out strInfo);
             if (!string.IsNullOrEmpty(strInfo))
             {
-                XtraMessageBox.Show(strInfo, CommonText.GetCommonText(TextType.prompt), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                XtraMessageBox.Show(strInfo, CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 

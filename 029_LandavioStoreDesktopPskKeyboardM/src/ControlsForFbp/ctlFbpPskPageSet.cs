@@ -833,7 +833,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForFbp
             {
                 XtraMessageBox.Show(
                     LanguageTranslate.GetText("message_error_presetkey_unknown_keyboard_type"),
-                    CommonText.GetCommonText(TextType.NoteCaption), MessageBoxButtons.OK,
+                    CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK,
                     MessageBoxIcon.Asterisk);
                 return false;
             }
@@ -853,7 +853,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForFbp
                 m_currentPskPage.Id = id;
                 if (!string.IsNullOrEmpty(msg))
                 {
-                    XtraMessageBox.Show(msg, CommonText.GetCommonText(TextType.NoteCaption),
+                    XtraMessageBox.Show(msg, CommonText.GetCommonText(TextType.Note),
                         MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return false;
                 }
@@ -865,7 +865,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForFbp
                 MyModule.Instance.UpdatePageName(m_currentPskPage, out msg);
                 if (!string.IsNullOrEmpty(msg))
                 {
-                    XtraMessageBox.Show(msg, CommonText.GetCommonText(TextType.NoteCaption), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    XtraMessageBox.Show(msg, CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return false;
                 }
                 PskHelper.updatPageInKeyboard(m_PskKeyboard, m_currentPskPage);
@@ -912,7 +912,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForFbp
                     }
                     if (!string.IsNullOrEmpty(msg))
                     {
-                        XtraMessageBox.Show(msg, CommonText.GetCommonText(TextType.NoteCaption),
+                        XtraMessageBox.Show(msg, CommonText.GetCommonText(TextType.Note),
                             MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return false;
                     }
@@ -920,7 +920,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForFbp
                 else
                 {
                     XtraMessageBox.Show(LanguageTranslate.GetText("message_info_common_save_fail"),
-                        CommonText.GetCommonText(TextType.NoteCaption), MessageBoxButtons.OK,
+                        CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK,
                         MessageBoxIcon.Asterisk);
                     return false;
                 }
@@ -945,7 +945,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForFbp
             {
                 return false;
             }
-            if (XtraMessageBox.Show(LanguageTranslate.GetText("message_confirm_delete_item"), CommonText.GetCommonText(TextType.ConfirmCaption),
+            if (XtraMessageBox.Show(LanguageTranslate.GetText("message_confirm_delete_item"), CommonText.GetCommonText(TextType.Question),
                MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
             {
                 return false;
@@ -994,7 +994,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForFbp
             MyModule.Instance.DeletePskPage(deleteToIds, out msg);
             if (!string.IsNullOrEmpty(msg))
             {
-                XtraMessageBox.Show(msg, CommonText.GetCommonText(TextType.NoteCaption),
+                XtraMessageBox.Show(msg, CommonText.GetCommonText(TextType.Note),
                     MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return false;
             }
@@ -1003,7 +1003,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForFbp
                 MyModule.Instance.DeletePskKeys(lstdel, out msg);
                 if (!string.IsNullOrEmpty(msg))
                 {
-                    XtraMessageBox.Show(msg, CommonText.GetCommonText(TextType.NoteCaption),
+                    XtraMessageBox.Show(msg, CommonText.GetCommonText(TextType.Note),
                         MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return false;
                 }

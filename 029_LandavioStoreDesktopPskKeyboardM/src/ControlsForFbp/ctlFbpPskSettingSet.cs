@@ -1398,7 +1398,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForFbp
 
             if (!string.IsNullOrEmpty(message))
             {
-                XtraMessageBox.Show(message, CommonText.GetCommonText(TextType.ModuleName),
+                XtraMessageBox.Show(message, CommonText.GetCommonText(TextType.Note),
                                 MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return false;
             }
@@ -1414,7 +1414,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForFbp
             MyModule.Instance.SavePskUiSettingsValue(false, pskValuesLst,m_PskKeyboard.Id,out message);
             if (!string.IsNullOrEmpty(message))
             {
-                XtraMessageBox.Show(message, CommonText.GetCommonText(TextType.ModuleName),
+                XtraMessageBox.Show(message, CommonText.GetCommonText(TextType.Note),
                                 MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return false;
             }

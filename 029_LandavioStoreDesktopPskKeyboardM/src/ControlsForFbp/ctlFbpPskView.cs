@@ -20,7 +20,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForFbp
         /// Remembers the panel last under the cursor so focus changes are applied only once per
         /// region entry.
         /// </summary>
-        public FbpPskRegionTypeEnum m_lastRegionType = FbpPskRegionTypeEnum.Other;
+        public FbpPskRegionTypeEnum m_lastRegionType = FbpPskRegionTypeEnum.Others;
         public PskKeyboard m_PskKeyboard;
         private const int WM_PARENTNOTIFY = 528;
         private PskKeyTypeEnum m_PskKeyTypeEnum = PskKeyTypeEnum.Normal;
@@ -307,7 +307,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForFbp
                 else if (prKey.Contains(curPos))
                 {
                     //光标位于“按键设定”区域
-                    if (!FbpPskRegionTypeEnum.PresetKey.Equals(m_lastRegionType))
+                    if (!FbpPskRegionTypeEnum.PskKey.Equals(m_lastRegionType))
                     {
                         this.ctlFbpBaseCategory.m_isFocus = false;
                         this.ctlFbpBaseCategory.tableLayoutPanel1.Invalidate();
@@ -318,7 +318,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForFbp
                         this.ctlFbpBasePskKey.m_isFocus = true;
                         this.ctlFbpBasePskKey.tableLayoutPanel1.Invalidate();
                     }
-                    m_lastRegionType = FbpPskRegionTypeEnum.PresetKey;
+                    m_lastRegionType = FbpPskRegionTypeEnum.PskKey;
                 }
                 else
                 {
@@ -332,7 +332,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForFbp
                     this.ctlFbpBasePskKey.m_isFocus = false;
                     this.ctlFbpBasePskKey.tableLayoutPanel1.Invalidate();
                     this.ctlFbpBasePskKey.ctlFbpPskKeySet1.SetLoseFocus();
-                    m_lastRegionType = Landavio.Store.Common.FbpPskRegionTypeEnum.Other;
+                    m_lastRegionType = Landavio.Store.Common.FbpPskRegionTypeEnum.Others;
                 }
             }
             base.WndProc(ref m);

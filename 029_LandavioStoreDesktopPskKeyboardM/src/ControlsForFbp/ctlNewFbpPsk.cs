@@ -93,7 +93,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForFbp {
       if (this.xtraTabControl1.SelectedTabPage != null && this.xtraTabControl1.SelectedTabPage.Controls != null && this.xtraTabControl1.SelectedTabPage.Controls.Count > 0) {
         if (this.xtraTabControl1.CustomHeaderButtons != null && this.xtraTabControl1.CustomHeaderButtons.Count > 0) {
           this.xtraTabControl1.CustomHeaderButtons[0].Enabled = true;
-          if (this.xtraTabControl1.SelectedTabPage.Name == (FbpPskPageTypeEnum.Base).ToString()) {
+          if (this.xtraTabControl1.SelectedTabPage.Name == (FbpPskPageTypeEnum.Plu_BaseMode).ToString()) {
             this.xtraTabControl1.CustomHeaderButtons[0].Caption = LanguageTranslate.GetText("ui_presetkey_copy_self"); ;
           } else {
             this.xtraTabControl1.CustomHeaderButtons[0].Caption = LanguageTranslate.GetText("ui_presetkey_copy_base"); ;
@@ -166,20 +166,20 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForFbp {
         // The tab name must be a FbpPskPageTypeEnum member name, because Enum.Parse throws on any
         // other name.
         var fromPageType = ((int)Enum.Parse(typeof(FbpPskPageTypeEnum), this.xtraTabControl1.SelectedTabPage.Name));
-        var toPageType = FbpPskPageTypeEnum.Base;
+        var toPageType = FbpPskPageTypeEnum.Plu_BaseMode;
         var text = "";
-        if (fromPageType == (int)FbpPskPageTypeEnum.Base) {
-          toPageType = FbpPskPageTypeEnum.Self;
+        if (fromPageType == (int)FbpPskPageTypeEnum.Plu_BaseMode) {
+          toPageType = FbpPskPageTypeEnum.Plu_SelfService;
           text = LanguageTranslate.GetText("message_presetkey_copy_to_self");
-        } else if (fromPageType == (int)FbpPskPageTypeEnum.Self) {
-          toPageType = FbpPskPageTypeEnum.Base;
+        } else if (fromPageType == (int)FbpPskPageTypeEnum.Plu_SelfService) {
+          toPageType = FbpPskPageTypeEnum.Plu_BaseMode;
           text = LanguageTranslate.GetText("message_presetkey_copy_to_base");
         } else {
           return;
         }
 
 
-        if (DevExpress.XtraEditors.XtraMessageBox.Show(text, CommonText.GetCommonText(TextType.InformationTitle),
+        if (DevExpress.XtraEditors.XtraMessageBox.Show(text, CommonText.GetCommonText(TextType.Question),
 
             MessageBoxButtons.YesNo, MessageBoxIcon.Question) != System.Windows.Forms.DialogResult.Yes) {
           return;
@@ -433,7 +433,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForFbp {
 
       }
       foreach (XtraTabPage p in xtraTabControl1.TabPages) {
-        if (p.Name == (FbpPskPageTypeEnum.Base).ToString()) {
+        if (p.Name == (FbpPskPageTypeEnum.Plu_BaseMode).ToString()) {
           this.xtraTabControl1.SelectedTabPage = p;
           break;
         }
@@ -457,7 +457,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForFbp {
       if (page != null && page.ShowCloseButton ==
              DevExpress.Utils.DefaultBoolean.True && page.Controls.Count > 0) {
 
-        if (DevExpress.XtraEditors.XtraMessageBox.Show(LanguageTranslate.GetText("message_confirm_psk_keyboard_delete"), CommonText.GetCommonText(TextType.InformationTitle),
+        if (DevExpress.XtraEditors.XtraMessageBox.Show(LanguageTranslate.GetText("message_confirm_psk_keyboard_delete"), CommonText.GetCommonText(TextType.Question),
 
             MessageBoxButtons.YesNo, MessageBoxIcon.Question) != System.Windows.Forms.DialogResult.Yes) {
           return;
@@ -576,7 +576,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForFbp {
       xtraTabControl1.TabPages.Add(page);
       this.xtraTabControl1.SelectedTabPage = page;
       if (this.xtraTabControl1.CustomHeaderButtons != null && this.xtraTabControl1.CustomHeaderButtons.Count > 0) {
-        if (this.xtraTabControl1.SelectedTabPage.Name == (FbpPskPageTypeEnum.Base).ToString()) {
+        if (this.xtraTabControl1.SelectedTabPage.Name == (FbpPskPageTypeEnum.Plu_BaseMode).ToString()) {
           this.xtraTabControl1.CustomHeaderButtons[0].Caption = LanguageTranslate.GetText("ui_presetkey_copy_self");
         } else {
           this.xtraTabControl1.CustomHeaderButtons[0].Caption = LanguageTranslate.GetText("ui_presetkey_copy_base");
@@ -611,7 +611,7 @@ namespace Landavio.Store.Desktop.PskKeyboardModule.ControlsForFbp {
       if (barbtnItem.Name == "barItemCloseCurrent") {
         var page = barbtnItem.Tag as XtraTabPage;
         if (page != null && page.Controls.Count > 0) {
-          if (DevExpress.XtraEditors.XtraMessageBox.Show(LanguageTranslate.GetText("message_confirm_psk_keyboard_delete"), CommonText.GetCommonText(TextType.InformationTitle),
+          if (DevExpress.XtraEditors.XtraMessageBox.Show(LanguageTranslate.GetText("message_confirm_psk_keyboard_delete"), CommonText.GetCommonText(TextType.Question),
 
             MessageBoxButtons.YesNo, MessageBoxIcon.Question) != System.Windows.Forms.DialogResult.Yes) {
             return;

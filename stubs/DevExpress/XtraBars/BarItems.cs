@@ -52,6 +52,7 @@ namespace DevExpress.XtraBars
         private readonly List<ToolStripItem> views = new List<ToolStripItem>();
 
         public event ItemClickEventHandler ItemClick;
+        public event ItemClickEventHandler ItemDoubleClick;
 
         public BarItem()
         {
@@ -83,6 +84,11 @@ namespace DevExpress.XtraBars
             if (ItemClick != null) ItemClick(Manager != null ? (object)Manager : this, new ItemClickEventArgs(this, link));
         }
 
+        protected internal virtual void OnDoubleClick(BarItemLink link)
+        {
+            if (ItemDoubleClick != null) ItemDoubleClick(Manager != null ? (object)Manager : this, new ItemClickEventArgs(this, link));
+        }
+
         /// <summary>Creates the ToolStripItem that shows this item in a menu (inMenu) or on a bar or ribbon.</summary>
         internal ToolStripItem CreateView(bool inMenu, bool large, BarItemLink link)
         {
@@ -105,6 +111,8 @@ namespace DevExpress.XtraBars
         {
             ToolStripItem view = inMenu ? (ToolStripItem)new ToolStripMenuItem() : new ToolStripButton();
             view.Click += delegate { OnClick(link); };
+            view.DoubleClickEnabled = true;
+            view.DoubleClick += delegate { OnDoubleClick(link); };
             return view;
         }
 
@@ -190,6 +198,8 @@ namespace DevExpress.XtraBars
                 BarLinks.Fill(view.DropDownItems, BarLinks.Collect(LinksPersistInfo, ItemLinks), true, false);
             };
             view.Click += delegate { OnClick(link); };
+            view.DoubleClickEnabled = true;
+            view.DoubleClick += delegate { OnDoubleClick(link); };
             return view;
         }
     }
