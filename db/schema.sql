@@ -141,7 +141,8 @@ create table t_category (
    m_location int4,
    remark varchar(4000),
    zone varchar(50),
-   primary key (id)
+   primary key (id),
+  unique (category_no, folder_no)
 );
 
 create table t_currency (
@@ -280,7 +281,8 @@ create table t_dept (
    is_traceable int2,
    trace_no varchar(255),
    zone varchar(50),
-   primary key (id)
+   primary key (id),
+  unique (dept_no, folder_no)
 );
 
 create table t_scale_dept (
@@ -304,7 +306,8 @@ create table t_discount (
    m_location int4,
    discount_type varchar(50),
    zone varchar(50),
-   primary key (id)
+   primary key (id),
+  unique (discount_no, folder_no)
 );
 
 create table t_discount_type (
@@ -933,7 +936,8 @@ create table t_payment (
    m_datetime timestamp,
    m_location int4,
    zone varchar(50),
-   primary key (id)
+   primary key (id),
+  unique (payment_no, folder_no)
 );
 
 create table t_play_list (
@@ -1677,7 +1681,8 @@ create table t_store (
    m_location int4,
    remark varchar(4000),
    zone varchar(50),
-   primary key (id)
+   primary key (id),
+  unique (store_no)
 );
 
 create table t_user_store (
@@ -2082,7 +2087,8 @@ create table t_tax_rule (
    m_datetime timestamp,
    m_location int4,
    zone varchar(50),
-   primary key (id)
+   primary key (id),
+  unique (tax_no, folder_no)
 );
 
 create table t_tender (
@@ -2105,7 +2111,8 @@ create table t_tender (
    folder_no int4,
    zone varchar(50),
    short_name varchar(50),
-   primary key (id)
+   primary key (id),
+  unique (tender_no, folder_no)
 );
 
 create table t_trace_lot_chain (
@@ -2405,7 +2412,8 @@ create table t_vendor (
    m_location int4,
    access_domain varchar(255),
    zone varchar(50),
-   primary key (id)
+   primary key (id),
+  unique (vendor_no, folder_no)
 );
 
 create table t_zone (

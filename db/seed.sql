@@ -221,6 +221,9 @@ INSERT INTO t_page (id, page_name, data_type, icon, page_order, url, pid, is_lea
   ('P3003F02', 'ui_common_delete', NULL, NULL, 218, NULL, 'P3003', 1, 1, 1, 1, 0, 1, 0, 0, 0, NULL),
   ('P3003F03', 'ui_common_edit', NULL, NULL, 219, NULL, 'P3003', 1, 1, 1, 1, 0, 1, 0, 0, 0, NULL),
   ('P3003F06', 'ui_common_filter', NULL, NULL, 220, NULL, 'P3003', 1, 1, 1, 1, 0, 1, 0, 0, 0, NULL),
+  ('P3003F04', 'ui_common_send', NULL, NULL, 220, NULL, 'P3003', 1, 1, 1, 1, 0, 1, 0, 0, 0, NULL),
+  ('P3003F05', 'ui_common_delete_in_scale', NULL, NULL, 220, NULL, 'P3003', 1, 1, 1, 1, 0, 1, 0, 0, 0, NULL),
+  ('P3003F40', 'ui_common_export', NULL, NULL, 220, NULL, 'P3003', 1, 1, 1, 1, 0, 1, 0, 0, 0, NULL),
   ('P3004', 'ui_menu_schedule_task', 'SCHEDULE_TASK', NULL, 221, 'SchduleTaskModule', 'P30', 1, 0, 1, 1, 1, 1, 1, 0, 0, NULL),
   ('P3004F01', 'ui_common_add', NULL, NULL, 222, NULL, 'P3004', 1, 1, 1, 1, 0, 1, 0, 0, 0, NULL),
   ('P3004F02', 'ui_common_delete', NULL, NULL, 223, NULL, 'P3004', 1, 1, 1, 1, 0, 1, 0, 0, 0, NULL),
@@ -307,6 +310,8 @@ INSERT INTO t_data_folder (id, folder_no, store_no, content_type, folder_name, f
   ('FOLDER_ET', 0, NULL, 'ET_DATATYPE', 'Default', NULL, 't_et', NULL, 1, 'ADMIN_USER', '2024-01-01 00:00:00', 0, 'ADMIN_USER', '2024-01-01 00:00:00', 0, NULL, NULL),
   ('FOLDER_TRACE_PRIVATE', 0, NULL, 'TRACE_PRIVATE_DATATYPE', 'Default', NULL, 't_private_trace', NULL, 1, 'ADMIN_USER', '2024-01-01 00:00:00', 0, 'ADMIN_USER', '2024-01-01 00:00:00', 0, NULL, NULL),
   ('FOLDER_TRACE_PUBLIC', 0, NULL, 'TRACE_PUBLIC_DATATYPE', 'Default', NULL, 't_public_trace', NULL, 1, 'ADMIN_USER', '2024-01-01 00:00:00', 0, 'ADMIN_USER', '2024-01-01 00:00:00', 0, NULL, NULL);
+-- The zone every module view stamps on the rows it saves (Zone.Id "NA").
+INSERT INTO t_zone (id, zone_name, zone_code, layer) VALUES ('NA', 'NA', 'NA', 0);
 -- Scale types and their standard keyboard types.
 INSERT INTO t_scale_type (id, type_name, scalekey_type, scale_port, type_order, is_enabled, modifier, m_datetime, m_location) VALUES
   ('bPro', 'bPro', 'bPro', 3001, 1, 1, 'ADMIN_USER', '2024-01-01 00:00:00', 0),
@@ -322,11 +327,11 @@ INSERT INTO t_psk_keyboard_type (id, type_name, is_enabled, use_predefined, use_
 INSERT INTO t_measure_unit (id, unit_name, is_enabled, unit_order) VALUES
   ('KGM', 'kg', 1, 1);
 INSERT INTO t_tare_measure_unit (id, unit_name, is_enabled, unit_order) VALUES
-  ('KGM', 'kg', 1, 1);
+  ('KGM', 'kg', 1, 1), ('GRM', 'g', 1, 2), ('LBR', 'lb', 1, 3);
 INSERT INTO t_date_unit (id, unit_name, unit_order) VALUES
   ('day', 'day', 1);
 INSERT INTO t_discount_type (id, type_name) VALUES
-  ('Absolute', 'Absolute');
+  ('Absolute', 'Absolute'), ('Percentage', 'Percentage');
 INSERT INTO t_barcode_parity (id, parity_name, is_enabled, parity_order) VALUES
   ('None', 'None', 1, 1);
 -- Scale connection types (ids as ConnectTypeEnums names them), the scale of the scale stand-in
@@ -345,3 +350,58 @@ INSERT INTO t_import_trans_type (id, scalekey_type, type_name, table_name, pk_fi
   ('Tare', 'Tare', 'Tare', 't_tare', 'tare_no', 1, 1, 1, 1, 1, 1, 1, 1, 1, 0);
 INSERT INTO t_data_config (id, data_type, is_enabled, management_mode, distribute_flag, gather_flag, transmit_flag, auto_transmit, create_flag, scope, modifier, m_datetime, m_location, folder_flag) VALUES
   ('CONFIG_TARE', 'Tare', 1, 0, 1, 1, 1, 0, 1, 0, 'ADMIN_USER', '2024-01-01 00:00:00', 0, 0);
+-- Choice lists the editors offer (MyComboBoxEditEntity lists t_data_option rows by option_source).
+INSERT INTO t_data_option (id, option_name, use_resource, option_order, option_source) VALUES
+  ('KGM', 'kg', 0, 1, 'TareMeasureUnit'), ('GRM', 'g', 0, 2, 'TareMeasureUnit'), ('LBR', 'lb', 0, 3, 'TareMeasureUnit'),
+  ('Absolute', 'Absolute', 0, 1, 'DiscountType'), ('Percentage', 'Percentage', 0, 2, 'DiscountType');
+-- List columns and editor fields of each screen (data_type = the view's GetModuleType().ToString()).
+-- ControlInfo "Type,Method" of 012 ScaleManagerControl; ValidationInfo: "n" max length, "min,max" integer range,
+-- "min,max,d" decimal range; value_type 1 int, 3 decimal, 4 string.
+INSERT INTO t_data_fields (id, data_type, field_name, field_name_view, caption_name, is_mandatory, is_enabled, is_customizable, is_common_visible, is_list_visible, is_edit_visible, is_readonly, is_batch_editable, value_type, validation_info, control_info, list_column_width, field_order) VALUES
+  ('DF_TARE_1', 'TARE', 'TareNo', 'TareNo', 'ui_fields_tare_no', 1, 1, 1, 1, 1, 1, 0, 0, 1, '1,999', 'Landavio.Store.Desktop.CommonControl.ScaleManagerControl,GetTextBox', 100, 1),
+  ('DF_TARE_2', 'TARE', 'TareName', 'TareName', 'ui_fields_tare_name', 0, 1, 1, 1, 1, 1, 0, 1, 4, '40', 'Landavio.Store.Desktop.CommonControl.ScaleManagerControl,GetTextBox', 160, 2),
+  ('DF_TARE_3', 'TARE', 'UnitOfMeasure_', 'UnitOfMeasure_', 'ui_fields_tare_unit', 1, 1, 1, 1, 1, 1, 0, 1, 4, 'TareMeasureUnit', 'Landavio.Store.Desktop.CommonControl.ScaleManagerControl,GetEnumForEntit', 100, 3),
+  ('DF_TARE_4', 'TARE', 'TareWeight', 'TareWeight', 'ui_fields_tare_weight', 1, 1, 1, 1, 1, 1, 0, 1, 3, '0,30', 'Landavio.Store.Desktop.CommonControl.ScaleManagerControl,GetTextBox', 100, 4),
+  ('DF_DEPT_1', 'Department', 'DeptNo', 'DeptNo', 'ui_fields_dept_no', 1, 1, 1, 1, 1, 1, 0, 0, 1, '1,999', 'Landavio.Store.Desktop.CommonControl.ScaleManagerControl,GetTextBox', 100, 1),
+  ('DF_DEPT_2', 'Department', 'DeptName', 'DeptName', 'ui_fields_dept_name', 1, 1, 1, 1, 1, 1, 0, 1, 4, '40', 'Landavio.Store.Desktop.CommonControl.ScaleManagerControl,GetTextBox', 160, 2),
+  ('DF_DEPT_3', 'Department', 'Contacts', 'Contacts', 'ui_fields_dept_contacts', 0, 1, 1, 1, 1, 1, 0, 1, 4, '40', 'Landavio.Store.Desktop.CommonControl.ScaleManagerControl,GetTextBox', 120, 3),
+  ('DF_DEPT_4', 'Department', 'Phone', 'Phone', 'ui_fields_dept_phone', 0, 1, 1, 1, 1, 1, 0, 1, 4, '20', 'Landavio.Store.Desktop.CommonControl.ScaleManagerControl,GetTextBox', 120, 4),
+  ('DF_PAYMENT_1', 'PAYMENT', 'PaymentNo', 'PaymentNo', 'ui_fields_payment_no', 1, 1, 1, 1, 1, 1, 0, 0, 1, '1,99', 'Landavio.Store.Desktop.CommonControl.ScaleManagerControl,GetTextBox', 100, 1),
+  ('DF_PAYMENT_2', 'PAYMENT', 'PaymentName', 'PaymentName', 'ui_fields_payment_name', 1, 1, 1, 1, 1, 1, 0, 1, 4, '40', 'Landavio.Store.Desktop.CommonControl.ScaleManagerControl,GetTextBox', 160, 2),
+  ('DF_PAYMENT_3', 'PAYMENT', 'MaxAmount', 'MaxAmount', 'ui_fields_payment_max_amount', 0, 1, 1, 1, 1, 1, 0, 1, 3, '0,999999.99,2', 'Landavio.Store.Desktop.CommonControl.ScaleManagerControl,GetTextBox', 100, 3),
+  ('DF_VAT_1', 'TaxRule', 'TaxNo', 'TaxNo', 'ui_fields_vat_no', 1, 1, 1, 1, 1, 1, 0, 0, 1, '1,99', 'Landavio.Store.Desktop.CommonControl.ScaleManagerControl,GetTextBox', 100, 1),
+  ('DF_VAT_2', 'TaxRule', 'TaxName', 'TaxName', 'ui_fields_vat_name', 1, 1, 1, 1, 1, 1, 0, 1, 4, '40', 'Landavio.Store.Desktop.CommonControl.ScaleManagerControl,GetTextBox', 160, 2),
+  ('DF_VAT_3', 'TaxRule', 'TaxPercentA', 'TaxPercentA', 'ui_fields_vat_percent', 1, 1, 1, 1, 1, 1, 0, 1, 3, '0,99.99,2', 'Landavio.Store.Desktop.CommonControl.ScaleManagerControl,GetTextBox', 100, 3),
+  ('DF_TENDER_1', 'TENDER', 'TenderNo', 'TenderNo', 'ui_fields_tender_no', 1, 1, 1, 1, 1, 1, 0, 0, 1, '1,99', 'Landavio.Store.Desktop.CommonControl.ScaleManagerControl,GetTextBox', 100, 1),
+  ('DF_TENDER_2', 'TENDER', 'Description', 'Description', 'ui_fields_tender_description', 1, 1, 1, 1, 1, 1, 0, 1, 4, '40', 'Landavio.Store.Desktop.CommonControl.ScaleManagerControl,GetTextBox', 160, 2),
+  ('DF_TENDER_3', 'TENDER', 'ExchangeRate', 'ExchangeRate', 'ui_fields_tender_exchange_rate', 0, 1, 1, 1, 1, 1, 0, 1, 3, '0,9999.9999,4', 'Landavio.Store.Desktop.CommonControl.ScaleManagerControl,GetTextBox', 100, 3),
+  ('DF_DISCOUNT_1', 'Discount', 'DiscountNo', 'DiscountNo', 'ui_fields_discount_no', 1, 1, 1, 1, 1, 1, 0, 0, 1, '1,999', 'Landavio.Store.Desktop.CommonControl.ScaleManagerControl,GetTextBox', 100, 1),
+  ('DF_DISCOUNT_2', 'Discount', 'DiscountName', 'DiscountName', 'ui_fields_discount_name', 1, 1, 1, 1, 1, 1, 0, 1, 4, '40', 'Landavio.Store.Desktop.CommonControl.ScaleManagerControl,GetTextBox', 160, 2),
+  ('DF_DISCOUNT_3', 'Discount', 'DiscountType_', 'DiscountType_', 'ui_fields_discount_type', 1, 1, 1, 1, 1, 1, 0, 1, 4, 'DiscountType', 'Landavio.Store.Desktop.CommonControl.ScaleManagerControl,GetEnumForEntit', 100, 3),
+  ('DF_DISCOUNT_4', 'Discount', 'DiscountValue', 'DiscountValue', 'ui_fields_discount_value', 1, 1, 1, 1, 1, 1, 0, 1, 3, '-999999.99,999999.99,2', 'Landavio.Store.Desktop.CommonControl.ScaleManagerControl,GetTextBox', 100, 4),
+  ('DF_CATEGORY_1', 'Category', 'CategoryNo', 'CategoryNo', 'ui_fields_category_no', 1, 1, 1, 1, 1, 1, 0, 0, 1, '1,9999', 'Landavio.Store.Desktop.CommonControl.ScaleManagerControl,GetTextBox', 100, 1),
+  ('DF_CATEGORY_2', 'Category', 'CategoryName', 'CategoryName', 'ui_fields_category_name', 1, 1, 1, 1, 1, 1, 0, 1, 4, '40', 'Landavio.Store.Desktop.CommonControl.ScaleManagerControl,GetTextBox', 160, 2),
+  ('DF_VENDOR_1', 'VENDOR', 'VendorNo', 'VendorNo', 'ui_fields_vendor_no', 1, 1, 1, 1, 1, 1, 0, 0, 1, '1,999', 'Landavio.Store.Desktop.CommonControl.ScaleManagerControl,GetTextBox', 100, 1),
+  ('DF_VENDOR_2', 'VENDOR', 'VendorName', 'VendorName', 'ui_fields_vendor_name', 1, 1, 1, 1, 1, 1, 0, 1, 4, '40', 'Landavio.Store.Desktop.CommonControl.ScaleManagerControl,GetTextBox', 160, 2),
+  ('DF_VENDOR_3', 'VENDOR', 'VendorPwd', 'VendorPwd', 'ui_fields_vendor_pwd', 0, 1, 1, 1, 0, 1, 0, 1, 1, '0,999999', 'Landavio.Store.Desktop.CommonControl.ScaleManagerControl,GetTextBox', 100, 3),
+  ('DF_STORE_1', 'STORE', 'StoreNo', 'StoreNo', 'ui_fields_store_no', 1, 1, 1, 1, 1, 1, 0, 0, 4, '0,9999', 'Landavio.Store.Desktop.CommonControl.ScaleManagerControl,GetTextBox', 100, 1),
+  ('DF_STORE_2', 'STORE', 'StoreName', 'StoreName', 'ui_fields_store_name', 1, 1, 1, 1, 1, 1, 0, 1, 4, '40', 'Landavio.Store.Desktop.CommonControl.ScaleManagerControl,GetTextBox', 160, 2),
+  ('DF_STORE_3', 'STORE', 'Address', 'Address', 'ui_fields_store_address', 0, 1, 1, 1, 1, 1, 0, 1, 4, '100', 'Landavio.Store.Desktop.CommonControl.ScaleManagerControl,GetTextBox', 200, 3),
+  ('DF_STORE_4', 'STORE', 'ManagerName', 'ManagerName', 'ui_fields_store_manager', 0, 1, 1, 1, 1, 1, 0, 1, 4, '40', 'Landavio.Store.Desktop.CommonControl.ScaleManagerControl,GetTextBox', 120, 4);
+-- Sub-task kinds the schedule-task dialog edits (id: SubTaskTypeEnum name, sub_task_type: its text key), and the columns of the task log list.
+INSERT INTO t_group_sub_task_type (id, sub_task_type, is_enabled, conn_order) VALUES
+  ('DATA_IMPORT', 'ui_enum_folder_import', 1, 1),
+  ('SCALE_TRANSMISSION', 'ui_common_send_scale', 1, 2),
+  ('SCALE_RETRIEVE', 'ui_enum_plu_change_retrieve', 1, 3),
+  ('SCALE_DELETE', 'ui_common_delete_in_scale', 1, 4),
+  ('SCALE_DELETESEND', 'task_transtype_clear_send', 1, 5),
+  ('TRACE_CLEANUP', 'ui_task_type_traceability_cleanup_task', 1, 7),
+  ('CUSTOMIZED_COMMAND', 'ui_task_type_customer_task', 1, 8),
+  ('SCALE_STATUS_CHECK', 'ui_task_type_scale_status_check_task', 1, 15);
+INSERT INTO t_data_fields (id, data_type, field_name, field_name_view, caption_name, is_mandatory, is_enabled, is_customizable, is_common_visible, is_list_visible, is_edit_visible, is_readonly, is_batch_editable, value_type, validation_info, control_info, list_column_width, field_order) VALUES
+  ('DF_GROUP_TASK_LOG_1', 'GROUP_TASK_LOG', 'TaskNo', 'TaskNo', 'ui_fields_task_task_no', 0, 1, 1, 1, 1, 0, 1, 0, 1, '', 'Landavio.Store.Desktop.CommonControl.ScaleManagerControl,GetTextBox', 100, 1),
+  ('DF_GROUP_TASK_LOG_2', 'GROUP_TASK_LOG', 'TaskName', 'TaskName', 'ui_fields_task_task_name', 0, 1, 1, 1, 1, 0, 1, 0, 4, '', 'Landavio.Store.Desktop.CommonControl.ScaleManagerControl,GetTextBox', 160, 2),
+  ('DF_GROUP_TASK_LOG_3', 'GROUP_TASK_LOG', 'BDatetime', 'BDatetime', 'ui_fields_task_log_begin_time', 0, 1, 1, 1, 1, 0, 1, 0, 5, '', 'Landavio.Store.Desktop.CommonControl.ScaleManagerControl,GetTextBox', 150, 3),
+  ('DF_GROUP_TASK_LOG_4', 'GROUP_TASK_LOG', 'EDatetime', 'EDatetime', 'ui_fields_task_log_end_time', 0, 1, 1, 1, 1, 0, 1, 0, 5, '', 'Landavio.Store.Desktop.CommonControl.ScaleManagerControl,GetTextBox', 150, 4),
+  ('DF_GROUP_TASK_LOG_5', 'GROUP_TASK_LOG', 'Result_', 'Result_', 'ui_fields_task_log_result', 0, 1, 1, 1, 1, 0, 1, 0, 4, '', 'Landavio.Store.Desktop.CommonControl.ScaleManagerControl,GetTextBox', 120, 5),
+  ('DF_GROUP_TASK_LOG_6', 'GROUP_TASK_LOG', 'ResultDetail_', 'ResultDetail_', 'ui_fields_task_log_result_detail', 0, 1, 1, 1, 1, 0, 1, 0, 4, '', 'Landavio.Store.Desktop.CommonControl.ScaleManagerControl,GetTextBox', 200, 6);
