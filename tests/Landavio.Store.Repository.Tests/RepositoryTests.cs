@@ -141,7 +141,7 @@ namespace Landavio.Store.Repository.Tests
             session.Flush();
             Dao<PluHibernateDao>().CreateToPriceLog(new List<Plu> { before }, new List<Plu> { after });
 
-            PluChangeLog log = session.QueryOver<PluChangeLog>().SingleOrDefault();
+            PluChangeLog log = session.QueryOver<PluChangeLog>().Where(x => x.PluNo == 7).SingleOrDefault();
             Assert.Equal(1.00m, log.UnitPriceBefore);
             Assert.Equal(1.50m, log.UnitPriceNow);
             Assert.Equal("KGM", log.PriceUnitNow.Id);

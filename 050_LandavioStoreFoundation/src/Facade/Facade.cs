@@ -61,7 +61,7 @@ namespace Landavio.Store.Foundation.Facade
                     return null;
                 }
                 m_modules[moduleName] = module;
-                foreach (string notificationName in module.ListNotificationInterests())
+                foreach (string notificationName in module.ListNotificationInterests() ?? new List<string>())
                 {
                     List<IModule> modules;
                     if (!m_interests.TryGetValue(notificationName, out modules))
