@@ -60,7 +60,8 @@ create table t_barcode (
    parity varchar(50),
    barcode_type varchar(50),
    zone varchar(50),
-   primary key (id)
+   primary key (id),
+  unique (barcode_no, folder_no)
 );
 
 create table t_barcode_match (
@@ -80,7 +81,8 @@ create table t_barcode_match (
    m_datetime timestamp,
    m_location int4,
    zone varchar(50),
-   primary key (id)
+   primary key (id),
+  unique (barcode_match_no, folder_no)
 );
 
 create table t_barcode_match_book_mode (
@@ -166,7 +168,8 @@ create table t_customer (
    m_datetime timestamp,
    m_location int4,
    zone varchar(50),
-   primary key (id)
+   primary key (id),
+  unique (customer_no, folder_no)
 );
 
 create table t_data_config (
@@ -347,7 +350,8 @@ create table t_et (
    m_datetime timestamp,
    m_location int4,
    zone varchar(50),
-   primary key (id)
+   primary key (id),
+  unique (et_no, dept_no, folder_no)
 );
 
 create table t_evaluation (
@@ -728,7 +732,8 @@ create table t_mark_up (
    m_location int4,
    mark_up_type varchar(50),
    zone varchar(50),
-   primary key (id)
+   primary key (id),
+  unique (mark_up_no, folder_no)
 );
 
 create table t_measure_unit (
@@ -831,7 +836,8 @@ create table t_nutrition_information (
    m_datetime timestamp,
    m_location int4,
    zone varchar(50),
-   primary key (id)
+   primary key (id),
+  unique (nutrition_no, folder_no)
 );
 
 create table t_nutrition_item (
@@ -1157,7 +1163,8 @@ create table t_plu_group (
    m_datetime timestamp,
    m_location int4,
    zone varchar(50),
-   primary key (id)
+   primary key (id),
+  unique (group_no, folder_no)
 );
 
 create table t_scale_plu_group (
@@ -1219,7 +1226,8 @@ create table t_private_trace (
    m_datetime timestamp,
    m_location int4,
    zone varchar(50),
-   primary key (id)
+   primary key (id),
+  unique (trace_no, short_code, folder_no)
 );
 
 create table t_promotion (
@@ -1418,6 +1426,22 @@ create table t_public_trace (
    m_datetime timestamp,
    m_location int4,
    zone varchar(50),
+   primary key (id),
+  unique (short_code, folder_no)
+);
+
+create table t_qr_format (
+    id varchar(50) not null,
+   store_no varchar(255),
+   folder_no int4,
+   qr_content varchar(4000),
+   creator varchar(255),
+   c_datetime timestamp,
+   c_location int4,
+   modifier varchar(255),
+   m_datetime timestamp,
+   m_location int4,
+   zone varchar(50),
    primary key (id)
 );
 
@@ -1473,6 +1497,24 @@ create table t_role (
    modifier varchar(255),
    m_datetime timestamp,
    m_location int4,
+   primary key (id)
+);
+
+create table t_running_message (
+    id varchar(50) not null,
+   store_no varchar(255),
+   folder_no int4,
+   content varchar(4000),
+   ticker_speed int4,
+   ticker_starttime timestamp,
+   ticker_endtime timestamp,
+   creator varchar(255),
+   c_datetime timestamp,
+   c_location int4,
+   modifier varchar(255),
+   m_datetime timestamp,
+   m_location int4,
+   zone varchar(50),
    primary key (id)
 );
 
@@ -1538,6 +1580,39 @@ create table t_scale (
    scale_type varchar(50),
    category varchar(50),
    psk_keyboard varchar(50),
+   primary key (id)
+);
+
+create table t_scale_adv_config_menu (
+    id varchar(50) not null,
+   pid varchar(255),
+   menu_name varchar(255),
+   menu_order int4,
+   config_name varchar(255),
+   value_type int4,
+   validation_info varchar(255),
+   default_value varchar(255),
+   control_info varchar(255),
+   group_name varchar(255),
+   config_name_old varchar(255),
+   primary key (id)
+);
+
+create table t_scale_adv_config_value (
+    id varchar(50) not null,
+   store_no varchar(255),
+   folder_no int4,
+   menu_id varchar(50),
+   scale_type varchar(50),
+   region_info varchar(255),
+   lps_tps varchar(255),
+   openmarket_chainstore varchar(255),
+   validation_info varchar(255),
+   config_name varchar(255),
+   config_value varchar(4000),
+   is_checked int2,
+   zone varchar(50),
+   config_name_old varchar(255),
    primary key (id)
 );
 
@@ -1627,7 +1702,8 @@ create table t_special_price (
    m_datetime timestamp,
    m_location int4,
    zone varchar(50),
-   primary key (id)
+   primary key (id),
+  unique (sp_no, folder_no)
 );
 
 create table t_special_price_target (
@@ -2699,12 +2775,14 @@ alter table t_nutrition_information
 alter table t_nutrition_nutrient_line 
     add constraint FK_AC88CE91 
     foreign key (nutrition_information) 
-    references t_nutrition_information;
+    references t_nutrition_information 
+    on delete cascade;
 
 alter table t_nutrition_serving_line 
     add constraint FK_3BA9A794 
     foreign key (nutrition_information) 
-    references t_nutrition_information;
+    references t_nutrition_information 
+    on delete cascade;
 
 alter table t_role_page 
     add constraint FK_1943A54A 
@@ -2874,7 +2952,8 @@ alter table t_plu_price_change
 alter table t_plu_stagger_price 
     add constraint FK_5EBD8428 
     foreign key (plu) 
-    references t_plu;
+    references t_plu 
+    on delete cascade;
 
 alter table t_private_trace 
     add constraint FK_894B5968 
@@ -2889,17 +2968,20 @@ alter table t_promotion
 alter table t_promotion_condition 
     add constraint FK_A19D91E5 
     foreign key (promotion) 
-    references t_promotion;
+    references t_promotion 
+    on delete cascade;
 
 alter table t_promotion_datetime 
     add constraint FK_D95D865B 
     foreign key (promotion) 
-    references t_promotion;
+    references t_promotion 
+    on delete cascade;
 
 alter table t_promotion_target 
     add constraint FK_9483B827 
     foreign key (promotion) 
-    references t_promotion;
+    references t_promotion 
+    on delete cascade;
 
 alter table t_psk_key 
     add constraint FK_1713296C 
@@ -3004,7 +3086,8 @@ alter table t_special_price
 alter table t_special_price_target 
     add constraint FK_C2D31BC6 
     foreign key (special_price) 
-    references t_special_price;
+    references t_special_price 
+    on delete cascade;
 
 alter table t_store 
     add constraint FK_4FF69AB3 

@@ -4,7 +4,7 @@
 # Usage: scripts/taskservice.sh start|stop
 set -u
 ROOT="$(cd "$(dirname "$0")/.." && pwd)"
-EXE="$ROOT/053_LandavioStoreTaskService/bin/Debug/net48/Landavio.Store.TaskService.exe"
+EXE="$ROOT/053_LandavioStoreTaskService/bin/Debug/Landavio.Store.TaskService.exe"
 DATA="${TASKSERVICE_DATA:-/var/tmp/landavio-taskservice}"
 PIDFILE="$DATA/taskservice.pid"
 

@@ -17,7 +17,7 @@ namespace Landavio.Store.Desktop.PromotionModule {
             // remaining entry down one, so positions 0 to 3 are the indexes the switches below
             // rely on.
             this.cbeTargetType.Init("PromotionConditionTargetTypeEnum");
-            this.cbeTargetType.SetTag();
+            this.cbeTargetType.SetTag(null);
 
             cbeTargetType.Properties.Items.RemoveAt(0);
             // Runs after InitEvent so that the change handler fires and creates and shows the

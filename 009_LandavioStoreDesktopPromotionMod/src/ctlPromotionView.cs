@@ -8,7 +8,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using Landavio.Store.Common;
-using Landavio.Store.Desktop;
 using Landavio.Store.Desktop.CommonControl;
 using Landavio.Store.Desktop.Common;
 using Landavio.Store.Domain.Entity;

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using Landavio.Store.Common;
-using Landavio.Store.Desktop;
 using Landavio.Store.Desktop.BaseControl;
 using Landavio.Store.Desktop.Common;
 using Landavio.Store.Domain.Entity;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Landavio.Store.Foundation.Notification;
 using Landavio.Store.Common;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;

@@ -34,6 +34,8 @@ namespace Landavio.Store.NmsServer
                 // A non-text message leaves textMsg null, and reading Text then throws. The catch
                 // below logs that failure.
                 TransStatusBean taskMsg = JsonConvert.DeserializeObject<TransStatusBean>((textMsg as ITextMessage).Text);
+                // The task service names the task's id TaskId.
+                taskMsg.Id = taskMsg.Id ?? Newtonsoft.Json.Linq.JObject.Parse(textMsg.Text).Value<string>("TaskId");
 
                 //通知客户端
                 LandavioAppFacade.Instance.SendNotification("TASKS_UPDATE", taskMsg);

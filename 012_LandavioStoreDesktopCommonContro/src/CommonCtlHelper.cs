@@ -202,8 +202,8 @@ namespace Landavio.Store.Desktop.CommonControl
             PropertyInfo properityinfo = type.GetProperty("Events", _flags); 
             EventHandlerList handlers = (EventHandlerList)properityinfo.GetValue(control, null); 
             // A name with no matching static Event field on Control fails here with a null
-            // reference.
-            FieldInfo eventFieldInfo = typeof(Control).GetField("Event" + eventname, _flags2); 
+            // reference. Mono's Control names the key field with "Event" after the name.
+            FieldInfo eventFieldInfo = typeof(Control).GetField("Event" + eventname, _flags2) ?? typeof(Control).GetField(eventname + "Event", _flags2); 
             Delegate handlerFun = handlers[eventFieldInfo.GetValue(control)]; 
             if (handlerFun == null) 
                 return; 

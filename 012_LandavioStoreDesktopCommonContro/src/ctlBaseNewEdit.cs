@@ -33,6 +33,8 @@ namespace Landavio.Store.Desktop.CommonControl
         private TableLayoutPanel tableLayoutPanel2;
         protected MyButton btnOK;
         protected MyButton btnCancel;
+        /// <summary>Hidden; the user editor shows it to change the password.</summary>
+        protected MyButton btnUpdatePwd;
         private CheckBox checkEdit1;
 
         public void Init(List<DataFields> lstDataFields, object obj, bool isNew, ctlBaseView1 ctlView)
@@ -158,6 +160,7 @@ namespace Landavio.Store.Desktop.CommonControl
         {
             this.btnCancel = new MyButton();
             this.btnOK = new MyButton();
+            this.btnUpdatePwd = new MyButton();
             this.tableLayoutPanel1 = new TableLayoutPanel();
             this.tableLayoutPanel2 = new TableLayoutPanel();
             this.checkEdit1 = new CheckBox();
@@ -174,6 +177,11 @@ namespace Landavio.Store.Desktop.CommonControl
             this.btnOK.Anchor = AnchorStyles.Right;
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(75, 24);
+            this.btnUpdatePwd.Anchor = AnchorStyles.Left;
+            this.btnUpdatePwd.Name = "btnUpdatePwd";
+            this.btnUpdatePwd.Size = new System.Drawing.Size(120, 24);
+            this.btnUpdatePwd.Text = LanguageTranslate.GetText("message_info_user_change_password");
+            this.btnUpdatePwd.Visible = false;
             // 
             // tableLayoutPanel1
             // 
@@ -194,6 +202,7 @@ namespace Landavio.Store.Desktop.CommonControl
             this.tableLayoutPanel2.ColumnStyles.Add(new ColumnStyle());
             this.tableLayoutPanel2.ColumnStyles.Add(new ColumnStyle());
             this.tableLayoutPanel2.Controls.Add(this.checkEdit1, 0, 0);
+            this.tableLayoutPanel2.Controls.Add(this.btnUpdatePwd, 1, 0);
             this.tableLayoutPanel2.Controls.Add(this.btnOK, 2, 0);
             this.tableLayoutPanel2.Controls.Add(this.btnCancel, 3, 0);
             this.tableLayoutPanel2.Dock = DockStyle.Fill;

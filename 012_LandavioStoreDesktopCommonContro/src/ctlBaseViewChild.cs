@@ -89,6 +89,16 @@ namespace Landavio.Store.Desktop.CommonControl
             base.Dispose(disposing);
         }
 
+        /// <summary>
+        /// For lists whose rows are not checked: hides the select-all box and the selected count.
+        /// </summary>
+        public void HideAllSelect()
+        {
+            this.checkEdit1.Visible = false;
+            this.lblSelected.Visible = false;
+            this.lblSelectedCount.Visible = false;
+        }
+
         private BarButtonItem NewButton(string name)
         {
             BarButtonItem item = new BarButtonItem();

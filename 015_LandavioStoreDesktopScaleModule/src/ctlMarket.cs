@@ -8,8 +8,6 @@ using Landavio.Store.Desktop.BaseControl;
 
 using Landavio.Store.Common;
 using Landavio.Store.Desktop.Common;
-using Landavio.Store.Foundation.Business;
-using Landavio.Store.Foundation.Utils;
 using Landavio.Store.Domain.Entity;
 using Landavio.Store.Desktop.CommonControl;
 namespace Landavio.Store.Desktop.ScaleModule

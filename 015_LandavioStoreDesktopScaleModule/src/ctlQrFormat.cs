@@ -30,7 +30,7 @@ namespace Landavio.Store.Desktop.ScaleModule
             // The append button stays disabled until a field is chosen in the drop-down.
             simpleButton1.Enabled = false;
 
-            cbeeBarcodeCell.Init("QRFormat");
+            cbeeBarcodeCell.Init("QRFormat", null, false);
             cbeeBarcodeCell.Properties.TextEditStyle = TextEditStyles.HideTextEditor;
             txtFormat.Properties.MaxLength = 500;
         }
@@ -166,7 +166,7 @@ namespace Landavio.Store.Desktop.ScaleModule
 
             // Only scales currently online are sent to. If none are, the user is told and nothing
             // is sent.
-            var lstScales = m_lstScale.Where(p => p.OnlineStatus == (int)eOnLineStatus.OnLine).ToList();
+            var lstScales = m_lstScale.Where(p => p.OnlineStatus == (int)ScaleOnlineStatusEnum.Online).ToList();
             if (lstScales == null || lstScales.Count <= 0)
             {
                 XtraMessageBox.Show(LanguageTranslate.GetText("message_error_scale_not_online"),

@@ -8,7 +8,6 @@ using Landavio.Store.Desktop.Common;
 using Landavio.Store.Domain.Business;
 using Landavio.Store.Foundation.Module;
 using Landavio.Store.Foundation.Observer;
-using Landavio.Store.Foundation.View;
 using Landavio.Store.Domain.Filter;
 using log4net;
 using System.Linq;

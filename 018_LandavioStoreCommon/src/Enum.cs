@@ -620,6 +620,14 @@ namespace Landavio.Store.Common
     }
 
     /// <summary>
+    /// Task.ExecMode: the nodes a task runs on; SINGLE runs it on this store's task service alone.
+    /// </summary>
+    public enum ExecModeEnum
+    {
+        SINGLE = 0
+    }
+
+    /// <summary>
     /// 调度任务的间隔方式/Interval mode of scheduled tasks
     /// </summary>
     public enum TaskIntervalTypeEnum

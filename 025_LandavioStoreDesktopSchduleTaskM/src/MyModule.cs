@@ -296,7 +296,7 @@ namespace Landavio.Store.Desktop.SchduleTaskModule
                     DataValue = (short)1,
                     SearchMethod = FieldsSearchMode.Equal,
                     FilterType = FieldsFilterInfo.Filter,
-                    FieldType = (int)FieldTypes.s
+                    FieldType = (int)FieldTypeEnum.shortType
                 });
                 f.FieldList.Add(new DataFieldDto()
                 {
@@ -304,7 +304,7 @@ namespace Landavio.Store.Desktop.SchduleTaskModule
                     DataValue = (short)0,
                     SearchMethod = FieldsSearchMode.Equal,
                     FilterType = FieldsFilterInfo.Filter,
-                    FieldType = (int)FieldTypes.s
+                    FieldType = (int)FieldTypeEnum.shortType
                 });
                 // Null is returned on any failure, with errText set. An empty list means the query
                 // ran and matched nothing.
@@ -458,7 +458,7 @@ namespace Landavio.Store.Desktop.SchduleTaskModule
                     DataValue = (short)1,
                     SearchMethod = FieldsSearchMode.Equal,
                     FilterType = FieldsFilterInfo.Filter,
-                    FieldType = (int)FieldTypes.n
+                    FieldType = (int)FieldTypeEnum.intType
                 });
                 IList<OrderByDto> lstOrdersByDto = new List<OrderByDto>();
                 OrderByDto orderByDto = new OrderByDto();
@@ -518,7 +518,7 @@ namespace Landavio.Store.Desktop.SchduleTaskModule
                         DataValue = DataTypeEnum.FileName.ToString(),
                         SearchMethod = FieldsSearchMode.Equal,
                         FilterType = FieldsFilterInfo.Filter,
-                        FieldType = (int)FieldTypes.x
+                        FieldType = (int)FieldTypeEnum.stringType
                     }
                 };
                 IList<GeneralLabelFormat> data = GeneralLabelFormatService.List(f);

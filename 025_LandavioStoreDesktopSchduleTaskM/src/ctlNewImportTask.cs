@@ -32,8 +32,8 @@ namespace Landavio.Store.Desktop.SchduleTaskModule
             InitializeComponent();
             InitEvent();
             SetLanguage();
-            cbeDataType.Init("ImportType");
-            cbeAdapter.Init(TableType.ImportAdaptor.ToString());
+            cbeDataType.Init("ImportType", "", false);
+            cbeAdapter.Init(TableType.ImportAdaptor.ToString(), "", false);
             cbeScriptList.Properties.MaxLength = 50;
             cbeScriptList.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
 
@@ -369,7 +369,7 @@ namespace Landavio.Store.Desktop.SchduleTaskModule
             {
                 return;
             }
-            m_lstDatas = MyModule.Instance.LoadAllImportRecent();
+            m_lstDatas = ImportHelper.LoadAllImportRecent();
             cbeScriptList.Properties.Items.Clear();
             if ((m_lstDatas != null) && (m_lstDatas.Count > 0))
             {
@@ -674,7 +674,7 @@ namespace Landavio.Store.Desktop.SchduleTaskModule
             }
 
             var view = new ctlImportConfigSaveView();
-            var form = view.CreateForm(LanguageTranslate.GetText("ui_import_quick_save_script"));
+            var form = CommonMethods.CreateForm(view, LanguageTranslate.GetText("ui_import_quick_save_script"));
 
             form.Size = new System.Drawing.Size(350, 140);
             form.MaximizeBox = false;
@@ -696,7 +696,7 @@ namespace Landavio.Store.Desktop.SchduleTaskModule
                 record.ImportName = importsave.ImportName;
                 current = record.ImportName;
                 string strMsg = "";
-                MyModule.Instance.InsertOrUpdateImportRecent(record, ref strMsg);
+                Landavio.Store.Desktop.CommonControl.MyModule.Instance.InsertOrUpdateImportRecent(record, out strMsg);
                 if (!string.IsNullOrEmpty(strMsg))
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show(strMsg, CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -800,7 +800,7 @@ namespace Landavio.Store.Desktop.SchduleTaskModule
 
             btnSelectTempFile.Enabled = rbtnTemplateFile.Checked && !string.IsNullOrEmpty(cbeDataType.Text);
 
-            ctlImportSave1.Init(type);
+            ctlImportSave1.Init(type, false);
         }
 
         #endregion  InitEvents

@@ -2,15 +2,12 @@ using Landavio.Store.Common;
 using Landavio.Store.Desktop.BaseControl;
 using Landavio.Store.Desktop.Common;
 using Landavio.Store.Domain.Entity;
-using Landavio.Store.Domain.Extends.DataDictionary;
 using DevExpress.XtraEditors;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Landavio.Store.Service;
-using Landavio.Store.Service.BasicModule.BasicManager;
 using DevExpress.XtraEditors.DXErrorProvider;
-using Landavio.Store.Service.BaseInfoManage.DataDictionary;
 
 namespace Landavio.Store.Desktop.SchduleTaskModule
 {
@@ -322,7 +319,7 @@ namespace Landavio.Store.Desktop.SchduleTaskModule
             this.cbResort.Text = LanguageTranslate.GetText("ui_traceability_cleanup_task_resort");
             this.lblUpperLimit.Text = LanguageTranslate.GetText("ui_traceability_cleanup_task_plu_limit");
             this.lblSortRule.Text = LanguageTranslate.GetText("ui_traceability_cleanup_task_sort_ruler");
-            this.btnOK.Text = CommonText.GetCommonText(Desktop.Common.TextType.OK);
+            this.btnOK.Text = CommonText.GetCommonText(Desktop.Common.TextType.Ok);
             this.btnCancel.Text = CommonText.GetCommonText(Desktop.Common.TextType.Cancel);
             this.ceDeleteOutTime.Text = LanguageTranslate.GetText("ui_traceability_cleanup_task_expired_date_check");
         }

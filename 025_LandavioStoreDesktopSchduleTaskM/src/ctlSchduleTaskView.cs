@@ -18,9 +18,7 @@ using Landavio.Store.Desktop.Common;
 using Landavio.Store.Desktop.BaseControl;
 using Landavio.Store.Desktop.CommonControl;
 using Landavio.Store.Foundation.Enum;
-using Landavio.Store.Foundation.Listen;
 using Landavio.Store.Foundation.Observer;
-using Landavio.Store.Domain.Action;
 using Landavio.Store.Domain.Entity;
 using Landavio.Store.Domain.Filter;
 using Landavio.Store.Domain.Nms;
@@ -436,7 +434,7 @@ namespace Landavio.Store.Desktop.SchduleTaskModule
         /// <param name="e"></param>
         private void BtnLog_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ctlLogViewList ctlLog = new ctlLogViewList();
+            ctlLogView ctlLog = new ctlLogView();
             Form frm = CommonMethods.CreateForm(ctlLog, LanguageTranslate.GetText("ui_task_task_log"));
             frm.MinimizeBox = false;
             frm.WindowState = FormWindowState.Maximized;

@@ -56,7 +56,7 @@ namespace Landavio.Store.Desktop.SchduleTaskModule
         /// </summary>
         public Domain.Entity.Task GetValue(Domain.Entity.Task task)
         {
-            task.TriggerType = (int)TriggerTypeEnum.FILE;//文件触发
+            task.TriggerType = (int)TaskTriggerTypeEnum.FileChange;//文件触发
             task.ExecMode = (int)ExecModeEnum.SINGLE;//执行方式为单节点
 
             if (rbtnSourceFile.Checked)

@@ -131,15 +131,15 @@ namespace Landavio.Store.Desktop.TransactionReportModule
                     DataValue = "report_",
                     SearchMethod = FieldsSearchMode.Left,
                     FilterType = FieldsFilterInfo.And,
-                    FieldType = (int)GridFilterType.Text
+                    FieldType = (int)FieldTypeEnum.stringType
                 });
                 filter.FieldList.Add(new DataFieldDto()
                 {
                     FieldName = "IsEnabled",
-                    DataValue = (short)Constants.INT_TRUE,
+                    DataValue = (short)Constants.On,
                     SearchMethod = FieldsSearchMode.Equal,
                     FilterType = FieldsFilterInfo.And,
-                    FieldType = (int)GridFilterType.DropDown
+                    FieldType = (int)FieldTypeEnum.shortType
                 });
                 filter.FieldList.Add(new DataFieldDto()
                 {
@@ -147,7 +147,7 @@ namespace Landavio.Store.Desktop.TransactionReportModule
                     DataValue = reportType,
                     SearchMethod = FieldsSearchMode.Equal,
                     FilterType = FieldsFilterInfo.And,
-                    FieldType = (int)GridFilterType.Text
+                    FieldType = (int)FieldTypeEnum.stringType
                 });
 
                 return ReportConfigService.List(filter).ToList();
@@ -190,7 +190,7 @@ namespace Landavio.Store.Desktop.TransactionReportModule
                     filter.FieldList = new List<DataFieldDto>() { dfd };
                 }
                 filter.ChartType = chartType;
-                var retlst = (TransactionLogService.GetSalesReportList(filter)).ToList();
+                var retlst = (TransactionLogService.GetSalesReportList(filter, null)).ToList();
                 return retlst;
             }
             catch (Exception ex)
@@ -233,7 +233,7 @@ namespace Landavio.Store.Desktop.TransactionReportModule
                 {
                     filter.SalesTrendlineReportContent = reportContent.Value;
                 }
-                var retlst = (TransactionLogService.GetSalesReportList(filter)).ToList();
+                var retlst = (TransactionLogService.GetSalesReportList(filter, null)).ToList();
                 return retlst;
             }
             catch (Exception ex)
@@ -276,7 +276,7 @@ namespace Landavio.Store.Desktop.TransactionReportModule
                 {
                     filter.VendorTrendlineReportContent = reportContent.Value;
                 }
-                var retlst = (TransactionLogService.GetVendorReportList(filter)).ToList();
+                var retlst = (TransactionLogService.GetVendorReportList(filter, null)).ToList();
                 return retlst;
             }
             catch (Exception ex)
@@ -318,7 +318,7 @@ namespace Landavio.Store.Desktop.TransactionReportModule
                 {
                     filter.SalesTrendlineReportContent = reportContent.Value;
                 }
-                return TransactionLogService.GetVatReportList(filter).ToList();
+                return TransactionLogService.GetVatReportList(filter, null).ToList();
             }
             catch (Exception ex)
             {
@@ -360,7 +360,7 @@ namespace Landavio.Store.Desktop.TransactionReportModule
                 {
                     filter.SalesTrendlineReportContent = reportContent.Value;
                 }
-                return TransactionLogService.GetVendorReportList(filter).ToList();
+                return TransactionLogService.GetVendorReportList(filter, null).ToList();
             }
             catch (Exception ex)
             {
@@ -400,7 +400,7 @@ namespace Landavio.Store.Desktop.TransactionReportModule
                 {
                     filter.SalesTrendlineReportContent = reportContent.Value;
                 }
-                return TransactionLogService.GetPluReportList(filter).ToList();
+                return TransactionLogService.GetPluReportList(filter, null).ToList();
             }
             catch (Exception ex)
             {
@@ -442,7 +442,7 @@ namespace Landavio.Store.Desktop.TransactionReportModule
                 {
                     filter.SalesTrendlineReportContent = reportContent.Value;
                 }
-                var retlst = TransactionLogService.GetTrendlineReportList(filter).ToList();
+                var retlst = TransactionLogService.GetTrendlineReportList(filter, null, null).ToList();
                 return retlst;
             }
             catch (Exception ex)
@@ -484,7 +484,7 @@ namespace Landavio.Store.Desktop.TransactionReportModule
                 {
                     filter.VendorTrendlineReportContent = reportContent.Value;
                 }
-                var retlst = TransactionLogService.GetTrendlineReportList(filter).ToList();
+                var retlst = TransactionLogService.GetTrendlineReportList(filter, null, null).ToList();
                 return retlst;
             }
             catch (Exception ex)
@@ -573,7 +573,7 @@ namespace Landavio.Store.Desktop.TransactionReportModule
             {
                 // A group root counts only when it is a group root, not mandatory, and commonly
                 // visible. These are the row kinds the user chose to show.
-                List<DataFields> lstDfRoot = lstDataFields.Where(p => p.IsGroupRoot == (short)Constants.INT_TRUE && p.IsMandatory == (short)Constants.INT_FALSE && p.IsCommonVisible == (short)Constants.INT_TRUE).ToList();
+                List<DataFields> lstDfRoot = lstDataFields.Where(p => p.IsGroupRoot == (short)Constants.On && p.IsMandatory == (short)Constants.Off && p.IsCommonVisible == (short)Constants.On).ToList();
                 // With no selected group there is nothing to show, so the query is skipped
                 // entirely.
                 if (lstDfRoot == null || lstDfRoot.Count <= 0)
@@ -590,27 +590,27 @@ namespace Landavio.Store.Desktop.TransactionReportModule
                         // Ids not listed here add nothing, so lstRootKey can end up empty.
                         if ((item.Id == "REPORT.GroupRootDetails") || (item.Id == "MISMATCH_REPORT.GroupRootDetails"))//交易记录
                         {
-                            lstRootKey.Add((short)LogGroupFlag.Details);
+                            lstRootKey.Add((short)LogTypeEunm.Details);
                             continue;
                         }
                         if (item.Id == "REPORT.GroupRootDetailsVAT")//Vat交易记录
                         {
-                            lstRootKey.Add((short)LogGroupFlag.DetailsVat);
+                            lstRootKey.Add((short)LogTypeEunm.DetailsVAT);
                             continue;
                         }
                         if (item.Id == "REPORT.GroupRootSubtotal")//subtotal记录
                         {
-                            lstRootKey.Add((short)LogGroupFlag.Subtotal);
+                            lstRootKey.Add((short)LogTypeEunm.Subtotal);
                             continue;
                         }
                         if (item.Id == "REPORT.GroupRootSubtotalVAT")//subtotalVAT记录
                         {
-                            lstRootKey.Add((short)LogGroupFlag.SubtotalVat);
+                            lstRootKey.Add((short)LogTypeEunm.SubtotalVAT);
                             continue;
                         }
                         if (item.Id == "REPORT.GroupRootPayemnt")//支付方式记录
                         {
-                            lstRootKey.Add((short)LogGroupFlag.Payment);
+                            lstRootKey.Add((short)LogTypeEunm.SubtotalPayment);
                             continue;
                         }
                     }
@@ -630,7 +630,7 @@ namespace Landavio.Store.Desktop.TransactionReportModule
 
                     // Only columns that are both list-visible and commonly visible are fetched,
                     // after TransferDataFields has been applied.
-                    lstDataFields = CommonCtlHelper.TransferDataFields(lstDataFields).Where(p => p.IsListVisible == (short)Constants.INT_TRUE && p.IsCommonVisible == (short)Constants.INT_TRUE).ToList();
+                    lstDataFields = CommonCtlHelper.TransferDataFields(lstDataFields).Where(p => p.IsListVisible == (short)Constants.On && p.IsCommonVisible == (short)Constants.On).ToList();
                     List<string> filedList = lstDataFields.Select(d => d.FieldName).ToList();
                     // TicketTradeTime and FlowNo are always fetched. The ordering and the row
                     // shading below depend on them even when they are hidden columns.
@@ -765,7 +765,7 @@ namespace Landavio.Store.Desktop.TransactionReportModule
                 PageCtrlDto pageCtrlDto = new PageCtrlDto(beginIndex - 1, endIndex - 1);
                 CommonFilter filter = new CommonFilter();
                 filter.FieldList = lstDataFieldsDto;
-                lstDataFields = CommonCtlHelper.TransferDataFields(lstDataFields).Where(p => p.IsListVisible == (short)Constants.INT_TRUE && p.IsCommonVisible == (short)Constants.INT_TRUE).ToList();
+                lstDataFields = CommonCtlHelper.TransferDataFields(lstDataFields).Where(p => p.IsListVisible == (short)Constants.On && p.IsCommonVisible == (short)Constants.On).ToList();
                 List<string> filedList = lstDataFields.Select(d => d.FieldName).ToList();
 
 
@@ -844,7 +844,7 @@ namespace Landavio.Store.Desktop.TransactionReportModule
                 PageCtrlDto pageCtrlDto = new PageCtrlDto(beginIndex - 1, endIndex - 1);
                 CommonFilter filter = new CommonFilter();
                 filter.FieldList = lstDataFieldsDto;
-                lstDataFields = CommonCtlHelper.TransferDataFields(lstDataFields).Where(p => p.IsListVisible == (short)Constants.INT_TRUE && p.IsCommonVisible == (short)Constants.INT_TRUE).ToList();
+                lstDataFields = CommonCtlHelper.TransferDataFields(lstDataFields).Where(p => p.IsListVisible == (short)Constants.On && p.IsCommonVisible == (short)Constants.On).ToList();
                 List<string> filedList = lstDataFields.Select(d => d.FieldName).ToList();
 
 
@@ -924,7 +924,7 @@ namespace Landavio.Store.Desktop.TransactionReportModule
                 PageCtrlDto pageCtrlDto = new PageCtrlDto(beginIndex - 1, endIndex - 1);
                 CommonFilter filter = new CommonFilter();
                 filter.FieldList = lstDataFieldsDto;
-                lstDataFields = CommonCtlHelper.TransferDataFields(lstDataFields).Where(p => p.IsListVisible == (short)Constants.INT_TRUE && p.IsCommonVisible == (short)Constants.INT_TRUE).ToList();
+                lstDataFields = CommonCtlHelper.TransferDataFields(lstDataFields).Where(p => p.IsListVisible == (short)Constants.On && p.IsCommonVisible == (short)Constants.On).ToList();
                 List<string> filedList = lstDataFields.Select(d => d.FieldName).ToList();
 
 
@@ -1005,7 +1005,7 @@ namespace Landavio.Store.Desktop.TransactionReportModule
 
                 CommonFilter filter = new CommonFilter();
                 filter.FieldList = new List<DataFieldDto>(){
-                    new DataFieldDto(){FieldName = "DataType",DataValue = moduleName,SearchMethod = FieldsSearchMode.Equal,FilterType = FieldsFilterInfo.And,FieldType = (int)GridFilterType.Text}
+                    new DataFieldDto(){FieldName = "DataType",DataValue = moduleName,SearchMethod = FieldsSearchMode.Equal,FilterType = FieldsFilterInfo.And,FieldType = (int)FieldTypeEnum.stringType}
                 };//子对象的筛选条件
                 List<DataFields> lstDataFields = DataFieldsService.List(filter, new List<OrderByDto>() { orderByDto }).ToList();
                 if (lstDataFields != null && lstDataFields.Count > 0)
@@ -1068,9 +1068,9 @@ namespace Landavio.Store.Desktop.TransactionReportModule
             {
                 CommonFilter filter = new CommonFilter();
                 filter.FieldList = new List<DataFieldDto>(){
-                new DataFieldDto(){FieldName = "FolderNo",DataValue = (int)0,SearchMethod = FieldsSearchMode.Equal,FilterType = FieldsFilterInfo.And,FieldType = (int)GridFilterType.Number},
-                new DataFieldDto(){FieldName = "DeleteFlag",DataValue = (short)0,SearchMethod = FieldsSearchMode.Equal,FilterType = FieldsFilterInfo.And,FieldType = (int)GridFilterType.DropDown},
-                   new DataFieldDto(){FieldName = "IsEnabled",DataValue = (short)Constants.INT_TRUE,SearchMethod = FieldsSearchMode.Equal,FilterType = FieldsFilterInfo.And,FieldType = (int)GridFilterType.DropDown}};
+                new DataFieldDto(){FieldName = "FolderNo",DataValue = (int)0,SearchMethod = FieldsSearchMode.Equal,FilterType = FieldsFilterInfo.And,FieldType = (int)FieldTypeEnum.intType},
+                new DataFieldDto(){FieldName = "DeleteFlag",DataValue = (short)0,SearchMethod = FieldsSearchMode.Equal,FilterType = FieldsFilterInfo.And,FieldType = (int)FieldTypeEnum.shortType},
+                   new DataFieldDto(){FieldName = "IsEnabled",DataValue = (short)Constants.On,SearchMethod = FieldsSearchMode.Equal,FilterType = FieldsFilterInfo.And,FieldType = (int)FieldTypeEnum.shortType}};
                 List<Scale> lstScale = ScaleService.List(filter, null).ToList();
                 return lstScale;
             }
@@ -1124,7 +1124,7 @@ namespace Landavio.Store.Desktop.TransactionReportModule
                 CommonFilter filter = new CommonFilter();
                 filter.FieldList = new List<DataFieldDto>()
                 {//查的是系统正使用的条目
-                    new DataFieldDto(){FieldName = "IsEnabled",DataValue = (short)Constants.INT_TRUE,SearchMethod = FieldsSearchMode.Equal,FilterType = FieldsFilterInfo.And,FieldType = (int)GridFilterType.DropDown},
+                    new DataFieldDto(){FieldName = "IsEnabled",DataValue = (short)Constants.On,SearchMethod = FieldsSearchMode.Equal,FilterType = FieldsFilterInfo.And,FieldType = (int)FieldTypeEnum.shortType},
                 };
                 OrderByDto orderByDto = new OrderByDto();
                 orderByDto.ColumnName = "FeatureOrder";

@@ -9,6 +9,8 @@ using Landavio.Store.Foundation;
 using DevExpress.XtraTreeList.Nodes;
 using System.Data;
 using Landavio.Store.Desktop.BaseControl;
+using Landavio.Store.Domain.Entity;
+using System.Windows.Forms;
 
 namespace Landavio.Store.Desktop.TransactionReportModule
 {
@@ -387,6 +389,76 @@ namespace Landavio.Store.Desktop.TransactionReportModule
             frm.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             frm.ShowDialog();
 
+        }
+
+        /// <summary>
+        /// The trade time range of a report search as TicketTradeTime dates: the first condition
+        /// with a range, else the last seven days.
+        /// </summary>
+        public static DataFieldDto GetTradeTimeFilter(List<DataFieldDto> lstSearch)
+        {
+            DataFieldDto dto = lstSearch == null ? null : lstSearch.FirstOrDefault(p => p.DataValueFrom != null || p.DataValueTo != null);
+            DateTime from = dto != null && dto.DataValueFrom != null ? Convert.ToDateTime(dto.DataValueFrom.ToString()) : DateTime.Today.AddDays(-6);
+            DateTime to = dto != null && dto.DataValueTo != null ? Convert.ToDateTime(dto.DataValueTo.ToString()) : DateTime.Today.AddDays(1).AddSeconds(-1);
+            return new DataFieldDto() { FieldName = "TicketTradeTime", DataValueFrom = from, DataValueTo = to, FilterType = FieldsFilterInfo.Region, FieldType = (int)FieldTypeEnum.datetimeType };
+        }
+
+        /// <summary>
+        /// The report configuration rows of a report that are shown, by config name.
+        /// </summary>
+        public static Dictionary<string, ReportConfig> GetVisibleConfigs(ReportTypeEnum reportType)
+        {
+            List<ReportConfig> lst = MyModule.Instance.LoadAllReportConfig(reportType.ToString());
+            return lst == null ? new Dictionary<string, ReportConfig>() : lst.Where(p => p.IsVisible == 1).ToDictionary(p => p.ConfigName);
+        }
+
+        /// <summary>
+        /// One line series a key of the trend rows, points by trade time.
+        /// </summary>
+        public static Dictionary<string, Dictionary<string, decimal?>> GetTrendLines(List<TrendlineReportDto> lst)
+        {
+            Dictionary<string, Dictionary<string, decimal?>> dic = new Dictionary<string, Dictionary<string, decimal?>>();
+            if (lst != null)
+            {
+                foreach (TrendlineReportDto dto in lst)
+                {
+                    string key = dto.KeyValue ?? "";
+                    if (!dic.ContainsKey(key))
+                    {
+                        dic.Add(key, new Dictionary<string, decimal?>());
+                    }
+                    dic[key][dto.TicketTradeTime.Value.ToString(IniSetting.DateFormat)] = dto.DataValue;
+                }
+            }
+            return dic;
+        }
+
+        /// <summary>
+        /// Shows the charts side by side under the report, in place of those shown before; no
+        /// chart hides the row.
+        /// </summary>
+        public static void ShowCharts(Control view, List<ChartControl> charts)
+        {
+            TableLayoutPanel panel = view.Controls["chartPanel"] as TableLayoutPanel;
+            if (panel == null)
+            {
+                panel = new TableLayoutPanel() { Name = "chartPanel", Dock = DockStyle.Bottom, Height = 280, RowCount = 1 };
+                view.Controls.Add(panel);
+                panel.SendToBack();
+            }
+            foreach (Control c in panel.Controls.Cast<Control>().ToList())
+            {
+                c.Dispose();
+            }
+            panel.ColumnStyles.Clear();
+            panel.ColumnCount = Math.Max(charts.Count, 1);
+            foreach (ChartControl chart in charts)
+            {
+                panel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F / charts.Count));
+                chart.Dock = DockStyle.Fill;
+                panel.Controls.Add(chart);
+            }
+            panel.Visible = charts.Count > 0;
         }
 
         /// <summary>

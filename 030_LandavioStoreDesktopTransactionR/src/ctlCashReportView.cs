@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using Landavio.Store.Common;
 using Landavio.Store.Domain.Business;
 using Landavio.Store.Domain.Entity;
-using Landavio.Store.Foundation.Service;
 using Landavio.Store.Desktop.BaseControl;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList.Columns;

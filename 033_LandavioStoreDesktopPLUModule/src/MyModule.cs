@@ -174,7 +174,7 @@ namespace Landavio.Store.Desktop.PLUModule
                     FieldList = new List<DataFieldDto>() {
                         new DataFieldDto (){
                              FieldName = "DataType",DataValue = "PLU",SearchMethod=FieldsSearchMode.Equal,
-                             FilterType = FieldsFilterInfo.And , FieldType = FieldTypes.Char},
+                             FilterType = FieldsFilterInfo.And , FieldType = DataType.String},
                     }
                 };
                 filter2.FieldList.Add(new DataFieldDto()
@@ -183,7 +183,7 @@ namespace Landavio.Store.Desktop.PLUModule
                     DataValue = Convert.ToInt16(1),
                     SearchMethod = FieldsSearchMode.Equal,
                     FilterType = FieldsFilterInfo.And,
-                    FieldType = FieldTypes.Numeric
+                    FieldType = DataType.Int
                 });
                 filter2.FieldList.Add(new DataFieldDto()
                 {
@@ -191,7 +191,7 @@ namespace Landavio.Store.Desktop.PLUModule
                     DataValue = Convert.ToInt16(1),
                     SearchMethod = FieldsSearchMode.Equal,
                     FilterType = FieldsFilterInfo.And,
-                    FieldType = FieldTypes.Numeric
+                    FieldType = DataType.Int
                 });
                 filter2.FieldList.Add(new DataFieldDto()
                 {
@@ -199,7 +199,7 @@ namespace Landavio.Store.Desktop.PLUModule
                     DataValue = Convert.ToInt16(1),
                     SearchMethod = FieldsSearchMode.Equal,
                     FilterType = FieldsFilterInfo.And,
-                    FieldType = FieldTypes.Numeric
+                    FieldType = DataType.Int
                 });
 
                 // Only columns configured as enabled, list-visible and common-visible for PLU data

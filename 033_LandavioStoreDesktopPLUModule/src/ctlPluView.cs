@@ -14,7 +14,6 @@ using Landavio.Store.Service;
 using Landavio.Store.Desktop.CommonControl;
 using System.Threading;
 using log4net;
-using Landavio.Store.Domain.CommonFields;
 
 namespace Landavio.Store.Desktop.PLUModule
 {

@@ -4,6 +4,7 @@ using System.Threading;
 using log4net;
 using Landavio.Store.Common;
 using Landavio.Store.Domain.Business;
+using Landavio.Store.Domain.Nms;
 using Landavio.Store.Foundation.Module;
 using Landavio.Store.Foundation.Observer;
 using Landavio.Store.TaskServer.Executable;
@@ -181,7 +182,17 @@ namespace Landavio.Store.TaskServer
                 // The task id is read before enqueueing, so a failure notice can name the task. It
                 // stays null if TaskList is empty or missing.
                 lastTaskId = taskOperationBean.TaskList[0].Id;
-                TransmissionTaskQueue.Instance.Enqueue(taskOperationBean);
+                // A scheduled (group) task runs here only when asked to run now; its other
+                // operations change its schedule. The dispatcher runs one task a bean, so each
+                // task of the bean ("run all") is queued on its own.
+                if (taskOperationBean.TaskList[0].TaskType == TaskTypeEnum.GROUP_TASK.ToString() && taskOperationBean.Operation != TaskOperationType.RUN_NOW.ToString())
+                {
+                    return;
+                }
+                foreach (TaskBean task in taskOperationBean.TaskList)
+                {
+                    TransmissionTaskQueue.Instance.Enqueue(new TaskOperationBean { Operation = taskOperationBean.Operation, TaskList = new List<TaskBean> { task } });
+                }
 
             }
             catch (Exception e)

@@ -9,6 +9,7 @@ namespace Landavio.Store.TaskService
     {
         public static void Main(string[] args)
         {
+            log4net.Config.XmlConfigurator.Configure();
             ServiceBase.Run(new ServiceBase[] { new TaskService() });
         }
     }

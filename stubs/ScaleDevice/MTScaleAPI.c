@@ -4,8 +4,8 @@
  * MTImportCaesarTransaction.dll) that the task server calls through DllImport.
  *
  * No scale exists here. Each entry point hands its arguments to the managed class
- * ScaleDevice.ScaleDevice (ScaleDevice.dll, beside this library) in the Mono runtime that
- * loaded this library, and returns its answer. The build compiles this file once and names the
+ * ScaleDevice.ScaleDevice (ScaleDevice.dll, beside this library) in the application domain of
+ * the calling thread, and returns its answer. The build compiles this file once and names the
  * library after each DLL (libMTScaleAPI.so, libMTImportMain.so, ...).
  */
 #define _GNU_SOURCE
@@ -15,7 +15,7 @@
 #include <string.h>
 
 /* The Mono embedding calls used; the process that loads this library is Mono itself. */
-extern void *mono_get_root_domain(void);
+extern void *mono_domain_get(void);
 extern void *mono_thread_attach(void *domain);
 extern void *mono_domain_assembly_open(void *domain, const char *name);
 extern void *mono_assembly_get_image(void *assembly);
@@ -28,16 +28,17 @@ extern char *mono_string_to_utf8(void *string_obj);
 extern void *mono_object_unbox(void *obj);
 extern void mono_free(void *ptr);
 
-static void *device_class;
+static void *device_class, *device_domain;
 
 static void *invoke(const char *name, int argc, void **args)
 {
-    void *domain = mono_get_root_domain();
+    void *domain = mono_domain_get();
     void *exc = NULL;
     void *method, *result;
     mono_thread_attach(domain);
-    if (device_class == NULL)
+    if (device_class == NULL || device_domain != domain)
     {
+        device_domain = domain;
         Dl_info info;
         char path[4096];
         char *slash;
@@ -56,7 +57,7 @@ static void *invoke(const char *name, int argc, void **args)
 
 static void *str(const char *text)
 {
-    return text ? mono_string_new(mono_get_root_domain(), text) : NULL;
+    return text ? mono_string_new(mono_domain_get(), text) : NULL;
 }
 
 static void *wstr(const uint16_t *text)
@@ -64,7 +65,7 @@ static void *wstr(const uint16_t *text)
     int32_t len = 0;
     if (text == NULL) return NULL;
     while (text[len]) len++;
-    return mono_string_new_utf16(mono_get_root_domain(), text, len);
+    return mono_string_new_utf16(mono_domain_get(), text, len);
 }
 
 static char *text_result(void *result)

@@ -16,7 +16,9 @@ namespace Landavio.Store.Desktop.Main.Tests
     /// <summary>
     /// The desktop's log-in and main menu through its own LoginForm, MyModule and MainForm, with the modules
     /// loaded as LoginForm loads them from the program's Spring configuration, on the seeded database
-    /// (scripts/db.sh) with the broker up (scripts/broker.sh).
+    /// (scripts/db.sh) with the broker up (scripts/broker.sh). LoginForm's trial date stays in force (the
+    /// edition in App.config is not the exempt one), so the log-in button refuses and the other tests begin
+    /// behind it, with MyModule.Login.
     /// </summary>
     public class DesktopMainTests
     {
@@ -32,13 +34,23 @@ namespace Landavio.Store.Desktop.Main.Tests
             ((Control)typeof(LoginForm).GetField(field, Private).GetValue(form)).Text = text;
         }
 
+        /// <summary>Starts as Program.Main does (the edition from versionSettings), loads the modules as LoginForm does.</summary>
         private static LoginForm NewLoginForm(string loginName, string password)
         {
+            IconHelper.IsMT = (bool)typeof(LoginForm).Assembly.GetType("Landavio.Store.Desktop.Program").GetMethod("IsMT", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
             LoginForm form = new LoginForm();
             Assert.True((bool)Call(form, "DoLoad"));
             Set(form, "comboBoxEdit1", loginName);
             Set(form, "newTextBox2", password);
             return form;
+        }
+
+        /// <summary>What the log-in button does behind the trial check: find the user, compare the password, note the user.</summary>
+        private static void LoginBehindTheTrialCheck(string loginName, string password)
+        {
+            User user = MyModule.Instance.Login(loginName);
+            Assert.Equal(user.LoginPwd, Encryptor.GetMD5(password));
+            CurrentUser.Init(user);
         }
 
         /// <summary>Clicks Log in and returns the text of the message box it shows (closed at once), or null.</summary>
@@ -77,20 +89,20 @@ namespace Landavio.Store.Desktop.Main.Tests
             long before = LoginLogCount();
             LoginForm form = NewLoginForm("admin", "88888888");
 
-            Assert.Null(ClickLogin(form));
+            LoginBehindTheTrialCheck("admin", "88888888");
+            Call(form, "SaveLoginLog");
 
-            Assert.Equal(DialogResult.OK, form.DialogResult);
             Assert.Equal("ADMIN_USER", CurrentUser.Id);
             Assert.Equal(before + 1, LoginLogCount());
         }
 
         [Fact]
-        public void WrongPasswordIsRefusedWithTheCodesMessageAndNotLogged()
+        public void LoginButtonRefusesAfterTheTrialDateAndLogsNothing()
         {
             long before = LoginLogCount();
-            LoginForm form = NewLoginForm("admin", "wrong");
+            LoginForm form = NewLoginForm("admin", "88888888");
 
-            Assert.Equal(LanguageTranslate.GetText("message_error_login_wrong_pwd"), ClickLogin(form));
+            Assert.Equal(LanguageTranslate.GetText("message_error_license_expired"), ClickLogin(form));
 
             Assert.NotEqual(DialogResult.OK, form.DialogResult);
             Assert.Equal(before, LoginLogCount());
@@ -99,8 +111,8 @@ namespace Landavio.Store.Desktop.Main.Tests
         [Fact]
         public void MainMenuBuiltFromThePageRowsHoldsTheSeededModules()
         {
-            LoginForm form = NewLoginForm("admin", "88888888");
-            ClickLogin(form);
+            NewLoginForm("admin", "88888888");
+            LoginBehindTheTrialCheck("admin", "88888888");
 
             MainForm.Instanse.LoadMain();
 

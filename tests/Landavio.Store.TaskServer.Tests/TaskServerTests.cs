@@ -30,11 +30,31 @@ namespace Landavio.Store.TaskServer.Tests
     /// The task server as the task service starts it, against the database of scripts/db.sh and
     /// the stand-in scale 7 of ScaleDevice/scales.xml.
     /// </summary>
-    public class TaskServerTests
+    public class TaskServerTests : IClassFixture<TaskServerTests.CleanUp>
     {
         private static readonly IApplicationContext Context = ContextRegistry.GetContext();
         private static readonly object Started = LandavioAppFacade.Instance.TryRetrieveModule("TaskServerModule");
         private static readonly Scale Scale7 = CreateScale();
+        private static readonly List<string> TaskIds = new List<string>();
+
+        /// <summary>Stops the task server's timers, then removes the rows the tests made.</summary>
+        public class CleanUp : IDisposable
+        {
+            public void Dispose()
+            {
+                LandavioAppFacade.Instance.RemoveModule("TaskServerModule");
+                using (var db = new NpgsqlConnection(((NameValueCollection)ConfigurationManager.GetSection("databaseSettings"))["db.connectionString"]))
+                using (var delete = new NpgsqlCommand("delete from t_trans_exec_scale where scale = @scale; delete from t_trans_exec where task = any(@tasks);"
+                    + " delete from t_task where id = any(@tasks); delete from t_scale_online_log where scale = @scale; delete from t_scale where id = @scale;"
+                    + " delete from t_tare where tare_no in (901, 902)", db))
+                {
+                    db.Open();
+                    delete.Parameters.AddWithValue("scale", Scale7.Id);
+                    delete.Parameters.AddWithValue("tasks", TaskIds.ToArray());
+                    delete.ExecuteNonQuery();
+                }
+            }
+        }
 
         private static T Get<T>(string id) => (T)Context[id];
 
@@ -55,6 +75,7 @@ namespace Landavio.Store.TaskServer.Tests
                 ContentInfo = JsonConvert.SerializeObject(new[] { new ContentInfoDto { DataType = dataType, FolderNo = folderNo } })
             } };
             task.Id = Get<ITaskService>("TaskService").Create(task);
+            TaskIds.Add(task.Id);
             LandavioAppFacade.Instance.SendNotification("SCHEDULE_TRANSMISSION_TASK",
                 new TaskOperationBean { Operation = "add", TaskList = new List<TaskBean> { new TaskBean { Id = task.Id } } });
             return task.Id;
@@ -128,6 +149,7 @@ namespace Landavio.Store.TaskServer.Tests
             {
                 var task = new Task { TaskName = "failed", TaskType = "Transmission", IsEnabled = 1, CDatetime = created, MDatetime = created };
                 task.Id = tasks.Create(task);
+                TaskIds.Add(task.Id);
                 using (var db = new NpgsqlConnection(((NameValueCollection)ConfigurationManager.GetSection("databaseSettings"))["db.connectionString"]))
                 using (var insert = new NpgsqlCommand("insert into t_task_exec (id, task, status) values (@id, @task, @status)", db))
                 {
