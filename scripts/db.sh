@@ -18,8 +18,9 @@ case "${1:-start}" in
     pg_ctlcluster "$VER" main status >/dev/null 2>&1 || pg_ctlcluster "$VER" main start
     for i in $(seq 30); do as_pg pg_isready -q -h 127.0.0.1 -p 5432 && break; sleep 1; done
     as_pg env PGOPTIONS="-c client_min_messages=warning" psql -q -v ON_ERROR_STOP=1 -d postgres >/dev/null <<SQL
-SELECT pg_terminate_backend(pid) FROM pg_stat_activity WHERE datname = '$DB' AND pid <> pg_backend_pid();
+SELECT pg_terminate_backend(pid) FROM pg_stat_activity WHERE (datname = '$DB' OR usename = '$DB') AND pid <> pg_backend_pid();
 DROP DATABASE IF EXISTS $DB;
+SELECT format('DROP DATABASE %I', datname) FROM pg_database d JOIN pg_roles r ON r.oid = d.datdba WHERE r.rolname = '$DB' \\gexec
 DROP ROLE IF EXISTS $DB;
 CREATE ROLE $DB LOGIN PASSWORD '$DB';
 CREATE DATABASE $DB OWNER $DB ENCODING 'UTF8' TEMPLATE template0;
