@@ -1497,7 +1497,8 @@ create table t_role (
    modifier varchar(255),
    m_datetime timestamp,
    m_location int4,
-   primary key (id)
+   primary key (id),
+  unique (role_name)
 );
 
 create table t_running_message (
@@ -2459,7 +2460,8 @@ create table t_user (
    modifier varchar(255),
    m_datetime timestamp,
    m_location int4,
-   primary key (id)
+   primary key (id),
+  unique (login_name)
 );
 
 create table t_user_dept (

@@ -711,3 +711,8 @@ INSERT INTO t_market (id, folder_no, market_no, market_name, creator, c_datetime
   ('0005', 0, '1', 'Market', 'ADMIN_USER', '2024-01-01 00:00:00', 0, 'ADMIN_USER', '2024-01-01 00:00:00', 0);
 INSERT INTO t_qr_format (id, folder_no, qr_content, creator, c_datetime, c_location, modifier, m_datetime, m_location) VALUES
   ('0005', 0, '$D(ItemUAN)', 'ADMIN_USER', '2024-01-01 00:00:00', 0, 'ADMIN_USER', '2024-01-01 00:00:00', 0);
+-- [B20] The licence screen: the product id (no key) and two features listed (is_enabled) and not activated (new and legacy 0).
+INSERT INTO t_lic_info (id, usid, ucid, pid) VALUES ('1', NULL, NULL, 'PID-0000-0001');
+INSERT INTO t_lic_feature (id, feature_name, is_enabled, is_enabled_new, is_enabled_legacy, feature_belongs, feature_order) VALUES
+  ('RemoteData', 'ui_license_remote', 1, 0, 0, 2, 1),
+  ('AdvancedReport', 'ui_license_advanced_report', 1, 0, 0, 4, 2);

@@ -18,6 +18,7 @@ namespace Landavio.Store.Desktop
         public ctlAboutImg()
         {
             DoubleBuffered = true;
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             BackColor = Color.Transparent;
         }
 

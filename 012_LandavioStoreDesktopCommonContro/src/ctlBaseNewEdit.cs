@@ -56,6 +56,8 @@ namespace Landavio.Store.Desktop.CommonControl
             btnOK.Text = CommonText.GetCommonText(TextType.Ok);
             btnCancel.Text = CommonText.GetCommonText(TextType.Cancel);
             checkEdit1.Visible = false;
+            btnUpdatePwd.Text = LanguageTranslate.GetText("message_info_user_change_password");
+            btnUpdatePwd.Visible = false;
 
             this.Load += new EventHandler(ctlBaseNewEdit_Load);
             btnOK.Click += new EventHandler(btnOK_Click);
@@ -180,8 +182,6 @@ namespace Landavio.Store.Desktop.CommonControl
             this.btnUpdatePwd.Anchor = AnchorStyles.Left;
             this.btnUpdatePwd.Name = "btnUpdatePwd";
             this.btnUpdatePwd.Size = new System.Drawing.Size(120, 24);
-            this.btnUpdatePwd.Text = LanguageTranslate.GetText("message_info_user_change_password");
-            this.btnUpdatePwd.Visible = false;
             // 
             // tableLayoutPanel1
             // 

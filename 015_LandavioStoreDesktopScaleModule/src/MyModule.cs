@@ -126,8 +126,8 @@ namespace Landavio.Store.Desktop.ScaleModule
         }
 
         /// <summary>
-        /// The scale list sits two containers inside the panel that ctlScaleListView hosts the
-        /// scale grid in.
+        /// The screen: the scale list sits two containers inside the panel that ctlScaleListView
+        /// hosts the scale grid in.
         /// </summary>
         public override object ViewComponent
         {
@@ -146,7 +146,9 @@ namespace Landavio.Store.Desktop.ScaleModule
                     PanelControl panel = new PanelControl();
                     panel.Dock = DockStyle.Fill;
                     panel.Controls.Add(split);
-                    m_ViewComponent = panel;
+                    XtraUserControl view = new XtraUserControl();
+                    view.Controls.Add(panel);
+                    m_ViewComponent = view;
                 }
                 return m_ViewComponent;
             }

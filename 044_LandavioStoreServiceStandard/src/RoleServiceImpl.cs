@@ -43,6 +43,16 @@ namespace Landavio.Store.Service.Standard
             base.Update(fields, ids);
         }
 
+        /// <summary>
+        /// The roles' page restrictions are deleted first, so the roles themselves can go.
+        /// </summary>
+        [Transaction]
+        public override void Delete(IList<String> ids)
+        {
+            RoleDao.DeletePages(new List<string>(ids));
+            base.Delete(ids);
+        }
+
         [Transaction]
         public IList<Role> ListSub()
         {

@@ -6,7 +6,8 @@ namespace Landavio.Store.TaskService
 {
     /// <summary>
     /// "JStar Store Task Service": builds the Spring context (its broker listeners start with it),
-    /// then registers the task server and the module that publishes its notifications, which
+    /// then registers the task server, the module that publishes its notifications and the database
+    /// back-up and restore (DatabaseOperator), which
     /// starts the task server's timers.
     /// </summary>
     public class TaskService : ServiceBase
@@ -21,10 +22,12 @@ namespace Landavio.Store.TaskService
             ContextRegistry.GetContext();
             LandavioAppFacade.Instance.TryRetrieveModule("TaskServerModule");
             LandavioAppFacade.Instance.TryRetrieveModule("NotificationPublisher");
+            LandavioAppFacade.Instance.TryRetrieveModule("DatabaseOperator");
         }
 
         protected override void OnStop()
         {
+            LandavioAppFacade.Instance.RemoveModule("DatabaseOperator");
             LandavioAppFacade.Instance.RemoveModule("NotificationPublisher");
             LandavioAppFacade.Instance.RemoveModule("TaskServerModule");
         }

@@ -53,8 +53,8 @@ namespace Landavio.Store.Desktop.Main.Tests
             CurrentUser.Init(user);
         }
 
-        /// <summary>Clicks Log in and returns the text of the message box it shows (closed at once), or null.</summary>
-        private static string ClickLogin(LoginForm form)
+        /// <summary>Runs the action and returns the text of the message box it shows (closed at once), or null.</summary>
+        private static string ShownMessage(System.Action action)
         {
             string shown = null;
             Timer timer = new Timer { Interval = 100 };
@@ -71,7 +71,7 @@ namespace Landavio.Store.Desktop.Main.Tests
                 }
             };
             timer.Start();
-            Call(form, "btnLogin_Click", null, null);
+            action();
             timer.Stop();
             return shown;
         }
@@ -102,7 +102,7 @@ namespace Landavio.Store.Desktop.Main.Tests
             long before = LoginLogCount();
             LoginForm form = NewLoginForm("admin", "88888888");
 
-            Assert.Equal(LanguageTranslate.GetText("message_error_license_expired"), ClickLogin(form));
+            Assert.Equal(LanguageTranslate.GetText("message_error_license_expired"), ShownMessage(() => Call(form, "btnLogin_Click", null, null)));
 
             Assert.NotEqual(DialogResult.OK, form.DialogResult);
             Assert.Equal(before, LoginLogCount());
@@ -114,7 +114,8 @@ namespace Landavio.Store.Desktop.Main.Tests
             NewLoginForm("admin", "88888888");
             LoginBehindTheTrialCheck("admin", "88888888");
 
-            MainForm.Instanse.LoadMain();
+            // LoadMain also tells of the trial's end in a message box.
+            Assert.NotNull(ShownMessage(MainForm.Instanse.LoadMain));
 
             List<string> urls = MenuUrls();
             foreach (string module in new[] { "PluModule", "TareModule", "UserModule", "RoleModule", "LoginLogModule" })

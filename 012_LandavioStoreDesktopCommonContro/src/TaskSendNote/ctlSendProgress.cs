@@ -97,15 +97,22 @@ namespace Landavio.Store.Desktop.CommonControl.TaskSendNote
                 BeginInvoke(new MethodInvoker(() => UpdateTask(bean)));
                 return;
             }
+            // The task service sends a task Result only on failure; a successful task ends when
+            // every scale of it has its final result (1 or -1).
+            int ended = 0;
             foreach (KeyValuePair<string, TransScaleStatusBean> pair in bean.scales)
             {
                 ListViewItem item = lvScales.Items[pair.Key];
                 TransScaleStatusBean status = pair.Value;
+                if (status != null && (status.Result ?? 0) != 0)
+                {
+                    ended++;
+                }
                 if (item == null || status == null)
                 {
                     continue;
                 }
-                item.SubItems[3].Text = (status.progress ?? 0) + "%";
+                item.SubItems[3].Text = (status.Result == 1 ? 100 : status.progress ?? 0) + "%";
                 if (status.Result != null)
                 {
                     string text = EnumOperator.GetSingleResEnum((TaskResultEnum)status.Result.Value, ((TaskResultEnum)status.Result.Value).ToString());
@@ -116,7 +123,7 @@ namespace Landavio.Store.Desktop.CommonControl.TaskSendNote
                     item.SubItems[4].Text = text;
                 }
             }
-            if (bean.Result != null)
+            if (bean.Result != null || ended == bean.scales.Count)
             {
                 if (!SendNext())
                 {

@@ -31,6 +31,8 @@ namespace DevExpress.XtraEditors
         public BaseEdit()
         {
             SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+            // Like the real editors, the text takes the editor's own colour, not the parent's (Appearance may set it).
+            ForeColor = SystemColors.WindowText;
             properties = CreateRepositoryItem();
             properties.PropertiesChanged += Properties_PropertiesChanged;
         }

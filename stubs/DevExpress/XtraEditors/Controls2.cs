@@ -119,6 +119,9 @@ namespace DevExpress.XtraEditors
         public SimpleButton()
         {
             appearance = AppearanceBinder.Bind(this);
+            // A button paints its own face and text colours, not the parent's (Appearance may set others).
+            BackColor = SystemColors.Control;
+            ForeColor = SystemColors.ControlText;
             UseVisualStyleBackColor = true;
         }
 

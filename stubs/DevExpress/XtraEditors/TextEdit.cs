@@ -17,6 +17,8 @@ namespace DevExpress.XtraEditors
 
         public TextEdit()
         {
+            // A text editor paints its own window background, not the parent's (Appearance may set another).
+            BackColor = SystemColors.Window;
             Control c = CreateInnerControl();
             textBox = c as TextBoxBase;
             SetInnerControl(c);

@@ -1167,7 +1167,10 @@ namespace DevExpress.XtraTreeList
         {
             grid.ColumnHeadersVisible = OptionsView.ShowColumns;
             grid.RowHeadersVisible = OptionsView.ShowIndicator;
-            grid.AutoSizeColumnsMode = OptionsView.AutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+            // Mono's grid refuses Fill while a column is frozen (a fixed column), so such a list keeps its widths.
+            bool frozen = false;
+            foreach (DataGridViewColumn gc in grid.Columns) frozen |= gc.Frozen;
+            grid.AutoSizeColumnsMode = OptionsView.AutoWidth && !frozen ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
         }
 
         /// <summary>Builds the grid's columns and rows again from the columns and the shown nodes.</summary>
