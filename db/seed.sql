@@ -400,6 +400,13 @@ INSERT INTO t_scale_type (id, type_name, scalekey_type, scale_port, type_order, 
   ('bComS', 'bComS', 'bComS', 3001, 5, 1, 'ADMIN_USER', '2024-01-01 00:00:00', 0);
 INSERT INTO t_psk_keyboard_type (id, type_name, is_enabled, use_predefined, use_func_key, scale_type, type_order) VALUES
   ('0005', 'bComS', 1, 0, 0, 'bComS', 5);
+-- A new keyboard's first page takes the layout whose id is its keyboard type's (4 rows of 8 keys, 20 mm keys).
+INSERT INTO t_psk_keyboard_type_detail (id, row_count, column_count, view_column_count, key_count, key_height, key_width, line_spacing, column_spacing, margin_top, margin_left, keyboard_type) VALUES
+  ('0001', 4, 8, 8, 32, 20, 20, 2, 2, 0, 0, '0001'),
+  ('0002', 4, 8, 8, 32, 20, 20, 2, 2, 0, 0, '0002'),
+  ('0003', 4, 8, 8, 32, 20, 20, 2, 2, 0, 0, '0003'),
+  ('0004', 4, 8, 8, 32, 20, 20, 2, 2, 0, 0, '0004'),
+  ('0005', 4, 8, 8, 32, 20, 20, 2, 2, 0, 0, '0005');
 INSERT INTO t_scale (id, folder_no, store_no, scale_no, scale_name, is_name_sync, scale_ip, scale_port, is_no_last_ip, is_enabled, is_transmit, online_status, is_readonly, creator, c_datetime, c_location, modifier, m_datetime, m_location, is_monitored, is_locked, monitor_flag, delete_flag, sub_type, conn_type, scale_type) VALUES
   ('SCALE_1', 0, '1', 1, 'Scale 1', 0, '127.0.0.1', 3001, 0, 1, 1, 0, 0, 'ADMIN_USER', '2024-01-01 00:00:00', 0, 'ADMIN_USER', '2024-01-01 00:00:00', 0, 1, 0, 1, 0, '0005', 'Network', 'bComS');
 -- Import type of the tares a retrieve writes back (merged by tare number), with its enabled data config.
@@ -662,6 +669,11 @@ INSERT INTO t_data_fields (id, data_type, field_name, field_name_view, caption_n
   ('DF_MOTAUPGRADE_12', 'MotaUpgrade', 'MacAddress', 'MacAddress', 'ui_fields_mota_macaddress', 0, 1, 1, 1, 1, 0, 1, 0, 4, '', 'Landavio.Store.Desktop.CommonControl.ScaleManagerControl,GetTextBox', 110, 12),
   ('DF_MOTAUPGRADE_13', 'MotaUpgrade', 'CDatetime', 'CDatetime', 'ui_fields_mota_cdatetime', 0, 1, 1, 1, 1, 0, 1, 0, 5, '', 'Landavio.Store.Desktop.CommonControl.ScaleManagerControl,GetTextBox', 110, 13),
   ('DF_MOTAUPGRADE_14', 'MotaUpgrade', 'MDatetime', 'MDatetime', 'ui_fields_mota_mdatetime', 0, 1, 1, 1, 1, 0, 1, 0, 5, '', 'Landavio.Store.Desktop.CommonControl.ScaleManagerControl,GetTextBox', 110, 14);
+-- [B18] Fields of the keyboard list and of its new-keyboard form (PRESETKEY).
+INSERT INTO t_data_fields (id, data_type, field_name, field_name_view, caption_name, is_mandatory, is_enabled, is_customizable, is_common_visible, is_list_visible, is_edit_visible, is_readonly, is_batch_editable, value_type, validation_info, control_info, list_column_width, field_order) VALUES
+  ('DF_PRESETKEY_1', 'PRESETKEY', 'KeyboardName', 'KeyboardName', 'ui_fields_presetkey_keyboard_name', 1, 1, 1, 1, 1, 1, 0, 0, 4, '40', 'Landavio.Store.Desktop.CommonControl.ScaleManagerControl,GetTextBox', 160, 1),
+  ('DF_PRESETKEY_2', 'PRESETKEY', 'KeyboardType_', 'KeyboardType_', 'ui_fields_presetkey_keyboard_type', 1, 1, 1, 1, 1, 1, 0, 0, 4, 'PskKeyboardType', 'Landavio.Store.Desktop.CommonControl.ScaleManagerControl,GetEnumForEntit', 120, 2),
+  ('DF_PRESETKEY_3', 'PRESETKEY', 'LayerCount', 'LayerCount', 'ui_fields_presetkey_layer_count', 1, 1, 1, 1, 1, 1, 0, 0, 1, 'LayerCountEnum', 'Landavio.Store.Desktop.CommonControl.ScaleManagerControl,GetEnumForInt', 80, 3);
 -- The setting menus of the scale configuration (top level: one panel each, or the advanced group Printing with its
 -- settings), the values of the seeded scale's type bComS, and the rows its panels edit (id: the type's keyboard type 0005).
 INSERT INTO t_scale_adv_config_menu (id, pid, menu_name, menu_order, config_name) VALUES
@@ -711,8 +723,12 @@ INSERT INTO t_market (id, folder_no, market_no, market_name, creator, c_datetime
   ('0005', 0, '1', 'Market', 'ADMIN_USER', '2024-01-01 00:00:00', 0, 'ADMIN_USER', '2024-01-01 00:00:00', 0);
 INSERT INTO t_qr_format (id, folder_no, qr_content, creator, c_datetime, c_location, modifier, m_datetime, m_location) VALUES
   ('0005', 0, '$D(ItemUAN)', 'ADMIN_USER', '2024-01-01 00:00:00', 0, 'ADMIN_USER', '2024-01-01 00:00:00', 0);
--- [B20] The licence screen: the product id (no key) and two features listed (is_enabled) and not activated (new and legacy 0).
+-- The licence: the product id (no key) and the features the code checks, listed (is_enabled) and not activated
+-- (new and legacy 0), so the screens that depend on them stay restricted.
 INSERT INTO t_lic_info (id, usid, ucid, pid) VALUES ('1', NULL, NULL, 'PID-0000-0001');
 INSERT INTO t_lic_feature (id, feature_name, is_enabled, is_enabled_new, is_enabled_legacy, feature_belongs, feature_order) VALUES
-  ('RemoteData', 'ui_license_remote', 1, 0, 0, 2, 1),
-  ('AdvancedReport', 'ui_license_advanced_report', 1, 0, 0, 4, 2);
+  ('ScaleKeyConfig', 'ScaleKeyConfig', 1, 0, 0, 0, 1),
+  ('ScaleKeyTechnicalConfig', 'ScaleKeyTechnicalConfig', 1, 0, 0, 0, 2),
+  ('Department', 'Department', 1, 0, 0, 3, 3),
+  ('Group', 'Group', 1, 0, 0, 3, 4),
+  ('Category', 'Category', 1, 0, 0, 3, 5);

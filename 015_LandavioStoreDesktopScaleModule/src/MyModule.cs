@@ -141,6 +141,7 @@ namespace Landavio.Store.Desktop.ScaleModule
                     SplitContainer split = new SplitContainer();
                     split.Dock = DockStyle.Fill;
                     split.FixedPanel = FixedPanel.Panel1;
+                    split.Size = new System.Drawing.Size(1280, 800);
                     split.SplitterDistance = 360;
                     split.Panel1.Controls.Add(m_ctlScaleListView);
                     PanelControl panel = new PanelControl();

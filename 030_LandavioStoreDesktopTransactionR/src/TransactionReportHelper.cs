@@ -413,7 +413,9 @@ namespace Landavio.Store.Desktop.TransactionReportModule
         }
 
         /// <summary>
-        /// One line series a key of the trend rows, points by trade time.
+        /// One line series a key of the trend rows, points by trade time; rows without a key, and
+        /// the points the service fills in for them (key "null"), make one series. Rows of one key
+        /// and time (PLUs counted by department or group) add up.
         /// </summary>
         public static Dictionary<string, Dictionary<string, decimal?>> GetTrendLines(List<TrendlineReportDto> lst)
         {
@@ -422,12 +424,14 @@ namespace Landavio.Store.Desktop.TransactionReportModule
             {
                 foreach (TrendlineReportDto dto in lst)
                 {
-                    string key = dto.KeyValue ?? "";
+                    string key = dto.KeyValue == null || dto.KeyValue == "null" ? "" : dto.KeyValue;
+                    string time = dto.TicketTradeTime.Value.ToString(IniSetting.DateFormat);
                     if (!dic.ContainsKey(key))
                     {
                         dic.Add(key, new Dictionary<string, decimal?>());
                     }
-                    dic[key][dto.TicketTradeTime.Value.ToString(IniSetting.DateFormat)] = dto.DataValue;
+                    decimal? value;
+                    dic[key][time] = dic[key].TryGetValue(time, out value) && value.HasValue ? value + (dto.DataValue ?? 0) : dto.DataValue;
                 }
             }
             return dic;

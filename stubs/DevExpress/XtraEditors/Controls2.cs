@@ -127,6 +127,39 @@ namespace DevExpress.XtraEditors
 
         public AppearanceObject Appearance { get { return appearance; } }
 
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            RemakeHandleWithParent();
+        }
+
+        protected override void OnParentChanged(EventArgs e)
+        {
+            base.OnParentChanged(e);
+            RemakeHandleWithParent();
+        }
+
+        /// <summary>
+        /// Mono: a handle made before its parent's (e.g. to measure the text) stays off the parent's window once
+        /// hidden; it is made again when the parent's window is made.
+        /// </summary>
+        private void RemakeHandleWithParent()
+        {
+            Control parent = Parent;
+            if (remakeWithParent || !IsHandleCreated || parent == null || parent.IsHandleCreated) return;
+            remakeWithParent = true;
+            EventHandler remake = null;
+            remake = delegate
+            {
+                parent.HandleCreated -= remake;
+                remakeWithParent = false;
+                if (IsHandleCreated && Parent == parent) RecreateHandle();
+            };
+            parent.HandleCreated += remake;
+        }
+
+        private bool remakeWithParent;
+
         public new virtual Image Image
         {
             get { return base.Image; }
