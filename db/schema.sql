@@ -2988,7 +2988,8 @@ alter table t_promotion_target
 alter table t_psk_key 
     add constraint FK_1713296C 
     foreign key (psk_page) 
-    references t_psk_page;
+    references t_psk_page 
+    on delete cascade;
 
 alter table t_psk_keyboard 
     add constraint FK_45CD6F82 
@@ -3018,7 +3019,8 @@ alter table t_psk_key_num_define
 alter table t_psk_page 
     add constraint FK_536A2B64 
     foreign key (keyboard) 
-    references t_psk_keyboard;
+    references t_psk_keyboard 
+    on delete cascade;
 
 alter table t_psk_page 
     add constraint FK_A4B9CF13 

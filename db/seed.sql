@@ -363,10 +363,10 @@ INSERT INTO t_system_config (id, config_value, location, modifier, m_datetime, m
   ('_IS_VIEWED_NEW_VERSION', '1', 0, 'ADMIN_USER', '2024-01-01 00:00:00', 0);
 -- Default data folder (number 0) of each folder-kept data type, with the table its rows live in.
 INSERT INTO t_data_folder (id, folder_no, store_no, content_type, folder_name, folder_source, table_name, total_count, is_system, creator, c_datetime, c_location, modifier, m_datetime, m_location, remark, zone) VALUES
-  ('FOLDER_PLU', 0, NULL, 'PLU_DATATYPE', 'Default', NULL, 't_plu', NULL, 1, 'ADMIN_USER', '2024-01-01 00:00:00', 0, 'ADMIN_USER', '2024-01-01 00:00:00', 0, NULL, NULL),
-  ('FOLDER_ET', 0, NULL, 'ET_DATATYPE', 'Default', NULL, 't_et', NULL, 1, 'ADMIN_USER', '2024-01-01 00:00:00', 0, 'ADMIN_USER', '2024-01-01 00:00:00', 0, NULL, NULL),
-  ('FOLDER_TRACE_PRIVATE', 0, NULL, 'TRACE_PRIVATE_DATATYPE', 'Default', NULL, 't_private_trace', NULL, 1, 'ADMIN_USER', '2024-01-01 00:00:00', 0, 'ADMIN_USER', '2024-01-01 00:00:00', 0, NULL, NULL),
-  ('FOLDER_TRACE_PUBLIC', 0, NULL, 'TRACE_PUBLIC_DATATYPE', 'Default', NULL, 't_public_trace', NULL, 1, 'ADMIN_USER', '2024-01-01 00:00:00', 0, 'ADMIN_USER', '2024-01-01 00:00:00', 0, NULL, NULL);
+  ('FOLDER_PLU', 0, NULL, 'PLU', 'Default', NULL, 't_plu', NULL, 1, 'ADMIN_USER', '2024-01-01 00:00:00', 0, 'ADMIN_USER', '2024-01-01 00:00:00', 0, NULL, NULL),
+  ('FOLDER_ET', 0, NULL, 'ET', 'Default', NULL, 't_et', NULL, 1, 'ADMIN_USER', '2024-01-01 00:00:00', 0, 'ADMIN_USER', '2024-01-01 00:00:00', 0, NULL, NULL),
+  ('FOLDER_TRACE_PRIVATE', 0, NULL, 'TRACEABILITY', 'Default', NULL, 't_private_trace', NULL, 1, 'ADMIN_USER', '2024-01-01 00:00:00', 0, 'ADMIN_USER', '2024-01-01 00:00:00', 0, NULL, NULL),
+  ('FOLDER_TRACE_PUBLIC', 0, NULL, 'PUBLIC_TRACEABILITY', 'Default', NULL, 't_public_trace', NULL, 1, 'ADMIN_USER', '2024-01-01 00:00:00', 0, 'ADMIN_USER', '2024-01-01 00:00:00', 0, NULL, NULL);
 -- The zone every module view stamps on the rows it saves (Zone.Id "NA").
 INSERT INTO t_zone (id, zone_name, zone_code, layer) VALUES ('NA', 'NA', 'NA', 0) ON CONFLICT (id) DO NOTHING;
 -- Scale types and their standard keyboard types.

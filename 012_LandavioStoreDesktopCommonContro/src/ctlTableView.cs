@@ -58,21 +58,9 @@ namespace Landavio.Store.Desktop.CommonControl
         /// <summary>
         /// The content type of the folders: the module type of the list they hold.
         /// </summary>
-        /// <summary>
-        /// The content type the folders of this screen's data are kept under (as DataFolderService reads it).
-        /// </summary>
         private string GetContentType()
         {
-            if (m_nextControl == null)
-                return "";
-            switch (m_nextControl.GetModuleType())
-            {
-                case DataTypeEnum.PLU: return DataTypeEnum.PLU_DATATYPE.ToString();
-                case DataTypeEnum.ET: return DataTypeEnum.ET_DATATYPE.ToString();
-                case DataTypeEnum.TRACEABILITY: return DataTypeEnum.TRACE_PRIVATE_DATATYPE.ToString();
-                case DataTypeEnum.PUBLIC_TRACEABILITY: return DataTypeEnum.TRACE_PUBLIC_DATATYPE.ToString();
-                default: return m_nextControl.GetModuleType().ToString();
-            }
+            return m_nextControl == null ? "" : m_nextControl.GetModuleType().ToString();
         }
 
         private void SetMenuVisible()

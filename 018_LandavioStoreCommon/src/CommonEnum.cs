@@ -323,11 +323,6 @@ namespace Landavio.Store.Common
         /// 之前PlayList文件
         /// </summary>
         PLU_IMAGE_FILE = 78,
-        // Content types of data folders (DataFolder.ContentType).
-        PLU_DATATYPE = 79,
-        ET_DATATYPE = 80,
-        TRACE_PRIVATE_DATATYPE = 81,
-        TRACE_PUBLIC_DATATYPE = 82,
         // Data types of the scale key's remote data settings (ScaleKeyRemoteDataConfig.Id is the member name).
         BasicItem = 83,
         ExtraText = 84,

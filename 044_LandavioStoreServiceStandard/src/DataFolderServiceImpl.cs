@@ -75,19 +75,19 @@ namespace Landavio.Store.Service.Standard
         {
             // At most one branch matches a given ContentType. Any other content type removes no
             // records.
-            if (folder.ContentType == DataTypeEnum.PLU_DATATYPE.ToString())
+            if (folder.ContentType == DataTypeEnum.PLU.ToString())
             {
                 PluDao.DeleteByFolder(folder.FolderNo);
             }
-            if (folder.ContentType == DataTypeEnum.ET_DATATYPE.ToString())
+            if (folder.ContentType == DataTypeEnum.ET.ToString())
             {
                 EtDao.DeleteByFolder(folder.FolderNo);
             }
-            if(folder.ContentType == DataTypeEnum.TRACE_PRIVATE_DATATYPE.ToString())
+            if(folder.ContentType == DataTypeEnum.TRACEABILITY.ToString())
             {
                 PrivateTraceDao.DeleteByFolder(folder.FolderNo);
             }
-            if(folder.ContentType == DataTypeEnum.TRACE_PUBLIC_DATATYPE.ToString())
+            if(folder.ContentType == DataTypeEnum.PUBLIC_TRACEABILITY.ToString())
             {
                 PublicTraceDao.DeleteByFolder(folder.FolderNo);
             }
@@ -162,7 +162,7 @@ namespace Landavio.Store.Service.Standard
                 // Only FolderFromAbove.ContentType selects the record type, and the types of
                 // FolderFromBelow and FolderTo are not checked. A content type matching none of
                 // the four branches copies nothing but still reports 100.
-                if (FolderFromAbove.ContentType == DataTypeEnum.PLU_DATATYPE.ToString())
+                if (FolderFromAbove.ContentType == DataTypeEnum.PLU.ToString())
                 {
                     // A null Id means FolderTo is not stored yet, so it is created first and
                     // filled with the union of both source folders. Otherwise the branch depends
@@ -314,7 +314,7 @@ namespace Landavio.Store.Service.Standard
                     }
 
                 }
-                else if (FolderFromAbove.ContentType == DataTypeEnum.ET_DATATYPE.ToString())
+                else if (FolderFromAbove.ContentType == DataTypeEnum.ET.ToString())
                 {
                     if (FolderTo.Id != null)
                     {
@@ -400,7 +400,7 @@ namespace Landavio.Store.Service.Standard
                         DataFolderDao.UpdateMDatetime(FolderTo);
                     }
                 }
-                else if (FolderFromAbove.ContentType == DataTypeEnum.TRACE_PRIVATE_DATATYPE.ToString())
+                else if (FolderFromAbove.ContentType == DataTypeEnum.TRACEABILITY.ToString())
                 {
                     if (FolderTo.Id != null)
                     {
@@ -478,7 +478,7 @@ namespace Landavio.Store.Service.Standard
                         DataFolderDao.UpdateMDatetime(FolderTo);
                     }
                 }
-                else if (FolderFromAbove.ContentType == DataTypeEnum.TRACE_PUBLIC_DATATYPE.ToString())
+                else if (FolderFromAbove.ContentType == DataTypeEnum.PUBLIC_TRACEABILITY.ToString())
                 {
                     if (FolderTo.Id != null)
                     {

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using Landavio.Store.Common;
 using Landavio.Store.Desktop.CommonControl;
 using Landavio.Store.Domain.Entity;
@@ -110,6 +111,23 @@ namespace Landavio.Store.Desktop.CommonControl.Tests
             rows.Add(new KeyValuePair<string, string>("0", "1"));
             Assert.Null(ctlStaggerPriceMain.ParseRows(rows, 3, out errorRow));
             Assert.Equal(3, errorRow);
+        }
+
+        // The send job's end on the desktop: the task service reports a scale's final result and no task Result.
+        [Fact]
+        public void TheProgressDialogCanBeClosedOnceEveryScaleHasItsResult()
+        {
+            var progress = new TaskSendNote.ctlSendProgress();
+            var task = new TaskTransmission { Id = "TT1", Task = new Task { Id = "T1", TaskName = "send" } };
+            progress.Initialize(new List<Scale> { new Scale { Id = "S1", ScaleNo = 1, ScaleName = "one", ScaleIp = "127.0.0.1" } }, task);
+            var ok = (System.Windows.Forms.Control)typeof(TaskSendNote.ctlSendProgress).GetField("btnClose", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(progress);
+            Assert.False(ok.Enabled);
+
+            var bean = new Landavio.Store.Domain.Business.TransStatusBean { Id = "TT1" };
+            bean.scales["S1"] = new Landavio.Store.Domain.Business.TransScaleStatusBean { scaleId = "S1", progress = 100, Result = 1 };
+            progress.UpdateTask(bean);
+
+            Assert.True(ok.Enabled);
         }
 }
 }

@@ -202,7 +202,7 @@ namespace Landavio.Store.Repository.Tests
             Assert.All(session.QueryOver<PrivateTrace>().List(), p => Assert.Equal("new", p.Description));
 
             DataFolder folder = Assert.Single(Dao<DataFolderHibernateDao>().List(Filter<CommonFilter>("TableName", "t_private_trace", 4), null, new PageCtrlDto(0, 10) { PageSize = 10 }));
-            Assert.Equal("TRACE_PRIVATE_DATATYPE", folder.ContentType);
+            Assert.Equal("TRACEABILITY", folder.ContentType);
             Assert.Equal(1, folder.TotalCount);
         }
 

@@ -57,7 +57,7 @@ namespace Landavio.Store.Service.Tests
             try
             {
                 // Create first clears the folder's rows, then fails on the folder itself: one transaction, all undone.
-                DataFolder folder = new DataFolder { FolderNo = 9210, ContentType = DataTypeEnum.ET_DATATYPE.ToString(), FolderName = new string('x', 300) };
+                DataFolder folder = new DataFolder { FolderNo = 9210, ContentType = DataTypeEnum.ET.ToString(), FolderName = new string('x', 300) };
                 Assert.ThrowsAny<DataAccessException>(() => folders.Create(folder));
                 Assert.Equal(1, ets.Count(Filter("FolderNo", 9210, 1)));
             }
@@ -107,7 +107,7 @@ namespace Landavio.Store.Service.Tests
         {
             IDataFolderService folders = (IDataFolderService)Context["DataFolderService"];
             IEtService ets = (IEtService)Context["EtService"];
-            string type = DataTypeEnum.ET_DATATYPE.ToString();
+            string type = DataTypeEnum.ET.ToString();
             DataFolder above = new DataFolder { FolderNo = 9201, ContentType = type, FolderName = "above", StoreNo = "0" };
             DataFolder below = new DataFolder { FolderNo = 9202, ContentType = type, FolderName = "below", StoreNo = "0" };
             DataFolder to = new DataFolder { FolderNo = 9203, ContentType = type, FolderName = "merged", StoreNo = "0" };

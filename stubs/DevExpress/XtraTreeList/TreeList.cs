@@ -1170,7 +1170,9 @@ namespace DevExpress.XtraTreeList
             // Mono's grid refuses Fill while a column is frozen (a fixed column), so such a list keeps its widths.
             bool frozen = false;
             foreach (DataGridViewColumn gc in grid.Columns) frozen |= gc.Frozen;
-            grid.AutoSizeColumnsMode = OptionsView.AutoWidth && !frozen ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+            foreach (TreeListColumn c in columns) frozen |= c.Visible && c.Fixed == FixedStyle.Left;
+            DataGridViewAutoSizeColumnsMode mode = OptionsView.AutoWidth && !frozen ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+            if (grid.AutoSizeColumnsMode != mode) grid.AutoSizeColumnsMode = mode;
         }
 
         /// <summary>Builds the grid's columns and rows again from the columns and the shown nodes.</summary>
@@ -1213,6 +1215,7 @@ namespace DevExpress.XtraTreeList
                     gc.Frozen = c.Fixed == FixedStyle.Left;
                     gc.HeaderCell.SortGlyphDirection = c.SortOrder;
                 }
+                ApplyOptions();
                 int height = rowHeight > 0 ? rowHeight : Math.Max(18, FontOf(Appearance.Row, Font).Height + 6);
                 int top = TopVisibleNodeIndex;
                 shown = Flatten();
@@ -1247,6 +1250,26 @@ namespace DevExpress.XtraTreeList
         {
             base.OnGotFocus(e);
             grid.Focus();
+        }
+
+        private bool emptySize;
+
+        /// <summary>Mono unmaps a window laid out to a zero width or height, and maps it again only when it is next
+        /// moved to a real size; a late resize event from the X server can give it back its size without that, which
+        /// leaves the list blank. After an empty size, the list is moved once more so that its window (and the
+        /// grid's) is shown.</summary>
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            bool empty = Width <= 0 || Height <= 0;
+            if (emptySize && !empty && IsHandleCreated) BeginInvoke((MethodInvoker)delegate
+            {
+                if (IsDisposed || Width <= 0 || Height <= 1) return;
+                Rectangle b = Bounds;
+                SetBoundsCore(b.X, b.Y, b.Width, b.Height - 1, BoundsSpecified.None);
+                SetBoundsCore(b.X, b.Y, b.Width, b.Height, BoundsSpecified.None);
+            });
+            emptySize = empty;
         }
 
         protected override void OnFontChanged(EventArgs e)
