@@ -2,6 +2,8 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using Landavio.Store.Common;
+using Landavio.Store.Domain.Nms;
 using Landavio.Store.Foundation.Module;
 using Landavio.Store.Foundation.Observer;
 using log4net;
@@ -13,7 +15,8 @@ namespace Landavio.Store.TaskService
     /// <summary>
     /// Sends each notification the task server raises for the desktop to the topic the desktop's
     /// listener reads, its body as JSON. A list body of a notification in ItemNotifications goes
-    /// out one message per item (names separated by commas).
+    /// out one message per item (names separated by commas). The scale key's status goes out as the
+    /// settings it reported, in the name/value list the desktop reads, and as none while it is unavailable.
     /// </summary>
     public class NotificationPublisher : Module
     {
@@ -40,6 +43,14 @@ namespace Landavio.Store.TaskService
             try
             {
                 IEnumerable items = ItemNotifications.Split(',').Contains(notification.Name) ? notification.Body as IEnumerable : null;
+                if (notification.Body is ScaleKeyStatusEnum)
+                {
+                    items = new[] { (ScaleKeyStatusEnum)notification.Body == ScaleKeyStatusEnum.Unavailable ? new List<ScaleKeyConfigBean>() : new List<ScaleKeyConfigBean>
+                    {
+                        new ScaleKeyConfigBean { Name = "MTScaleKey.Version", Value = IniSetting.ScaleKeyVersion },
+                        new ScaleKeyConfigBean { Name = "MTScaleKey.GeneralSettings.MonitorPort", Value = IniSetting.SendLogPort.ToString() }
+                    } };
+                }
                 foreach (object body in items ?? new[] { notification.Body })
                 {
                     NmsTemplate.ConvertAndSend(Topics[notification.Name], JsonConvert.SerializeObject(body));

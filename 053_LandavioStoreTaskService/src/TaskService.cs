@@ -20,8 +20,8 @@ namespace Landavio.Store.TaskService
         protected override void OnStart(string[] args)
         {
             ContextRegistry.GetContext();
-            LandavioAppFacade.Instance.TryRetrieveModule("TaskServerModule");
             LandavioAppFacade.Instance.TryRetrieveModule("NotificationPublisher");
+            LandavioAppFacade.Instance.TryRetrieveModule("TaskServerModule");
             LandavioAppFacade.Instance.TryRetrieveModule("DatabaseOperator");
         }
 
