@@ -150,6 +150,8 @@ namespace Apache.NMS.Stomp
             frame.Headers["id"] = consumer.Id;
             frame.Headers["destination"] = destination.Name;
             frame.Headers["ack"] = "auto";
+            // Topics the broker keeps a last message for (config/activemq/activemq.xml) hand it to this new subscriber.
+            frame.Headers["activemq.retroactive"] = "true";
             Request(frame);
             return consumer;
         }
