@@ -2642,12 +2642,14 @@ alter table t_general_label_format
 alter table t_group_task_log 
     add constraint FK_D697D069 
     foreign key (task) 
-    references t_task;
+    references t_task 
+    on delete cascade;
 
 alter table t_group_task_log 
     add constraint FK_EBCDD79F 
     foreign key (task_exec) 
-    references t_task_exec;
+    references t_task_exec 
+    on delete cascade;
 
 alter table t_group_task_log 
     add constraint FK_8D987114 
@@ -2662,7 +2664,8 @@ alter table t_group_task_log
 alter table t_group_task_log_detail 
     add constraint FK_6E24A4D4 
     foreign key (group_task_log) 
-    references t_group_task_log;
+    references t_group_task_log 
+    on delete cascade;
 
 alter table t_group_task_log_detail 
     add constraint FK_6A1E97E0 

@@ -367,6 +367,10 @@ INSERT INTO t_data_folder (id, folder_no, store_no, content_type, folder_name, f
   ('FOLDER_ET', 0, NULL, 'ET', 'Default', NULL, 't_et', NULL, 1, 'ADMIN_USER', '2024-01-01 00:00:00', 0, 'ADMIN_USER', '2024-01-01 00:00:00', 0, NULL, NULL),
   ('FOLDER_TRACE_PRIVATE', 0, NULL, 'TRACEABILITY', 'Default', NULL, 't_private_trace', NULL, 1, 'ADMIN_USER', '2024-01-01 00:00:00', 0, 'ADMIN_USER', '2024-01-01 00:00:00', 0, NULL, NULL),
   ('FOLDER_TRACE_PUBLIC', 0, NULL, 'PUBLIC_TRACEABILITY', 'Default', NULL, 't_public_trace', NULL, 1, 'ADMIN_USER', '2024-01-01 00:00:00', 0, 'ADMIN_USER', '2024-01-01 00:00:00', 0, NULL, NULL);
+-- [B20] The two fields of a new data folder (012 ctlNewFolder: name and number).
+INSERT INTO t_data_fields (id, data_type, field_name, field_name_view, caption_name, is_mandatory, is_enabled, is_customizable, is_common_visible, is_list_visible, is_edit_visible, is_readonly, is_batch_editable, value_type, validation_info, control_info, list_column_width, field_order) VALUES
+  ('DF_DATA_FOLDER_1', 'DATA_FOLDER', 'FolderName', 'FolderName', 'ui_fields_folder_name', 1, 1, 1, 1, 1, 1, 0, 0, 4, '50', 'Landavio.Store.Desktop.CommonControl.ScaleManagerControl,GetTextBox', 160, 1),
+  ('DF_DATA_FOLDER_2', 'DATA_FOLDER', 'FolderNo', 'FolderNo', 'ui_fields_folder_no', 1, 1, 1, 1, 1, 1, 0, 0, 1, '1,9999', 'Landavio.Store.Desktop.CommonControl.ScaleManagerControl,GetTextBox', 100, 2);
 -- The zone every module view stamps on the rows it saves (Zone.Id "NA").
 INSERT INTO t_zone (id, zone_name, zone_code, layer) VALUES ('NA', 'NA', 'NA', 0) ON CONFLICT (id) DO NOTHING;
 -- Scale types and their standard keyboard types.
@@ -407,13 +411,29 @@ INSERT INTO t_psk_keyboard_type_detail (id, row_count, column_count, view_column
   ('0003', 4, 8, 8, 32, 20, 20, 2, 2, 0, 0, '0003'),
   ('0004', 4, 8, 8, 32, 20, 20, 2, 2, 0, 0, '0004'),
   ('0005', 4, 8, 8, 32, 20, 20, 2, 2, 0, 0, '0005');
+-- The keyboard type that keyboards read from a preset-definition file without a scale take (041 PresetKeyBatchWriter).
+INSERT INTO t_psk_keyboard_type (id, type_name, is_enabled, use_predefined, use_func_key, scale_type, type_order) VALUES
+  ('0010', '0010', 1, 0, 0, 'bPro', 10);
+INSERT INTO t_psk_keyboard_type_detail (id, row_count, column_count, view_column_count, key_count, key_height, key_width, line_spacing, column_spacing, margin_top, margin_left, keyboard_type) VALUES
+  ('0010', 4, 8, 8, 32, 20, 20, 2, 2, 0, 0, '0010');
 INSERT INTO t_scale (id, folder_no, store_no, scale_no, scale_name, is_name_sync, scale_ip, scale_port, is_no_last_ip, is_enabled, is_transmit, online_status, is_readonly, creator, c_datetime, c_location, modifier, m_datetime, m_location, is_monitored, is_locked, monitor_flag, delete_flag, sub_type, conn_type, scale_type) VALUES
   ('SCALE_1', 0, '1', 1, 'Scale 1', 0, '127.0.0.1', 3001, 0, 1, 1, 0, 0, 'ADMIN_USER', '2024-01-01 00:00:00', 0, 'ADMIN_USER', '2024-01-01 00:00:00', 0, 1, 0, 1, 0, '0005', 'Network', 'bComS');
 -- Import type of the tares a retrieve writes back (merged by tare number), with its enabled data config.
 INSERT INTO t_import_trans_type (id, scalekey_type, type_name, table_name, pk_fields, is_enabled, import_customer_flag, export_customer_flag, import_usb_flag, export_usb_flag, send_scale_flag, retrieve_scale_flag, delete_scale_flag, type_order, remote_data_flag) VALUES
   ('Tare', 'Tare', 'Tare', 't_tare', 'tare_no', 1, 1, 1, 1, 1, 1, 1, 1, 1, 0);
+-- [B16] the scale list a scale holds, retrieved into a data folder (ScaleList)
+INSERT INTO t_import_trans_type (id, scalekey_type, type_name, table_name, pk_fields, is_enabled, import_customer_flag, export_customer_flag, import_usb_flag, export_usb_flag, send_scale_flag, retrieve_scale_flag, delete_scale_flag, type_order, remote_data_flag) VALUES
+  ('Scale', 'Scale', 'Scale', 't_scale', 'scale_ip', 1, 0, 0, 0, 0, 1, 1, 1, 2, 0);
+INSERT INTO t_data_config (id, data_type, is_enabled, management_mode, distribute_flag, gather_flag, transmit_flag, auto_transmit, create_flag, scope, modifier, m_datetime, m_location, folder_flag) VALUES
+  ('CONFIG_SCALE', 'Scale', 1, 0, 1, 1, 1, 0, 1, 0, 'ADMIN_USER', '2024-01-01 00:00:00', 0, 0);
 INSERT INTO t_data_config (id, data_type, is_enabled, management_mode, distribute_flag, gather_flag, transmit_flag, auto_transmit, create_flag, scope, modifier, m_datetime, m_location, folder_flag) VALUES
   ('CONFIG_TARE', 'Tare', 1, 0, 1, 1, 1, 0, 1, 0, 'ADMIN_USER', '2024-01-01 00:00:00', 0, 0);
+-- The fields an import template maps a tare's columns to (field_name: the path in the archive's Tare record).
+INSERT INTO t_import_template_field (id, field_caption, field_name, field_belongs, field_type, is_mandatory, is_enabled, field_order, type, caption_name) VALUES
+  ('ITF_TARE_1', 'ui_fields_tare_no', 'ID', 'Tare', 'Int', 1, 1, 1, 'Tare', 'ui_fields_tare_no'),
+  ('ITF_TARE_2', 'ui_fields_tare_name', 'TareWeight.Name', 'Tare', 'String', 0, 1, 2, 'Tare', 'ui_fields_tare_name'),
+  ('ITF_TARE_3', 'ui_fields_tare_weight', 'TareWeight.Value', 'Tare', 'Decimal', 1, 1, 3, 'Tare', 'ui_fields_tare_weight'),
+  ('ITF_TARE_4', 'ui_fields_tare_unit', 'TareWeight.UnitOfMeasureCode', 'Tare', 'String', 0, 1, 4, 'Tare', 'ui_fields_tare_unit');
 -- Choice lists the editors offer (MyComboBoxEditEntity lists t_data_option rows by option_source).
 INSERT INTO t_data_option (id, option_name, use_resource, option_order, option_source) VALUES
   ('KGM', 'kg', 0, 1, 'TareMeasureUnit'), ('GRM', 'g', 0, 2, 'TareMeasureUnit'), ('LBR', 'lb', 0, 3, 'TareMeasureUnit'),
@@ -710,6 +730,20 @@ INSERT INTO t_scale_adv_config_value (id, folder_no, menu_id, scale_type, config
   ('ADV_bComS_Printing', 0, 'Printing', 'bComS', NULL, NULL, NULL),
   ('ADV_bComS_PrintCopies', 0, 'PrintCopies', 'bComS', 'PrintCopies', '1', '1,9'),
   ('ADV_bComS_PrintDarkness', 0, 'PrintDarkness', 'bComS', 'PrintDarkness', '5', '1,10');
+-- [B16] The live settings of keyboard type 0005 that the advanced values are sent through (DEVICE_CONFIG; 024 fills
+-- this table from the scales' profiles).
+INSERT INTO t_scale_config (id, folder_no, config_name, config_value, config_group, scale_type_info) VALUES
+  ('CFG_0005_PrintCopies', 0, 'PrintCopies', '1', 'Printing', '0005'),
+  ('CFG_0005_PrintDarkness', 0, 'PrintDarkness', '5', 'Printing', '0005');
+-- [B16] The fields a QR format takes, in the order ctlQrFormat.GetText reads them (index 0 is the list's empty entry).
+INSERT INTO t_data_option (id, option_name, use_resource, option_order, option_source) VALUES
+  ('QR_DeviceID', 'DeviceID', 0, 1, 'QRFormat'), ('QR_StoreName', 'StoreName', 0, 2, 'QRFormat'), ('QR_StoreMark', 'StoreMark', 0, 3, 'QRFormat'), ('QR_TransactionOperatorID', 'TransactionOperatorID', 0, 4, 'QRFormat'),
+  ('QR_TransactionOperatorName', 'TransactionOperatorName', 0, 5, 'QRFormat'), ('QR_TransactionDepartmentID', 'TransactionDepartmentID', 0, 6, 'QRFormat'), ('QR_TransactionItemID', 'TransactionItemID', 0, 7, 'QRFormat'), ('QR_ItemUAN', 'ItemUAN', 0, 8, 'QRFormat'),
+  ('QR_ItemDescription', 'ItemDescription', 0, 9, 'QRFormat'), ('QR_TransactionNetWeight', 'TransactionNetWeight', 0, 10, 'QRFormat'), ('QR_TransactionTareWeight', 'TransactionTareWeight', 0, 11, 'QRFormat'), ('QR_FixedQuantity', 'FixedQuantity', 0, 12, 'QRFormat'),
+  ('QR_TransactionUnitPrice', 'TransactionUnitPrice', 0, 13, 'QRFormat'), ('QR_TransactionBasePrice', 'TransactionBasePrice', 0, 14, 'QRFormat'), ('QR_TransactionBasePrice2', 'TransactionBasePrice2', 0, 15, 'QRFormat'), ('QR_TransactionTotalPrice', 'TransactionTotalPrice', 0, 16, 'QRFormat'),
+  ('QR_TransactionTotalAmount', 'TransactionTotalAmount', 0, 17, 'QRFormat'), ('QR_DateWrapping', 'DateWrapping', 0, 18, 'QRFormat'), ('QR_DateSellBy', 'DateSellBy', 0, 19, 'QRFormat'), ('QR_DateBestBefore', 'DateBestBefore', 0, 20, 'QRFormat'),
+  ('QR_RegistrationSNo', 'RegistrationSNo', 0, 21, 'QRFormat'), ('QR_LotNumber', 'LotNumber', 0, 22, 'QRFormat'), ('QR_ShortCode', 'ShortCode', 0, 23, 'QRFormat'), ('QR_Sundry', 'Sundry', 0, 24, 'QRFormat'),
+  ('QR_ExtraText1', 'ExtraText1', 0, 25, 'QRFormat'), ('QR_ExtraText2', 'ExtraText2', 0, 26, 'QRFormat'), ('QR_ExtraText3', 'ExtraText3', 0, 27, 'QRFormat'), ('QR_ExtraText4', 'ExtraText4', 0, 28, 'QRFormat');
 INSERT INTO t_store_mark (id, folder_no, mark, creator, c_datetime, c_location, modifier, m_datetime, m_location) VALUES
   ('0005_1', 0, 'Store mark 1', 'ADMIN_USER', '2024-01-01 00:00:00', 0, 'ADMIN_USER', '2024-01-01 00:00:00', 0),
   ('0005_2', 0, 'Store mark 2', 'ADMIN_USER', '2024-01-01 00:00:00', 0, 'ADMIN_USER', '2024-01-01 00:00:00', 0),
@@ -723,6 +757,23 @@ INSERT INTO t_market (id, folder_no, market_no, market_name, creator, c_datetime
   ('0005', 0, '1', 'Market', 'ADMIN_USER', '2024-01-01 00:00:00', 0, 'ADMIN_USER', '2024-01-01 00:00:00', 0);
 INSERT INTO t_qr_format (id, folder_no, qr_content, creator, c_datetime, c_location, modifier, m_datetime, m_location) VALUES
   ('0005', 0, '$D(ItemUAN)', 'ADMIN_USER', '2024-01-01 00:00:00', 0, 'ADMIN_USER', '2024-01-01 00:00:00', 0);
+-- [B16] The settings rows the per-scale configuration panels edit for keyboard type 0005 (their id is the type's id).
+INSERT INTO t_store_info (id, folder_no, store_no, store_name, align, font_size, creator, c_datetime, c_location, modifier, m_datetime, m_location) VALUES
+  ('0005', 0, '1', 'Store', 'Left', 12, 'ADMIN_USER', '2024-01-01 00:00:00', 0, 'ADMIN_USER', '2024-01-01 00:00:00', 0);
+INSERT INTO t_running_message (id, store_no, folder_no, content, ticker_speed, creator, c_datetime, c_location, modifier, m_datetime, m_location) VALUES
+  ('0005', '1', 0, 'Welcome', 5, 'ADMIN_USER', '2024-01-01 00:00:00', 0, 'ADMIN_USER', '2024-01-01 00:00:00', 0);
+INSERT INTO t_heading_foot (id, store_no, folder_no, heading_foot_no, heading_foot_name, align, font_size, content, creator, c_datetime, c_location, modifier, m_datetime, m_location) VALUES
+  ('0005', '1', 0, 1, 'Footer', 'Left', 12, 'Thank you', 'ADMIN_USER', '2024-01-01 00:00:00', 0, 'ADMIN_USER', '2024-01-01 00:00:00', 0);
+INSERT INTO t_password (id, store_no, folder_no, password_type, password_content, creator, c_datetime, c_location, modifier, m_datetime, m_location) VALUES
+  ('0005', '1', 0, 'Manager', '1111', 'ADMIN_USER', '2024-01-01 00:00:00', 0, 'ADMIN_USER', '2024-01-01 00:00:00', 0);
+INSERT INTO t_advertisement (id, store_no, folder_no, adv_no, adv_name, content, creator, c_datetime, c_location, modifier, m_datetime, m_location) VALUES
+  ('0005', '1', 0, 1, 'Advertisement', 'Fresh today', 'ADMIN_USER', '2024-01-01 00:00:00', 0, 'ADMIN_USER', '2024-01-01 00:00:00', 0);
+INSERT INTO t_general_label_format (id, store_no, folder_no, label_no, adv_no, align, plu_name_font_size_a, plu_name_font_size_b, et_font_size, creator, c_datetime, c_location, modifier, m_datetime, m_location) VALUES
+  ('0005', '1', 0, 1, 1, 'Left', 12, 12, 10, 'ADMIN_USER', '2024-01-01 00:00:00', 0, 'ADMIN_USER', '2024-01-01 00:00:00', 0);
+INSERT INTO t_mark_down (id, store_no, folder_no, start_date, end_date, start_time, end_time, creator, c_datetime, c_location, modifier, m_datetime, m_location) VALUES
+  ('0005', '1', 0, '2024-01-01', '2024-12-31', '08:00', '20:00', 'ADMIN_USER', '2024-01-01 00:00:00', 0, 'ADMIN_USER', '2024-01-01 00:00:00', 0);
+INSERT INTO t_play_list (id, store_no, folder_no, start_time, end_time, creator, c_datetime, c_location, modifier, m_datetime, m_location) VALUES
+  ('0005', '1', 0, '2024-01-01 08:00:00', '2024-01-01 20:00:00', 'ADMIN_USER', '2024-01-01 00:00:00', 0, 'ADMIN_USER', '2024-01-01 00:00:00', 0);
 -- The licence: the product id (no key) and the features the code checks, listed (is_enabled) and not activated
 -- (new and legacy 0), so the screens that depend on them stay restricted.
 INSERT INTO t_lic_info (id, usid, ucid, pid) VALUES ('1', NULL, NULL, 'PID-0000-0001');

@@ -14,7 +14,7 @@ namespace Landavio.Store.Desktop.CommonControl
     /// the record, runs Checking, saves it through the owning view's InsertOrUpdate and raises
     /// SaveDataEvent. Subclasses reach the editors through GetCtlByName once AfterLoadData runs.
     /// </summary>
-    public class ctlBaseNewEdit : XtraUserControl
+    public class ctlBaseNewEdit : ctlBaseDialog
     {
         public ctlBaseNewEdit()
         {
@@ -28,40 +28,24 @@ namespace Landavio.Store.Desktop.CommonControl
         protected bool m_isNew;
         private Control m_firstCtl;
         private ctlBaseView1 m_ctlBaseView1;
-        private System.ComponentModel.IContainer components = null;
-        private TableLayoutPanel tableLayoutPanel1;
-        private TableLayoutPanel tableLayoutPanel2;
-        protected MyButton btnOK;
-        protected MyButton btnCancel;
         /// <summary>Hidden; the user editor shows it to change the password.</summary>
         protected MyButton btnUpdatePwd;
-        private CheckBox checkEdit1;
 
         public void Init(List<DataFields> lstDataFields, object obj, bool isNew, ctlBaseView1 ctlView)
         {
             m_obj = obj;
             m_isNew = isNew;
             m_ctlBaseView1 = ctlView;
-            int folderNo = 0;
-            if (m_ctlBaseView1 != null && m_ctlBaseView1.Folder != null)
-            {
-                folderNo = m_ctlBaseView1.Folder.FolderNo;
-            }
-            ctlBaseNewEditChild1 = new ctlBaseNewEditChild(folderNo);
-            ctlBaseNewEditChild1.Dock = DockStyle.Fill;
-            ctlBaseNewEditChild1.Margin = new Padding(10, 10, 10, 0);
-            tableLayoutPanel1.Controls.Add(ctlBaseNewEditChild1, 0, 0);
+            ctlBaseNewEditChild1 = new ctlBaseNewEditChild(GetFolderNo(m_ctlBaseView1));
+            AddChild(ctlBaseNewEditChild1);
             m_firstCtl = ctlBaseNewEditChild1.Init(CommonCtlHelper.TransferDataFields(lstDataFields), obj, isNew);
 
-            btnOK.Text = CommonText.GetCommonText(TextType.Ok);
-            btnCancel.Text = CommonText.GetCommonText(TextType.Cancel);
             checkEdit1.Visible = false;
             btnUpdatePwd.Text = LanguageTranslate.GetText("message_info_user_change_password");
             btnUpdatePwd.Visible = false;
 
             this.Load += new EventHandler(ctlBaseNewEdit_Load);
             btnOK.Click += new EventHandler(btnOK_Click);
-            btnCancel.Click += new EventHandler(btnCancel_Click);
             AfterLoadData();
         }
 
@@ -139,91 +123,26 @@ namespace Landavio.Store.Desktop.CommonControl
                 m_obj = Activator.CreateInstance(m_obj.GetType());
                 return;
             }
-            if (this.FindForm() != null)
-                this.FindForm().DialogResult = DialogResult.OK;
-        }
-
-        private void btnCancel_Click(object sender, EventArgs e)
-        {
-            if (this.FindForm() != null)
-                this.FindForm().DialogResult = DialogResult.Cancel;
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
+            CloseDialog(DialogResult.OK);
         }
 
         private void InitializeComponent()
         {
-            this.btnCancel = new MyButton();
-            this.btnOK = new MyButton();
             this.btnUpdatePwd = new MyButton();
-            this.tableLayoutPanel1 = new TableLayoutPanel();
-            this.tableLayoutPanel2 = new TableLayoutPanel();
-            this.checkEdit1 = new CheckBox();
-            this.tableLayoutPanel1.SuspendLayout();
             this.tableLayoutPanel2.SuspendLayout();
             this.SuspendLayout();
             // 
-            // btnCancel, btnOK
+            // btnUpdatePwd
             // 
-            this.btnCancel.Anchor = AnchorStyles.Right;
-            this.btnCancel.Margin = new Padding(3, 3, 20, 3);
-            this.btnCancel.Name = "btnCancel";
-            this.btnCancel.Size = new System.Drawing.Size(75, 24);
-            this.btnOK.Anchor = AnchorStyles.Right;
-            this.btnOK.Name = "btnOK";
-            this.btnOK.Size = new System.Drawing.Size(75, 24);
             this.btnUpdatePwd.Anchor = AnchorStyles.Left;
             this.btnUpdatePwd.Name = "btnUpdatePwd";
             this.btnUpdatePwd.Size = new System.Drawing.Size(120, 24);
-            // 
-            // tableLayoutPanel1
-            // 
-            this.tableLayoutPanel1.ColumnCount = 1;
-            this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
-            this.tableLayoutPanel1.Controls.Add(this.tableLayoutPanel2, 0, 1);
-            this.tableLayoutPanel1.Dock = DockStyle.Fill;
-            this.tableLayoutPanel1.Name = "tableLayoutPanel1";
-            this.tableLayoutPanel1.RowCount = 2;
-            this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
-            this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Absolute, 40F));
-            // 
-            // tableLayoutPanel2
-            // 
-            this.tableLayoutPanel2.ColumnCount = 4;
-            this.tableLayoutPanel2.ColumnStyles.Add(new ColumnStyle());
-            this.tableLayoutPanel2.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
-            this.tableLayoutPanel2.ColumnStyles.Add(new ColumnStyle());
-            this.tableLayoutPanel2.ColumnStyles.Add(new ColumnStyle());
-            this.tableLayoutPanel2.Controls.Add(this.checkEdit1, 0, 0);
+            this.btnUpdatePwd.TabIndex = 1;
             this.tableLayoutPanel2.Controls.Add(this.btnUpdatePwd, 1, 0);
-            this.tableLayoutPanel2.Controls.Add(this.btnOK, 2, 0);
-            this.tableLayoutPanel2.Controls.Add(this.btnCancel, 3, 0);
-            this.tableLayoutPanel2.Dock = DockStyle.Fill;
-            this.tableLayoutPanel2.Margin = new Padding(0);
-            this.tableLayoutPanel2.Name = "tableLayoutPanel2";
-            this.tableLayoutPanel2.RowCount = 1;
-            this.tableLayoutPanel2.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
-            // 
-            // checkEdit1
-            // 
-            this.checkEdit1.Anchor = AnchorStyles.Left;
-            this.checkEdit1.AutoSize = true;
-            this.checkEdit1.Margin = new Padding(20, 3, 40, 3);
-            this.checkEdit1.Name = "checkEdit1";
             // 
             // ctlBaseNewEdit
             // 
-            this.Controls.Add(this.tableLayoutPanel1);
             this.Name = "ctlBaseNewEdit";
-            this.Size = new System.Drawing.Size(450, 460);
-            this.tableLayoutPanel1.ResumeLayout(false);
             this.tableLayoutPanel2.ResumeLayout(false);
             this.tableLayoutPanel2.PerformLayout();
             this.ResumeLayout(false);

@@ -342,6 +342,7 @@ namespace Landavio.Store.Desktop.CommonControl
                     MyModule.Instance.SendNotification("EXPORT");
                     // Highlight step 4 while the second phase runs.
                     SetSetup(4);
+                    return;
                 }
                 else if (data != null && data.Result != null)
                 {

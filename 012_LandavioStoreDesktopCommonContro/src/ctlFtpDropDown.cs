@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using Landavio.Store.Common;
 using Landavio.Store.Desktop.BaseControl;
 using Landavio.Store.Desktop.Common;
 
@@ -8,13 +9,15 @@ namespace Landavio.Store.Desktop.CommonControl
 {
     /// <summary>
     /// The drop-down body of ctlFtpDropDownSelect: the FTP settings (ctlFtpControl) with OK and
-    /// Cancel; the select control handles both buttons.
+    /// Cancel, which the select control handles, and Test, which asks the task service to try the
+    /// connection (its answer shows as a tip on the open selector).
     /// </summary>
     public class ctlFtpDropDown : XtraUserControl
     {
         public ctlFtpControl ctlFtpControl1;
         public MyButton btnOK;
         public MyButton btnCancel;
+        public MyButton btnTest;
         private FlowLayoutPanel flowLayoutPanel1;
 
         public ctlFtpDropDown()
@@ -22,6 +25,8 @@ namespace Landavio.Store.Desktop.CommonControl
             InitializeComponent();
             btnOK.Text = CommonText.GetCommonText(TextType.Ok);
             btnCancel.Text = CommonText.GetCommonText(TextType.Cancel);
+            btnTest.Text = LanguageTranslate.GetText("ui_task_test");
+            btnTest.Click += delegate { ctlFtpControl1.TestFtpConnect(true); };
         }
 
         private void InitializeComponent()
@@ -29,6 +34,7 @@ namespace Landavio.Store.Desktop.CommonControl
             this.ctlFtpControl1 = new ctlFtpControl();
             this.btnOK = new MyButton();
             this.btnCancel = new MyButton();
+            this.btnTest = new MyButton();
             this.flowLayoutPanel1 = new FlowLayoutPanel();
             this.flowLayoutPanel1.SuspendLayout();
             this.SuspendLayout();
@@ -42,17 +48,20 @@ namespace Landavio.Store.Desktop.CommonControl
             // 
             this.flowLayoutPanel1.Controls.Add(this.btnCancel);
             this.flowLayoutPanel1.Controls.Add(this.btnOK);
+            this.flowLayoutPanel1.Controls.Add(this.btnTest);
             this.flowLayoutPanel1.Dock = DockStyle.Bottom;
             this.flowLayoutPanel1.FlowDirection = FlowDirection.RightToLeft;
             this.flowLayoutPanel1.Name = "flowLayoutPanel1";
             this.flowLayoutPanel1.Size = new Size(420, 34);
             // 
-            // btnOK, btnCancel
+            // btnOK, btnCancel, btnTest
             // 
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new Size(75, 24);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new Size(75, 24);
+            this.btnTest.Name = "btnTest";
+            this.btnTest.Size = new Size(75, 24);
             // 
             // ctlFtpDropDown
             // 

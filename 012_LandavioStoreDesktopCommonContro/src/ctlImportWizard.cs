@@ -455,9 +455,9 @@ namespace Landavio.Store.Desktop.CommonControl
                 if (ctlImportProgress1.Operate == 0)
                 {
 
-                    // IGNORE_ERR means parsing reported errors that the user may skip. Any other
-                    // result, or a null one, ends the wizard with a message.
-                    if (data != null && data.Result != null && data.Result == (int)TaskResultEnum.PartialSuccessful)
+                    // A parse that went through goes on; the lines it refused are shown first and
+                    // may be skipped. Any other result, or a null one, ends the wizard with a message.
+                    if (data != null && data.Result != null && data.Result == (int)TaskResultEnum.Successful)
                     {
                         List<ImportParseStatusBean> lst = data.parseStatusList.ToList();
 
@@ -530,10 +530,11 @@ namespace Landavio.Store.Desktop.CommonControl
                 if (ctlImportProgress1.Operate == 0)
                 {//导入数据
 
-                    // The USB path never shows an error list. IGNORE_ERR continues right away.
+                    // The USB path never shows an error list. A parse that went through continues
+                    // right away.
                     if (data != null && data.Result != null)
                     {
-                        if (data.Result == (int)TaskResultEnum.PartialSuccessful)
+                        if (data.Result == (int)TaskResultEnum.Successful)
                         {
                             btnIngore_Click(null, null);
                             return;

@@ -34,6 +34,7 @@ namespace Landavio.Store.Desktop.ScaleModule
         public IMarketService MarketService { protected get; set; }
         public IQrFormatService QrFormatService { protected get; set; }
         public IScaleAdvConfigValueService ScaleAdvConfigValueService { protected get; set; }
+        public IScaleConfigService ScaleConfigService { protected get; set; }
         public IScaleAdvConfigMenuService ScaleAdvConfigMenuService { protected get; set; }
         public IStoreInfoService StoreInfoService { protected get; set; }
         public IRunningMessageService RunningMessageService { protected get; set; }
@@ -468,6 +469,32 @@ namespace Landavio.Store.Desktop.ScaleModule
                 errorText = CommonText.GetCommonText(TextType.MainError);
                 m_Log.Error(exc);
             }
+        }
+
+        /// <summary>
+        /// Writes the values into the live settings of the scale type (scaleTypeInfo, as the task
+        /// service matches them) that carry the same setting names, and returns the ids of those
+        /// settings, which a DEVICE_CONFIG send names.
+        /// </summary>
+        public string UpdateDeviceConfig(List<ScaleAdvConfigValue> lstValues, string scaleTypeInfo, out string errorText)
+        {
+            errorText = string.Empty;
+            try
+            {
+                CommonFilter filter = new CommonFilter();
+                filter.FieldList.Add(new DataFieldDto { FieldName = "ScaleTypeInfo", DataValue = scaleTypeInfo, SearchMethod = FieldsSearchMode.Equal, FilterType = FieldsFilterInfo.And, FieldType = 4 });
+                filter.FieldList.Add(new DataFieldDto { FieldName = "FolderNo", DataValue = 0, SearchMethod = FieldsSearchMode.Equal, FilterType = FieldsFilterInfo.And, FieldType = 1 });
+                List<ScaleConfig> lstConfigs = ScaleConfigService.List(filter).Where(p => lstValues.Any(v => v.ConfigName == p.ConfigName)).ToList();
+                lstConfigs.ForEach(p => p.ConfigValue = lstValues.First(v => v.ConfigName == p.ConfigName).ConfigValue);
+                ScaleConfigService.Update(lstConfigs);
+                return string.Join("", lstConfigs.Select(p => p.Id + ","));
+            }
+            catch (Exception exc)
+            {
+                errorText = CommonText.GetCommonText(TextType.MainError);
+                m_Log.Error(exc);
+            }
+            return string.Empty;
         }
 
         /// <summary>

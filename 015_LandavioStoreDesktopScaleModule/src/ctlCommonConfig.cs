@@ -14,7 +14,8 @@ namespace Landavio.Store.Desktop.ScaleModule
     /// <summary>
     /// The advanced settings under one menu, for the scales' type: one box a setting, checked
     /// against its menu's ValidationInfo ("n" the longest text, "min,max" a number range); OK saves
-    /// the values, Send saves them and sends them to the selected scales that are online.
+    /// the values, Send saves them, writes them into the settings of the scales' type and sends
+    /// those (DEVICE_CONFIG) to the selected scales that are online.
     /// </summary>
     public class ctlCommonConfig : XtraUserControl
     {
@@ -120,7 +121,13 @@ namespace Landavio.Store.Desktop.ScaleModule
                 XtraMessageBox.Show(LanguageTranslate.GetText("message_error_scale_not_online"), CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            string ids = string.Join("", m_lstValues.Select(p => p.Id + ","));
+            string message;
+            string ids = MyModule.Instance.UpdateDeviceConfig(m_lstValues, ctlConfigRowPanel<Market>.GetConfigId(lstSends[0]), out message);
+            if (!string.IsNullOrEmpty(message))
+            {
+                XtraMessageBox.Show(message, CommonText.GetCommonText(TextType.Note), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
             ts.DoSend(lstSends, DataTypeEnum.DEVICE_CONFIG.ToString(), ids, 1, CommonText.GetCommonText(TextType.Send), 1, false, LanguageTranslate.GetText("ui_common_send"));
         }
     }

@@ -129,6 +129,9 @@ namespace Landavio.Store.Desktop.SchduleTaskPopModule
                 if (frm == null || frm.IsDisposed)
                 {
                     frm = new frmTaskPop();
+                    // Its handle is made at once, so updates from the broker's threads reach a
+                    // badge that is not shown yet.
+                    IntPtr handle = frm.Handle;
                     if (IniSetting.PopIsShow) frm.Show();
                 }
                 return frm;

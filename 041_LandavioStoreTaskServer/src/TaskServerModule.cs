@@ -36,6 +36,8 @@ namespace Landavio.Store.TaskServer
 
         private SystemCleaner SystemCleaner { get; set; }
 
+        private GroupTaskScheduler GroupTaskScheduler { get; set; }
+
         private IImportWriteManager ImportWriteManager { get; set; }
 
         private IImportParseManager ImportParseManager { get; set; }
@@ -95,7 +97,6 @@ namespace Landavio.Store.TaskServer
         public override void HandleNotification(INotification notification)
         {
             // Every handled notification runs on its own new thread with no limit on concurrency.
-            // The import notifications are listed but start nothing.
             Thread thread = null;
             switch (notification.Name)
             {
@@ -120,10 +121,16 @@ namespace Landavio.Store.TaskServer
                     thread.Start(notification);
                     break;
                 case "IMPORT_PARSE":
+                    thread = new Thread(ImportParse);
+                    thread.Start(notification);
                     break;
                 case "IMPORT_IGNORE_ERROR":
+                    thread = new Thread(Import);
+                    thread.Start(notification);
                     break;
                 case "IMPORT_CANCELED":
+                    thread = new Thread(ImportCanceled);
+                    thread.Start(notification);
                     break;
                 case "EXPORT_SPLIT":
                     thread = new Thread(ExportSplit);
@@ -182,11 +189,11 @@ namespace Landavio.Store.TaskServer
                 // The task id is read before enqueueing, so a failure notice can name the task. It
                 // stays null if TaskList is empty or missing.
                 lastTaskId = taskOperationBean.TaskList[0].Id;
-                // A scheduled (group) task runs here only when asked to run now; its other
-                // operations change its schedule. The dispatcher runs one task a bean, so each
-                // task of the bean ("run all") is queued on its own.
-                if (taskOperationBean.TaskList[0].TaskType == TaskTypeEnum.GROUP_TASK.ToString() && taskOperationBean.Operation != TaskOperationType.RUN_NOW.ToString())
+                // Scheduled (group) tasks go to their scheduler, which runs them or changes their
+                // schedule. The dispatcher runs one task a bean, so each task is queued on its own.
+                if (taskOperationBean.TaskList[0].TaskType == TaskTypeEnum.GROUP_TASK.ToString())
                 {
+                    GroupTaskScheduler.Operate(taskOperationBean);
                     return;
                 }
                 foreach (TaskBean task in taskOperationBean.TaskList)
@@ -249,6 +256,12 @@ namespace Landavio.Store.TaskServer
         {
             try
             {
+                // The desktop asks to go on past the parse errors, or not (it went back or closed).
+                ImportTaskIgnoreBean bean = (param as INotification).Body as ImportTaskIgnoreBean;
+                if (bean != null && !bean.IsIgnored)
+                {
+                    return;
+                }
                 ImportWriteManager.DoWrite(ImportParam);
             }
             catch (Exception e)
@@ -452,6 +465,7 @@ namespace Landavio.Store.TaskServer
             TransmissionTaskManager.Execute();
             ScaleStatusMonitor.Execute();
             SystemCleaner.Execute();
+            GroupTaskScheduler.Execute();
         }
 
         public void Stop()
@@ -460,6 +474,7 @@ namespace Landavio.Store.TaskServer
             TransmissionTaskManager.Dispose();
             ScaleStatusMonitor.Dispose();
             SystemCleaner.Dispose();
+            GroupTaskScheduler.Dispose();
         }
     }
 }

@@ -1,17 +1,20 @@
 // Stand-in for a scale device: what the native scale API (MTScaleAPI.dll) and the import/export
 // libraries (MTImport*.dll) would do with the scales on the network. MTScaleAPI.c forwards each
 // native call here. The configured scales are the Scale entries of <folder>/scales.xml (a Devices
-// file); what is sent to a scale is kept as <folder>/<scale address>/<data type>.xml. The folder
+// file); what is sent to a scale is kept as <folder>/<scale address>/<data type>.xml (files sent
+// with a File record under <scale address>/Files). The folder
 // is the appSettings key "ScaleDeviceFolder", else ScaleDevice under the program's folder.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Configuration;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Xml;
+using System.Xml.Linq;
 using File = System.IO.File;
 using PRIRONOR.Common.Data;
 using PRIRONOR.Common.Serialization.XmlSerialize;
@@ -191,16 +194,27 @@ namespace ScaleDevice
 
         #region MTImport
 
-        /// <summary>Copies the source data named by the configuration to its destination.</summary>
+        /// <summary>
+        /// Reads the source data the configuration names into its destination folder. With a template (a text
+        /// layout and its fields) each data line of the text file is a record of the data type the fields belong
+        /// to, kept as archives &lt;type&gt;&lt;n&gt;.xml of GeneratedDatasOnce records; a line with a field that
+        /// does not read is refused and listed in the run's result. Without a template the archives are copied.
+        /// </summary>
         public static uint Import(string configurationFile, string templateFile)
         {
-            return Transfer(configurationFile, false);
+            XmlElement template = Template(templateFile);
+            return template == null ? Transfer(configurationFile, false) : ReadText(configurationFile, template);
         }
 
-        /// <summary>Moves the parsed data files named by the configuration to its destination.</summary>
+        /// <summary>
+        /// Writes the archives of the configuration's source folder to its destination and deletes them: with a
+        /// template as a text file, a line per record of the data type with the fields in their order (after a
+        /// line of their captions when the layout has a title line); without one as archives.
+        /// </summary>
         public static uint Export(string configurationFile, string templateFile)
         {
-            return Transfer(configurationFile, true);
+            XmlElement template = Template(templateFile);
+            return template == null ? Transfer(configurationFile, true) : WriteText(configurationFile, template);
         }
 
         private static uint Transfer(string configurationFile, bool move)
@@ -249,17 +263,244 @@ namespace ScaleDevice
                 {
                     dest.Save(Path.Combine(destFolder, destName));
                 }
-                string resultFile = value("RunResultFilePath");
-                if (!string.IsNullOrEmpty(resultFile))
-                {
-                    File.WriteAllText(resultFile, "<?xml version=\"1.0\" encoding=\"utf-8\"?><MTRunResult><MTResult><TotalCount>" + total
-                        + "</TotalCount><SucceededCount>" + total + "</SucceededCount><FailedCount>0</FailedCount></MTResult></MTRunResult>");
-                }
+                WriteResult(value("RunResultFilePath"), total, 0, new XElement("MTRunDetails"));
                 return 0;
             }
             catch (Exception)
             {
                 return 1;
+            }
+        }
+
+        /// <summary>The text layout and fields (MTTemplateConfiguration) of a template file; null without one.</summary>
+        private static XmlElement Template(string templateFile)
+        {
+            if (string.IsNullOrEmpty(templateFile) || !File.Exists(templateFile))
+            {
+                return null;
+            }
+            var doc = new XmlDocument { PreserveWhitespace = true };
+            doc.Load(templateFile);
+            return doc.DocumentElement["MTTemplateConfiguration"];
+        }
+
+        private static string Text(XmlElement element, string name)
+        {
+            return element == null || element[name] == null ? null : element[name].InnerText;
+        }
+
+        private static uint ReadText(string configurationFile, XmlElement template)
+        {
+            var config = new XmlDocument();
+            config.Load(configurationFile);
+            XmlElement run = config.DocumentElement, layout = template["MTFileSetting"];
+            string source = Path.Combine(Text(run, "SourceDataFolder") ?? string.Empty, Text(run, "SourceDataFileName") ?? string.Empty);
+            if (!File.Exists(source))
+            {
+                return 9;
+            }
+            List<XmlElement> fields = template["MTFieldList"].ChildNodes.OfType<XmlElement>().ToList();
+            string separator = Text(layout, "Seperator"), dataType = (Text(run, "DataType") ?? string.Empty).Split(',')[0];
+            int first, batch, maxDetails;
+            int.TryParse(Text(layout, "CSVDataStart"), out first);
+            batch = int.TryParse(Text(run, "GeneratedDatasOnce"), out batch) && batch > 0 ? batch : int.MaxValue;
+            maxDetails = int.TryParse(Text(run, "MaxRunDetailsCount"), out maxDetails) && maxDetails > 0 ? maxDetails : int.MaxValue;
+            string[] lines = File.ReadAllLines(source);
+            var records = new Dictionary<string, List<object>>();
+            var details = new XElement("MTRunDetails");
+            int total = 0, failed = 0;
+            for (int row = Math.Max(first, 1); row <= lines.Length; row++)
+            {
+                string line = lines[row - 1];
+                if (line.Trim().Length == 0)
+                {
+                    continue;
+                }
+                total++;
+                string[] cells = string.IsNullOrEmpty(separator) ? new[] { line } : line.Split(new[] { separator }, StringSplitOptions.None);
+                var read = new Dictionary<string, object>();
+                string code = null;
+                int column = 0;
+                for (; column < fields.Count && code == null; column++)
+                {
+                    code = ReadField(fields[column], column < cells.Length ? cells[column].Trim() : string.Empty, dataType, layout, read);
+                }
+                if (code != null)
+                {
+                    failed++;
+                    if (details.Elements().Count() < maxDetails)
+                    {
+                        details.Add(new XElement("MTRunDetail", new XElement("RowNumber", row), new XElement("ColumnNumber", column),
+                            new XElement("FieldName", Text(fields[column - 1], "FieldName")), new XElement("LineData", line), new XElement("ParseCode", code)));
+                    }
+                    continue;
+                }
+                foreach (KeyValuePair<string, object> record in read)
+                {
+                    if (!records.ContainsKey(record.Key))
+                    {
+                        records[record.Key] = new List<object>();
+                    }
+                    records[record.Key].Add(record.Value);
+                }
+            }
+            string destFolder = Text(run, "DestDataFolder");
+            Directory.CreateDirectory(destFolder);
+            foreach (KeyValuePair<string, List<object>> type in records)
+            {
+                PropertyInfo array = typeof(Data).GetProperty(type.Key);
+                for (int n = 0; (long)n * batch < type.Value.Count; n++)
+                {
+                    List<object> part = type.Value.Skip(n * batch).Take(batch).ToList();
+                    Array items = Array.CreateInstance(array.PropertyType.GetElementType(), part.Count);
+                    for (int i = 0; i < part.Count; i++)
+                    {
+                        items.SetValue(part[i], i);
+                    }
+                    var data = new Data();
+                    array.SetValue(data, items, null);
+                    MTXmlSerializer.SerializeToFile(Path.Combine(destFolder, type.Key + (n + 1) + ".xml"), data);
+                }
+            }
+            WriteResult(Text(run, "RunResultFilePath"), total, failed, details);
+            return 0;
+        }
+
+        /// <summary>
+        /// Puts a cell into the line's record of the field's data type (its FieldBelongs when the archive holds
+        /// such records, else the configuration's) at the field's property path ("TareWeight.Value"), as that
+        /// property's type. An empty cell takes the field's default (rule Default), refuses the line (rule Error)
+        /// or leaves the property. Gives the parse code that refuses the line, else null.
+        /// </summary>
+        private static string ReadField(XmlElement field, string text, string dataType, XmlElement layout, Dictionary<string, object> read)
+        {
+            string name = Text(field, "FieldName"), rule = Text(field, "FieldRegular");
+            if (string.IsNullOrEmpty(name) || rule == "Reserved" || Text(field, "FieldIsAbsent") == "true")
+            {
+                return null;
+            }
+            if (text.Length == 0)
+            {
+                if (rule == "Error")
+                {
+                    return "NullData";
+                }
+                if (rule != "Default")
+                {
+                    return null;
+                }
+                text = Text(field, "FieldDefault") ?? string.Empty;
+            }
+            string type = typeof(Data).GetProperty(Text(field, "FieldBelongs") ?? string.Empty) == null ? dataType : Text(field, "FieldBelongs");
+            object record;
+            if (!read.TryGetValue(type, out record))
+            {
+                read[type] = record = Activator.CreateInstance(typeof(Data).GetProperty(type).PropertyType.GetElementType());
+            }
+            try
+            {
+                string[] names = name.Split('.');
+                for (int i = 0; ; i++)
+                {
+                    PropertyInfo property = record.GetType().GetProperty(names[i]);
+                    PropertyInfo specified = record.GetType().GetProperty(names[i] + "Specified");
+                    if (specified != null)
+                    {
+                        specified.SetValue(record, true, null);
+                    }
+                    if (i == names.Length - 1)
+                    {
+                        property.SetValue(record, Value(text, property.PropertyType, Text(layout, "DecimalPoint"), Text(layout, "Thousands")), null);
+                        return null;
+                    }
+                    object next = property.GetValue(record, null) ?? Activator.CreateInstance(property.PropertyType);
+                    property.SetValue(record, next, null);
+                    record = next;
+                }
+            }
+            catch (Exception)
+            {
+                return "DataError";
+            }
+        }
+
+        private static object Value(string text, Type type, string decimalPoint, string thousands)
+        {
+            type = Nullable.GetUnderlyingType(type) ?? type;
+            if (type == typeof(string))
+            {
+                return text;
+            }
+            if (type.IsEnum)
+            {
+                return Enum.Parse(type, text, true);
+            }
+            if (!string.IsNullOrEmpty(thousands))
+            {
+                text = text.Replace(thousands, string.Empty);
+            }
+            if (!string.IsNullOrEmpty(decimalPoint))
+            {
+                text = text.Replace(decimalPoint, ".");
+            }
+            return Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
+        }
+
+        private static uint WriteText(string configurationFile, XmlElement template)
+        {
+            var config = new XmlDocument();
+            config.Load(configurationFile);
+            XmlElement run = config.DocumentElement, layout = template["MTFileSetting"];
+            List<XmlElement> fields = template["MTFieldList"].ChildNodes.OfType<XmlElement>().ToList();
+            string separator = Text(layout, "Seperator") ?? string.Empty, decimalPoint = Text(layout, "DecimalPoint"), dataType = (Text(run, "DataType") ?? string.Empty).Split(',')[0];
+            PropertyInfo array = typeof(Data).GetProperty(dataType);
+            var lines = new List<string>();
+            int titleLine, total = 0;
+            if (int.TryParse(Text(layout, "TitleLine"), out titleLine) && titleLine > 0)
+            {
+                lines.Add(string.Join(separator, fields.Select(f => Text(f, "FieldCaption") ?? Text(f, "FieldName"))));
+            }
+            foreach (string source in Directory.GetFiles(Text(run, "SourceDataFolder"), "*.xml").OrderBy(f => f.Length).ThenBy(f => f))
+            {
+                Data data = MTXmlSerializer.DeserializeFromFile<Data>(source);
+                foreach (object record in (array == null || data == null ? null : array.GetValue(data, null) as Array) ?? new object[0])
+                {
+                    lines.Add(string.Join(separator, fields.Select(f => Format(PathValue(record, Text(f, "FieldName")), decimalPoint))));
+                    total++;
+                }
+                File.Delete(source);
+            }
+            string destFolder = Text(run, "DestDataFolder");
+            Directory.CreateDirectory(destFolder);
+            File.WriteAllLines(Path.Combine(destFolder, Text(run, "DestDataFileName") ?? dataType + ".txt"), lines);
+            WriteResult(Text(run, "RunResultFilePath"), total, 0, new XElement("MTRunDetails"));
+            return 0;
+        }
+
+        /// <summary>The value at a property path of a record; null where the path ends early.</summary>
+        private static object PathValue(object record, string path)
+        {
+            foreach (string name in (path ?? string.Empty).Split('.'))
+            {
+                PropertyInfo property = record == null ? null : record.GetType().GetProperty(name);
+                record = property == null ? null : property.GetValue(record, null);
+            }
+            return record;
+        }
+
+        private static string Format(object value, string decimalPoint)
+        {
+            string text = Convert.ToString(value, CultureInfo.InvariantCulture) ?? string.Empty;
+            return (value is double || value is decimal || value is float) && !string.IsNullOrEmpty(decimalPoint) ? text.Replace(".", decimalPoint) : text;
+        }
+
+        /// <summary>The run's result (an MTRunResult): the records read, those refused and the lines refused.</summary>
+        private static void WriteResult(string file, int total, int failed, XElement details)
+        {
+            if (!string.IsNullOrEmpty(file))
+            {
+                new XElement("MTRunResult", new XElement("MTResult", new XElement("TotalCount", total), new XElement("SucceededCount", total - failed),
+                    new XElement("FailedCount", failed)), details).Save(file);
             }
         }
 
@@ -371,6 +612,7 @@ namespace ScaleDevice
                 else if (sent != null)
                 {
                     commandResult.Total = Count(sent);
+                    KeepFiles(configured, sent);
                     stored = command.Control == ControlTypeEnums.UpdateAll || command.ClearData ? sent : Merge(stored, sent, true);
                 }
                 else
@@ -387,6 +629,21 @@ namespace ScaleDevice
             }
             commandResult.Succeeded = commandResult.Total;
             return commandResult;
+        }
+
+        /// <summary>The files sent are kept on the scale: each File record then names the scale's copy.</summary>
+        private static void KeepFiles(Scale configured, Data sent)
+        {
+            foreach (PRIRONOR.Common.Data.File file in sent.File ?? new PRIRONOR.Common.Data.File[0])
+            {
+                if (file.DataFile != null && File.Exists(file.DataFile))
+                {
+                    string copy = Path.Combine(ScaleFolder(configured), "Files", Path.GetFileName(file.Name ?? file.DataFile));
+                    Directory.CreateDirectory(Path.GetDirectoryName(copy));
+                    File.Copy(file.DataFile, copy, true);
+                    file.DataFile = copy;
+                }
+            }
         }
 
         private static ScaleResult DeviceStatusOf(Scale scale)

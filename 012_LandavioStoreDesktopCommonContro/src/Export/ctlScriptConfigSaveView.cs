@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Landavio.Store.Common;
@@ -14,24 +13,18 @@ namespace Landavio.Store.Desktop.CommonControl.Export
     /// Saves a search as a report script under a name; the saved scripts of the same type are
     /// listed, and choosing one of their names overwrites it after the user agrees.
     /// </summary>
-    public class ctlScriptConfigSaveView : XtraUserControl
+    public class ctlScriptConfigSaveView : ctlBaseSaveView
     {
         private ReportScript m_reportScript;
         private List<ReportScript> m_scripts = new List<ReportScript>();
-        private LabelControl lblName;
         public ComboBoxEdit cbeScriptName;
-        private MyButton btnOK;
-        private MyButton btnCancel;
 
         public ctlScriptConfigSaveView(ReportScript reportScript)
         {
             m_reportScript = reportScript;
             InitializeComponent();
             lblName.Text = LanguageTranslate.GetText("ui_fields_script_name");
-            btnOK.Text = CommonText.GetCommonText(TextType.Ok);
-            btnCancel.Text = CommonText.GetCommonText(TextType.Cancel);
             btnOK.Click += new EventHandler(btnOK_Click);
-            btnCancel.Click += new EventHandler(btnCancel_Click);
         }
 
         public void LoadItem(string scriptType)
@@ -81,33 +74,12 @@ namespace Landavio.Store.Desktop.CommonControl.Export
             FindForm().DialogResult = DialogResult.OK;
         }
 
-        void btnCancel_Click(object sender, EventArgs e)
-        {
-            FindForm().Close();
-        }
-
         private void InitializeComponent()
         {
-            this.lblName = new LabelControl();
             this.cbeScriptName = new ComboBoxEdit();
-            this.btnOK = new MyButton();
-            this.btnCancel = new MyButton();
-            this.SuspendLayout();
-            this.lblName.Location = new Point(12, 16);
-            this.lblName.Name = "lblName";
-            this.cbeScriptName.Location = new Point(100, 12);
-            this.cbeScriptName.Size = new Size(210, 24);
             this.cbeScriptName.Name = "cbeScriptName";
-            this.btnOK.Location = new Point(130, 50);
-            this.btnOK.Size = new Size(86, 28);
-            this.btnOK.Name = "btnOK";
-            this.btnCancel.Location = new Point(224, 50);
-            this.btnCancel.Size = new Size(86, 28);
-            this.btnCancel.Name = "btnCancel";
-            this.Controls.AddRange(new Control[] { this.lblName, this.cbeScriptName, this.btnOK, this.btnCancel });
+            AddEditor(this.cbeScriptName, 12, 50, 28, 90);
             this.Name = "ctlScriptConfigSaveView";
-            this.Size = new Size(330, 90);
-            this.ResumeLayout(false);
         }
     }
 }

@@ -212,7 +212,7 @@ namespace Landavio.Store.TaskServer.Export
         {
             // Waits 100 ms before every notification, including those from the watcher thread.
             System.Threading.Thread.Sleep(100);
-            TaskServerModule.Instance.SendNotification("EXPORT_UPDATE", result);
+            TaskServerModule.Instance.SendNotification("EXPORT_UPDATE", Import.ImportExportTaskRunner.StatusOf(result));
         }
 
         /// <summary>

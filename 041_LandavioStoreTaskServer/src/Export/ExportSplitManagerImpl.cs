@@ -249,7 +249,7 @@ namespace Landavio.Store.TaskServer.Export
 
         private void SendUpdate(ExportResultDto result)
         {
-            TaskServerModule.Instance.SendNotification("EXPORT_SPLIT_UPDATE", result);
+            TaskServerModule.Instance.SendNotification("EXPORT_SPLIT_UPDATE", Import.ImportExportTaskRunner.StatusOf(result));
         }
 
         private void ChangeProgress(ExportResultDto resultDto, decimal basePercent, int fCount, int fTotal)

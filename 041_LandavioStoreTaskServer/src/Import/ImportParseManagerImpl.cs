@@ -211,7 +211,7 @@ namespace Landavio.Store.TaskServer.Import
             // Slows down the notifications that come in bursts from watcher events, at the cost of
             // blocking the caller for 100 ms.
             System.Threading.Thread.Sleep(100);
-            TaskServerModule.Instance.SendNotification("IMPORT_PARSE_UPDATE", result);
+            TaskServerModule.Instance.SendNotification("IMPORT_PARSE_UPDATE", ImportExportTaskRunner.StatusOf(result));
         }
 
         private void ParseConfigue(string configFilePath, string dataType)

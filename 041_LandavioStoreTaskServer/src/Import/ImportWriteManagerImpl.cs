@@ -110,6 +110,7 @@ namespace Landavio.Store.TaskServer.Import
 
                     var writeDto = new ImportWriteResultDto();
                     writeDto.DataType = item.Key;
+                    writeDto.Result = (int)TaskResultEnum.Successful;
                     result.WriteResultList.Add(writeDto);
 
                     // Files are matched by the data type as a name prefix, so a type whose name
@@ -283,7 +284,7 @@ namespace Landavio.Store.TaskServer.Import
 
         private void SendUpdate(ImportResultDto result)
         {
-            TaskServerModule.Instance.SendNotification("IMPORT_UPDATE", result);
+            TaskServerModule.Instance.SendNotification("IMPORT_UPDATE", ImportExportTaskRunner.StatusOf(result));
         }
     }
 }

@@ -31,7 +31,7 @@ namespace Landavio.Store.TaskServer.Transmission
         [Transaction]
         public TransExec StartTaskAndCreateExec(string taskId)
         {
-            TaskTransmission taskTrans = TaskTransmissionDao.FindByTaskId(taskId);
+            TaskTransmission taskTrans = TaskTransmissionDao.Find(taskId) ?? TaskTransmissionDao.FindByTaskId(taskId);
 
             if (taskTrans == null)
             {
