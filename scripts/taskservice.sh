@@ -17,7 +17,12 @@ case "${1:-start}" in
     cd "$(dirname "$EXE")"
     MONO_IOMAP=all nohup mono "$EXE" >"$DATA/taskservice.log" 2>&1 &
     echo $! > "$PIDFILE"
-    sleep 2
+    # Ready once its start has run (its broker listeners subscribed): the service stand-in prints "<name>: running".
+    for _ in $(seq 1 120); do
+      grep -q ": running$" "$DATA/taskservice.log" 2>/dev/null && break
+      running || break
+      sleep 0.5
+    done
     if running; then echo "task service: running (pid $(cat "$PIDFILE")), log $DATA/taskservice.log"; else tail -n 20 "$DATA/taskservice.log" >&2; exit 1; fi
     ;;
   stop)

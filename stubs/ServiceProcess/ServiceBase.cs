@@ -25,7 +25,11 @@ namespace System.ServiceProcess
             Console.CancelKeyPress += (s, e) => { e.Cancel = true; stopped.Set(); };
             AppDomain.CurrentDomain.ProcessExit += (s, e) => stopped.Set();
             foreach (var service in services)
+            {
                 service.OnStart(new string[0]);
+                // What the service control manager would show as the Running state (scripts wait for this line).
+                Console.WriteLine(service.ServiceName + ": running");
+            }
             stopped.WaitOne();
             foreach (var service in services)
                 service.OnStop();
