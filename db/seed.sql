@@ -388,7 +388,9 @@ INSERT INTO t_psk_keyboard_type (id, type_name, is_enabled, use_predefined, use_
 INSERT INTO t_measure_unit (id, unit_name, is_enabled, unit_order) VALUES
   ('KGM', 'kg', 1, 1);
 INSERT INTO t_tare_measure_unit (id, unit_name, is_enabled, unit_order) VALUES
-  ('KGM', 'kg', 1, 1), ('GRM', 'g', 1, 2), ('LBR', 'lb', 1, 3);
+  ('KGM', 'kg', 1, 1), ('GRM', 'g', 1, 2), ('LBR', 'lb', 1, 3),
+  -- the unit code 041's TareConverter gives a tare read without a unit (UnitOfMeasureCodeEnums.KG)
+  ('KG', 'kg', 1, 4);
 INSERT INTO t_date_unit (id, unit_name, unit_order) VALUES
   ('day', 'day', 1);
 INSERT INTO t_discount_type (id, type_name) VALUES
