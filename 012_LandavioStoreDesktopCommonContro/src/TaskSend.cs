@@ -222,6 +222,8 @@ namespace Landavio.Store.Desktop.CommonControl
             tempTask.MLocation = 0;
             tempTask.ResumeStrategy = 1;
             var contentInfoList = GetBackupScaleDataContentInfoList(false);
+            // The data types without a folder of their own are retrieved into the chosen folder.
+            contentInfoList.ForEach(c => c.FolderNo = c.FolderNo ?? folderNo);
             var taskTransmission = new TaskTransmission
             {
                 ContentInfo = Newtonsoft.Json.JsonConvert.SerializeObject(contentInfoList),

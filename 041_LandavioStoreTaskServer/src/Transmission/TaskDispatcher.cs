@@ -38,6 +38,11 @@ namespace Landavio.Store.TaskServer.Transmission
         /// </summary>
         public IDictionary<string, ITransmitter> TransmitterMap { get; set; }
 
+        /// <summary>
+        /// Injected result polling, through which a scale-data task waits for each of its data types
+        /// </summary>
+        public IResultPollingManager ResultPollingManager { get; set; }
+
         #endregion IoC Props
 
         #region GenericTimer method overrides
@@ -108,6 +113,42 @@ namespace Landavio.Store.TaskServer.Transmission
         #endregion Static helpers
 
         /// <summary>
+        /// Sends (restore) or retrieves (back-up) the data types of a scale-data task one after
+        /// another on the one exec, each waited for through the result polling, which writes what
+        /// a retrieve brings back into the task's folder, before the next reuses the exec's files.
+        /// The scales' results are those of the last type that came back with one for each scale,
+        /// else of the last type.
+        /// </summary>
+        private void RunScaleData(TransExec exec, List<ITransmitter> transmitters)
+        {
+            IList<TransExecScale> reached = null;
+            IDictionary<string, TransExec> polled = new Dictionary<string, TransExec> { { exec.Id, exec } };
+            foreach (ITransmitter transmitter in transmitters)
+            {
+                exec.TransExecScales = new List<TransExecScale>();
+                bool someSuccess = 1 == exec.TaskTrans.TransType ? transmitter.Send(exec) : transmitter.Retrieve(exec);
+                if (someSuccess && exec.TransExecScales.Any(s => 0 == s.Result))
+                {
+                    // A reply that cannot be read (Query gives null) ends the wait for this type.
+                    ProxyTaskResultDto results;
+                    while (null != (results = ResultPollingManager.Query(polled)) && !results.FinishedExecList.Contains(exec))
+                    {
+                        Thread.Sleep(m_Interval);
+                    }
+                    // A retrieve whose data has no import type leaves its scales without a result.
+                    if (exec.TransExecScales.All(s => 0 != s.Result))
+                    {
+                        reached = exec.TransExecScales;
+                    }
+                }
+            }
+            exec.TransExecScales = reached ?? exec.TransExecScales;
+            TransmissionManager.RunTaskAndExec(exec);
+            TransmissionManager.EndTaskAndExec(exec);
+            SendTaskResult(exec);
+        }
+
+        /// <summary>
         /// Invoke the method to run the task, remove it from the running tasks queue when the task finished.
         /// </summary>
         /// <param name="param">Object will be casted into TaskHeader</param>
@@ -142,6 +183,19 @@ namespace Landavio.Store.TaskServer.Transmission
                 if (null != contentData && contentData.StartsWith("["))
                 {
                     contentData = JsonConvert.DeserializeObject<List<ContentInfoDto>>(contentData).Select(c => c.DataType).FirstOrDefault();
+                }
+
+                // A scale-data task (a scale's back-up or restore) lists many data types: each one
+                // that has a transmitter runs, the ones only the scale itself keeps are skipped.
+                if (taskTrans.IsScaleData > 0)
+                {
+                    List<ITransmitter> transmitters = JsonConvert.DeserializeObject<List<ContentInfoDto>>(taskTrans.ContentInfo)
+                        .Where(c => TransmitterMap.ContainsKey(c.DataType)).Select(c => TransmitterMap[c.DataType]).ToList();
+                    if (transmitters.Count > 0)
+                    {
+                        RunScaleData(exec, transmitters);
+                        return;
+                    }
                 }
 
                 ITransmitter transmitter = null;
