@@ -423,6 +423,9 @@ INSERT INTO t_scale (id, folder_no, store_no, scale_no, scale_name, is_name_sync
 -- Import type of the tares a retrieve writes back (merged by tare number), with its enabled data config.
 INSERT INTO t_import_trans_type (id, scalekey_type, type_name, table_name, pk_fields, is_enabled, import_customer_flag, export_customer_flag, import_usb_flag, export_usb_flag, send_scale_flag, retrieve_scale_flag, delete_scale_flag, type_order, remote_data_flag) VALUES
   ('Tare', 'Tare', 'Tare', 't_tare', 'tare_no', 1, 1, 1, 1, 1, 1, 1, 1, 1, 0);
+-- Import type of the item groups a scale's back-up writes back (merged by group number), with its enabled data config.
+INSERT INTO t_import_trans_type (id, scalekey_type, type_name, table_name, pk_fields, is_enabled, import_customer_flag, export_customer_flag, import_usb_flag, export_usb_flag, send_scale_flag, retrieve_scale_flag, delete_scale_flag, type_order, remote_data_flag) VALUES
+  ('ItemGroup', 'ItemGroup', 'ItemGroup', 't_plu_group', 'group_no', 1, 1, 1, 1, 1, 1, 1, 1, 3, 0);
 -- [B16] the scale list a scale holds, retrieved into a data folder (ScaleList)
 INSERT INTO t_import_trans_type (id, scalekey_type, type_name, table_name, pk_fields, is_enabled, import_customer_flag, export_customer_flag, import_usb_flag, export_usb_flag, send_scale_flag, retrieve_scale_flag, delete_scale_flag, type_order, remote_data_flag) VALUES
   ('Scale', 'Scale', 'Scale', 't_scale', 'scale_ip', 1, 0, 0, 0, 0, 1, 1, 1, 2, 0);
@@ -430,6 +433,8 @@ INSERT INTO t_data_config (id, data_type, is_enabled, management_mode, distribut
   ('CONFIG_SCALE', 'Scale', 1, 0, 1, 1, 1, 0, 1, 0, 'ADMIN_USER', '2024-01-01 00:00:00', 0, 0);
 INSERT INTO t_data_config (id, data_type, is_enabled, management_mode, distribute_flag, gather_flag, transmit_flag, auto_transmit, create_flag, scope, modifier, m_datetime, m_location, folder_flag) VALUES
   ('CONFIG_TARE', 'Tare', 1, 0, 1, 1, 1, 0, 1, 0, 'ADMIN_USER', '2024-01-01 00:00:00', 0, 0);
+INSERT INTO t_data_config (id, data_type, is_enabled, management_mode, distribute_flag, gather_flag, transmit_flag, auto_transmit, create_flag, scope, modifier, m_datetime, m_location, folder_flag) VALUES
+  ('CONFIG_ITEM_GROUP', 'ItemGroup', 1, 0, 1, 1, 1, 0, 1, 0, 'ADMIN_USER', '2024-01-01 00:00:00', 0, 0);
 -- The fields an import template maps a tare's columns to (field_name: the path in the archive's Tare record).
 INSERT INTO t_import_template_field (id, field_caption, field_name, field_belongs, field_type, is_mandatory, is_enabled, field_order, type, caption_name) VALUES
   ('ITF_TARE_1', 'ui_fields_tare_no', 'ID', 'Tare', 'Int', 1, 1, 1, 'Tare', 'ui_fields_tare_no'),

@@ -117,6 +117,8 @@ namespace Landavio.Store.Desktop.CommonControl
             // The list is serialized into ContentInfo as JSON, and its order is the order in which
             // the entries are stored.
             var contentInfoList = GetBackupScaleDataContentInfoList(true);
+            // The data types without a folder of their own are sent from the chosen folder.
+            contentInfoList.ForEach(c => c.FolderNo = c.FolderNo ?? folderNo);
             var taskTransmission = new TaskTransmission
             {
                 ContentInfo = Newtonsoft.Json.JsonConvert.SerializeObject(contentInfoList),

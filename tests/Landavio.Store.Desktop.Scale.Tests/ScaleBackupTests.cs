@@ -69,7 +69,7 @@ namespace Landavio.Store.Desktop.Scale.Tests
         }
 
         [Fact]
-        public void BackUpPutsTheScalesTaresIntoTheNewFolderAndRestoreSendsThemBack()
+        public void BackUpPutsTheScalesTaresIntoTheNewFolderAndRestoreSendsOnlyThatFoldersBack()
         {
             List<Domain.Entity.Scale> scales = new List<Domain.Entity.Scale> { ((IScaleService)ContextRegistry.GetContext()["ScaleService"]).Find("SCALE_1") };
             IDataFolderService folders = (IDataFolderService)ContextRegistry.GetContext()["DataFolderService"];
@@ -84,13 +84,16 @@ namespace Landavio.Store.Desktop.Scale.Tests
                 Closing(() => new CommonControl.TaskSend().DoBackUpScaleData(scales, "", false, folder.FolderNo, scales[0].Id));
                 Assert.True(WaitFor(() => Tares("select count(*) from t_tare where folder_no = @folder and tare_no in (91601, 91602)", folder.FolderNo) == 2));
 
+                // A tare of another folder stays out of the restore.
+                Tares("insert into t_tare (id, folder_no, tare_no, tare_name, tare_weight, unit_of_measure) values ('B16-OTHER', @folder, 91603, 'B16 other', 0.3, 'KGM')", folder.FolderNo + 1);
                 File.WriteAllText(HeldTares, "<?xml version=\"1.0\" encoding=\"utf-8\"?><Data />");
                 Closing(() => new CommonControl.TaskSend().DoSendAllScaleData(scales, false, folder.FolderNo, scales[0].Id));
                 Assert.True(WaitFor(() => File.ReadAllText(HeldTares).Contains("<ID>91601</ID>") && File.ReadAllText(HeldTares).Contains("<ID>91602</ID>")));
+                Assert.DoesNotContain("<ID>91603</ID>", File.ReadAllText(HeldTares));
             }
             finally
             {
-                Tares("delete from t_tare where folder_no = @folder", folder.FolderNo);
+                Tares("delete from t_tare where folder_no = @folder or id = 'B16-OTHER'", folder.FolderNo);
                 folders.Delete(new List<string> { folder.Id });
                 if (held != null)
                 {

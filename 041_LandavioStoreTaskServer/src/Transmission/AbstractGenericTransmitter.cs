@@ -9,6 +9,7 @@ using Landavio.Store.Domain.Business;
 using log4net;
 using PRIRONOR.Common.Serialization.XmlSerialize;
 using System.IO;
+using Newtonsoft.Json;
 
 namespace Landavio.Store.TaskServer.Transmission
 {
@@ -103,11 +104,24 @@ namespace Landavio.Store.TaskServer.Transmission
 
             //获取需要发布的数据
             CommonFilter filter = new CommonFilter();
-            // DataSelectType 0, and any value other than 1, leaves the filter empty, so all
-            // records are sent. Type 1 with empty ContentData also sends everything.
+            // DataSelectType 0 sends all records of the folder that the content's first entry
+            // names (as the result polling reads it), or all records without one; any value
+            // other than 0 and 1 sends everything. Type 1 with empty ContentData also does.
             switch (task.DataSelectType)
             {
                 case 0:
+                    int? folderNo = null != task.ContentInfo && task.ContentInfo.StartsWith("[") ? JsonConvert.DeserializeObject<List<ContentInfoDto>>(task.ContentInfo)[0].FolderNo : null;
+                    if (null != folderNo)
+                    {
+                        filter.FieldList.Add(new DataFieldDto()
+                        {
+                            FieldName = "FolderNo",
+                            DataValue = folderNo.Value,
+                            SearchMethod = FieldsSearchMode.Equal,
+                            FilterType = FieldsFilterInfo.AndCondi,
+                            FieldType = 0
+                        });
+                    }
                     break;
                 case 1:
                     if (!string.IsNullOrEmpty(task.ContentData))
