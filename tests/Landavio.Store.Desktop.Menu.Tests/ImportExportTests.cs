@@ -27,7 +27,7 @@ namespace Landavio.Store.Desktop.Menu.Tests
     public class ImportExportTests : IDisposable
     {
         private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
-        private static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", ".."));
+        internal static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", ".."));
         private readonly string folder = Path.Combine(Path.GetTempPath(), "menu-io-" + Guid.NewGuid().ToString("N"));
         private readonly bool started = !File.Exists("/var/tmp/landavio-taskservice/taskservice.pid");
 
@@ -59,12 +59,12 @@ namespace Landavio.Store.Desktop.Menu.Tests
             Directory.Delete(folder, true);
         }
 
-        private static void TaskService(string command)
+        internal static void TaskService(string command)
         {
             Process.Start(new ProcessStartInfo("bash", Path.Combine(Root, "scripts", "taskservice.sh") + " " + command) { UseShellExecute = false }).WaitForExit();
         }
 
-        private static object Sql(string sql, params object[] values)
+        internal static object Sql(string sql, params object[] values)
         {
             using (var db = new NpgsqlConnection(((NameValueCollection)ConfigurationManager.GetSection("databaseSettings"))["db.connectionString"]))
             using (var command = new NpgsqlCommand(sql, db))

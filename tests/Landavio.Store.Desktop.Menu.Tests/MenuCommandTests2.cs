@@ -23,6 +23,7 @@ using Landavio.Store.Domain.Nms;
 using Landavio.Store.TaskService;
 using Npgsql;
 using Xunit;
+using static Landavio.Store.Desktop.Menu.Tests.ImportExportTests;
 using Timer = System.Windows.Forms.Timer;
 
 namespace Landavio.Store.Desktop.Menu.Tests
@@ -36,7 +37,6 @@ namespace Landavio.Store.Desktop.Menu.Tests
     public class MenuCommandTests2 : IDisposable
     {
         private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
-        private static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", ".."));
         private readonly bool started = !File.Exists("/var/tmp/landavio-taskservice/taskservice.pid");
 
         public MenuCommandTests2()
@@ -45,30 +45,13 @@ namespace Landavio.Store.Desktop.Menu.Tests
             LandavioAppFacade.Instance.TryRetrieveModule("CommonControl");
             LandavioAppFacade.Instance.TryRetrieveModule("NmsServerModule");
             CurrentUser.Init(MyModule.Instance.Login("admin"));
-            TaskService("start");
+            ImportExportTests.TaskService("start");
         }
 
         public void Dispose()
         {
             LandavioAppFacade.Instance.RemoveModule("NmsServerModule");
-            if (started) TaskService("stop");
-        }
-
-        private static void TaskService(string command)
-        {
-            Process.Start(new ProcessStartInfo("bash", Path.Combine(Root, "scripts", "taskservice.sh") + " " + command) { UseShellExecute = false }).WaitForExit();
-        }
-
-        private static object Sql(string sql, params object[] values)
-        {
-            using (var db = new NpgsqlConnection(((NameValueCollection)ConfigurationManager.GetSection("databaseSettings"))["db.connectionString"]))
-            using (var command = new NpgsqlCommand(sql, db))
-            {
-                for (int i = 0; i < values.Length; i++)
-                    command.Parameters.AddWithValue("p" + i, values[i]);
-                db.Open();
-                return command.ExecuteScalar();
-            }
+            if (started) ImportExportTests.TaskService("stop");
         }
 
         private static T Field<T>(Type type, object owner, string name) => (T)type.GetField(name, Any).GetValue(owner);
