@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Landavio.Store.Common;
+using Landavio.Store.Desktop.Common;
 using Landavio.Store.Domain.Business;
 using Landavio.Store.Domain.Entity;
 
@@ -64,25 +65,6 @@ namespace Landavio.Store.Desktop.CommonControl
             SetTag(dataFields, IniSetting.DateFormat);
         }
 
-        /// <summary>
-        /// The first and last day of the chosen relative period; weeks start on Monday.
-        /// </summary>
-        public static void GetPeriod(int index, DateTime today, out DateTime from, out DateTime to)
-        {
-            today = today.Date;
-            int dayOfWeek = ((int)today.DayOfWeek + 6) % 7;
-            DateTime monthStart = new DateTime(today.Year, today.Month, 1);
-            switch (index)
-            {
-                case 1: from = today.AddDays(-1); to = from; break;
-                case 2: from = today.AddDays(-dayOfWeek); to = from.AddDays(6); break;
-                case 3: from = today.AddDays(-dayOfWeek - 7); to = from.AddDays(6); break;
-                case 4: from = monthStart; to = monthStart.AddMonths(1).AddDays(-1); break;
-                case 5: from = monthStart.AddMonths(-1); to = monthStart.AddDays(-1); break;
-                default: from = today; to = today; break;
-            }
-        }
-
         public bool GetValue(ref object obj)
         {
             if (rbtnAreaDate.Checked)
@@ -95,7 +77,7 @@ namespace Landavio.Store.Desktop.CommonControl
                 return true;
             }
             DateTime from, to;
-            GetPeriod(comboBoxEdit1.SelectedIndex, DateTime.Now, out from, out to);
+            CommonMethods.GetPeriod(comboBoxEdit1.SelectedIndex, DateTime.Now, out from, out to);
             decimal beginHour, endHour;
             if (txtAreaBegin.Enabled && decimal.TryParse(txtAreaBegin.Text, out beginHour) && decimal.TryParse(txtAreaEnd.Text, out endHour))
             {

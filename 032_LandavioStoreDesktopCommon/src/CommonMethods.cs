@@ -639,5 +639,24 @@ namespace Landavio.Store.Desktop.Common
 
             return path = path + @"\" + name;
         }
+
+        /// <summary>
+        /// The first and last day of the chosen relative period; weeks start on Monday.
+        /// </summary>
+        public static void GetPeriod(int index, DateTime today, out DateTime from, out DateTime to)
+        {
+            today = today.Date;
+            int dayOfWeek = ((int)today.DayOfWeek + 6) % 7;
+            DateTime monthStart = new DateTime(today.Year, today.Month, 1);
+            switch (index)
+            {
+                case 1: from = today.AddDays(-1); to = from; break;
+                case 2: from = today.AddDays(-dayOfWeek); to = from.AddDays(6); break;
+                case 3: from = today.AddDays(-dayOfWeek - 7); to = from.AddDays(6); break;
+                case 4: from = monthStart; to = monthStart.AddMonths(1).AddDays(-1); break;
+                case 5: from = monthStart.AddMonths(-1); to = monthStart.AddDays(-1); break;
+                default: from = today; to = today; break;
+            }
+        }
     }
 }

@@ -70,12 +70,10 @@ namespace Landavio.Store.TaskServer.Export
                 DateTime? from = report.StartTime, to = report.EndTime;
                 if (report.FilterType == 1)
                 {
-                    DateTime today = DateTime.Today, monthStart = today.AddDays(1 - today.Day);
-                    int period = report.ScriptTimeType ?? 0, dayOfWeek = ((int)today.DayOfWeek + 6) % 7;
-                    from = period == 1 ? today.AddDays(-1) : period == 2 ? today.AddDays(-dayOfWeek) : period == 3 ? today.AddDays(-dayOfWeek - 7)
-                        : period == 4 ? monthStart : period == 5 ? monthStart.AddMonths(-1) : today;
-                    to = (period == 2 || period == 3 ? from.Value.AddDays(6) : period == 4 ? monthStart.AddMonths(1).AddDays(-1)
-                        : period == 5 ? monthStart.AddDays(-1) : from.Value).AddDays(1).AddSeconds(-1);
+                    DateTime first, last;
+                    Landavio.Store.Desktop.Common.CommonMethods.GetPeriod(report.ScriptTimeType ?? 0, DateTime.Today, out first, out last);
+                    from = first;
+                    to = last.AddDays(1).AddSeconds(-1);
                 }
                 if (from != null || to != null)
                 {
